@@ -1,0 +1,10 @@
+namespace InstructorApplication.Dialogs.PluginSecurity
+{
+    public enum PluginStatusEnum
+    {
+        SignedTrustedCertificate,
+        SignedUntrustedCertificate,
+        SignedInvalidSignature,
+        Unsigned
+    }
+}

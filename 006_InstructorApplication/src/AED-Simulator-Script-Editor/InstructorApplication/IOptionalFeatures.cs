@@ -1,0 +1,7 @@
+namespace InstructorApplication
+{
+    interface IOptionalFeatures
+    {
+        void UpdateGUIDueToFeatureChange();
+    }
+}

@@ -1,0 +1,7 @@
+namespace InstructorApplication
+{
+    interface IPaneContent
+    {
+        object Content { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace InstructorApplication
+{
+    interface IWinFormsPane
+    {
+        Control Control { get; }
+    }
+}

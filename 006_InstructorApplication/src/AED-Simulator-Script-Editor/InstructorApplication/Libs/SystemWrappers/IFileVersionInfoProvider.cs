@@ -1,0 +1,7 @@
+namespace InstructorApplication.Libs.SystemWrappers
+{
+    public interface IFileVersionInfoProvider
+    {
+        IFileVersionInfoWrapper GetVersionInfo(string fileName);
+    }
+}

@@ -1,0 +1,37 @@
+using ElteNo.PluginSecurity;
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace InstructorApplication.Dialogs.PluginSecurity.Converters
+{
+    public class PluginActionTypeToStringConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            var pluginActionTypeEnum = (PluginActionTypeEnum)value;
+            switch (pluginActionTypeEnum)
+            {
+                case PluginActionTypeEnum.Activate:
+                    return Properties.Resources.PluginActionTypeEnumActivate;
+                case PluginActionTypeEnum.DontActivate:
+                    return Properties.Resources.PluginActionTypeEnumDontActivate;
+                case PluginActionTypeEnum.AskMeLater:
+                    return Properties.Resources.PluginActionTypeEnumAskMeLater;
+            }
+            return pluginActionTypeEnum.ToString();
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            var strValue = (string)value;
+            foreach (var type in Enum.GetNames(typeof(PluginActionTypeEnum)))
+            {
+                if (strValue == Properties.Resources.ResourceManager.GetString("PluginActionTypeEnum" + type))
+                    return Enum.Parse(typeof(PluginActionTypeEnum), type);
+            }
+
+            throw new ArgumentException("Unable to find enum value corresponding to the selected action type string: " + strValue);
+        }
+    }
+}

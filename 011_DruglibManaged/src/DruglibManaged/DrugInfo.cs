@@ -1,0 +1,15 @@
+namespace DruglibManaged
+{
+	public class DrugInfo
+	{
+		public DrugInfo()
+		{
+		}
+
+		public string defaultDisplayName;
+
+		public string drugRouteString;
+
+		public string drugEnumString;
+	}
+}

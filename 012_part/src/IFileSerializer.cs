@@ -1,0 +1,11 @@
+namespace SAPSMenuItemsLib
+{
+    public interface IFileSerializer<T>
+    {
+        string FileExtension { get; }
+
+        T Deserialize(string path);
+
+        void Serialize(string path, T data);
+    }
+}

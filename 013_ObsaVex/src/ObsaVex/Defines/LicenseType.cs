@@ -1,0 +1,9 @@
+namespace ObsaVex
+{
+	public enum LicenseType
+	{
+		None,
+		BasicIA,
+		FullIA
+	};
+}
