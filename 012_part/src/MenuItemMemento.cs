@@ -46,6 +46,19 @@ namespace ElteNo
             }
         }
 
+        public virtual ConnectionType DocConnectionType
+        {
+            get { return docConnectionType; }
+            set
+            {
+                this.docConnectionType = value;
+                if (docConnectionType == ConnectionType.Server)
+                {
+                    this.docComponentName = "Server";
+                }
+            }
+        }
+
         public virtual string DocComponentName
         {
             get { return docComponentName; }
@@ -58,19 +71,6 @@ namespace ElteNo
                 else
                 {
                     docComponentName = value;
-                }
-            }
-        }
-
-        public virtual ConnectionType DocConnectionType
-        {
-            get { return docConnectionType; }
-            set
-            {
-                this.docConnectionType = value;
-                if (docConnectionType == ConnectionType.Server)
-                {
-                    this.docComponentName = "Server";
                 }
             }
         }

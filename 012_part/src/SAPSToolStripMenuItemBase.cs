@@ -142,9 +142,9 @@ namespace ElteNo
             memento.CustomActivateString = CustomActivateString;
             memento.CustomDeactivateString = CustomDeactivateString;
             memento.Category = Category;
+            memento.DocConnectionType = DocConnectionType;
             memento.DocComponentName = DocComponentName;
             memento.DocComponentType = DocComponentType;
-            memento.DocConnectionType = DocConnectionType;
             memento.ParameterName = ParameterName;
             memento.Text = this.Text;
             memento.Visible = Visible;
@@ -175,9 +175,9 @@ namespace ElteNo
             CustomDeactivateString = memento.CustomDeactivateString;
 
             Category = memento.Category;
+            DocConnectionType = memento.DocConnectionType;
             DocComponentName = memento.DocComponentName;
             DocComponentType = memento.DocComponentType;
-            DocConnectionType = memento.DocConnectionType;
 
             ParameterName = memento.ParameterName;
 

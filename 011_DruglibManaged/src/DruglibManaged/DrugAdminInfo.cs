@@ -11,6 +11,7 @@ namespace DruglibManaged
 			DrugAdminInfo drugAdminInfo = new DrugAdminInfo();
 			drugAdminInfo.indexKey = this.indexKey;
 			drugAdminInfo.drugId = this.drugId;
+			drugAdminInfo.drugDisplayName = this.drugDisplayName;
 			drugAdminInfo.categoryId = this.categoryId;
 			drugAdminInfo.adminType = this.adminType;
 			drugAdminInfo.displayDecimals = this.displayDecimals;

@@ -16,6 +16,15 @@ namespace DruglibManaged
 			array[0] = ue;
 		}
 
+		public unsafe Unit(global::Unit* u)
+		{
+			this.elements = new UnitElement[u->last - u->first];
+			for (int i = 0; i < this.elements.Length; i++)
+			{
+				this.elements[i] = new UnitElement(u->first + i);
+			}
+		}
+
 		public Unit()
 		{
 			this.elements = new UnitElement[0];
