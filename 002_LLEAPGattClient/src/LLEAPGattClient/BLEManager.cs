@@ -56,7 +56,7 @@ namespace LLEAPGattClient
 		{
 			foreach (BLEDevice.BluetoothProductID id in productIDs)
 			{
-				detectionFilter.Add(id, true);
+				detectionFilter[id] = true;
 			}
 		}
 
@@ -199,7 +199,7 @@ namespace LLEAPGattClient
 										if (data.Length >= 2 + sernumLength)
 										{
 											byte[] serniumBytes = new byte[sernumLength];
-											Buffer.BlockCopy(data, 2, serniumBytes, 0, sernumLength);
+											System.Buffer.BlockCopy(data, 2, serniumBytes, 0, sernumLength);
 
 											if ((data[1] & 0x10) > 0) //serial number
 											{
@@ -211,9 +211,9 @@ namespace LLEAPGattClient
 												string version = data[2].ToString() + "." + data[3].ToString() + ".";
 												version += ((data[4] << 8) + data[5]).ToString() + ".";
 												version += ((data[6] << 8) + data[7]).ToString();
-												this.devices[bluetoothAddress].SerialNumber = version;
+												this.devices[bluetoothAddress].SoftwareVersion = version;
 											};
-											if (this.detectionFilter.ContainsKey(this.devices[bluetoothAddress].ProductID))
+											if (!string.IsNullOrEmpty(this.devices[bluetoothAddress].SerialNumber) && this.detectionFilter.ContainsKey(this.devices[bluetoothAddress].ProductID))
 											{
 												DeviceUpdated?.Invoke(this.devices[bluetoothAddress], BLEDeviceChangeEnum.BLEDEVICE_ADDED);
 											}
