@@ -1,0 +1,10 @@
+namespace Lleap.Common.Logger.Enums
+{
+    public enum LoggingLevel
+    {
+        DEBUG,
+        INFO,
+        WARN,
+        ERROR
+    }
+}
