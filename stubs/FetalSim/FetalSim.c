@@ -7,8 +7,8 @@
  * Units as 004's FetalSimBase fills them: contractCT, DecelOnset, DecelDuration and the custom
  * decel times in seconds from the start of a contraction, contractInterval in minutes,
  * LTVBaseFreq in cycles per minute, DecelCustomSlope in bpm per minute.
- * Built by build.sh as libFetalSimDll.so and libFetalSimDLL.so, the names Mono resolves the two
- * DllImport names ("FetalSimDll.dll", "FetalSimDLL.dll") to.
+ * Built by build.sh as libFetalSim.so; 004's CtgStreaming.dll.config maps both DllImport names
+ * ("FetalSimDll.dll", "FetalSimDLL.dll") to it on Mono.
  */
 #include <math.h>
 

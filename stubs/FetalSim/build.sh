@@ -1,7 +1,6 @@
 #!/usr/bin/env bash
-# Builds the FetalSim stand-in under the names Mono resolves 004's DllImports to:
-# "FetalSimDll.dll" (FetalSimLive) -> libFetalSimDll.so, "FetalSimDLL.dll" (FetalSimPreview) -> libFetalSimDLL.so.
+# Builds the FetalSim stand-in as libFetalSim.so; 004's CtgStreaming.dll.config maps both of its
+# DllImport names ("FetalSimDll.dll" in FetalSimLive, "FetalSimDLL.dll" in FetalSimPreview) to it on Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
-gcc -shared -fPIC -O2 -Wall -o libFetalSimDll.so FetalSim.c -lm
-cp libFetalSimDll.so libFetalSimDLL.so
+gcc -shared -fPIC -O2 -Wall -o libFetalSim.so FetalSim.c -lm
