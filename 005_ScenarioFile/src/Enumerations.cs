@@ -664,5 +664,15 @@ namespace Zalrevel.ScenarioFileLib
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue.ToString() + "]");
             }
         }
+
+        public static Enumerations.AllResponsesEnum AllResponsesEnumFromString(string enumValue)
+        {
+            foreach (Enumerations.AllResponsesEnum value in System.Enum.GetValues(typeof(Enumerations.AllResponsesEnum)))
+            {
+                if (AllResponsesEnumToString(value) == enumValue)
+                    return value;
+            }
+            throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue + "]");
+        }
     }
 }

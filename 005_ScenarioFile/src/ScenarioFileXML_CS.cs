@@ -605,7 +605,7 @@ namespace Zalrevel.ScenarioFileLib
 			{
 			get{ return m_Event; }
 			set{
-				ClearChoice((value==null) ? "" : "event_");
+				ClearChoice((value==null) ? "" : "Event");
 				if (value == null) m_Event = null;
 				else
 				{

@@ -4,7 +4,7 @@ namespace Zalrevel.ScenarioFileLib {
 #pragma warning disable 67
 
     [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XmlModelGroupTypeSequence,XmlObjectBase.XmlElementType.XmlElementQualified,"ScenarioPatient","http://www.zalrevel.com/Scenario",true,false,false)]
-    public class ScenarioPatient : ScenarioFile.XmlCommonBase {
+    public class ScenarioPatient : Zalrevel.ScenarioFile.XmlCommonBase {
 
         /// <summary><para>
         /// Specifies whether the Patient name should be shown on the learner briefing.
@@ -475,7 +475,7 @@ namespace Zalrevel.ScenarioFileLib {
         public ScenarioPatient(string elementName){_elementName  = elementName; Init();}
         public ScenarioPatient():this("ScenarioPatient"){}
         protected override void Init(){
-            ScenarioFile.Registration.iRegistrationIndicator = 0;
+            Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
             m_ShowNameInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.letWhitespaceCollapse);
             m_IsValidShowNameInLearnerBrief = true;
             m_ShowAgeInLearnerBrief = Conversions.booleanFromString("true", WhitespaceUtils.WhitespaceRule.letWhitespaceCollapse);

@@ -2,7 +2,7 @@ namespace Zalrevel.ScenarioFileLib {
 using System;
 using LiquidTechnologies.Runtime;
 using LiquidTechnologies.Runtime.Serialization;
-using LiquidTechnologies.Runtime.Conversions;
+using static LiquidTechnologies.Runtime.Conversions;
 using Zalrevel.ScenarioFile;
 
   [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Complex, "VocalSoundResponsesType", Namespace="http://www.zalrevel.com/Scenario", OptionalElementsExist=true, UnorderedContentExists=false, MixedContentExists=false)]

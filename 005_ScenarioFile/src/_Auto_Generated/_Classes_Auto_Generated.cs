@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using LiquidTechnologies.Runtime;
 using LiquidTechnologies.Runtime.Serialization;
-using LiquidTechnologies.Runtime.Conversions;
+using static LiquidTechnologies.Runtime.Conversions;
 using Zalrevel.ScenarioFile;
 
   [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Complex, "ViewItemType", Namespace="http://www.zalrevel.com/Scenario", OptionalElementsExist=true, UnorderedContentExists=true, MixedContentExists=false)]

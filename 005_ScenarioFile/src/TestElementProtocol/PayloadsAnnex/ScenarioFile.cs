@@ -223,6 +223,8 @@ namespace Zalrevel.ScenarioFile
 
     internal class Registration
     {
+		public enum REGISTRATION_STATUS { NotRegistered }
+
 		private static int RegisterLicense()
 		{
 			LiquidTechnologies.Runtime.XmlObjectBase.Register("Zalrevel Medical AS ", "DummyGenerateRoot.xsd", "LICENSE-KEY-PLACEHOLDER");

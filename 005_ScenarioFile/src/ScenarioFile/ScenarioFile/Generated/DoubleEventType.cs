@@ -11,7 +11,7 @@ namespace Zalrevel.ScenarioFileLib
     ///  <para>&#xA-; <b>Comments:</b> null.</para>
     /// </remarks>
     [global::LiquidTechnologies.Runtime.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.XmlObjectBase.XmlElementType.Element, "DoubleEventType", "http://www.zalrevel.com/Scenario", true, true, false)]
-    public class DoubleEventType : ScenarioFile.XmlCommonBase, IValueEventType, LiquidTechnologies.Runtime.XmlObjectInterface, System.ICloneable, IEventType, IViewItemType
+    public class DoubleEventType : Zalrevel.ScenarioFile.XmlCommonBase, IValueEventType, LiquidTechnologies.Runtime.XmlObjectInterface, System.ICloneable, IEventType, IViewItemType
     {
         #region Data Members
         protected string m_Id;
@@ -91,7 +91,7 @@ namespace Zalrevel.ScenarioFileLib
         #region Helper Methods
         protected override void Init()
         {
-            ScenarioFile.Registration.iRegistrationIndicator = 0;
+            Zalrevel.ScenarioFile.Registration.iRegistrationIndicator = 0;
 
             m_Id = "";
 

@@ -1,0 +1,26 @@
+using System;
+
+namespace Zalrevel.ScenarioFile
+{
+	/// <summary>
+	/// A collection of simple-type values (string, uint, ...), one element each.
+	/// </summary>
+	public class XmlSimpleTypeCollection<T> : LiquidTechnologies.Runtime.XmlSimpleTypeCollectionBase<T>
+	{
+		public XmlSimpleTypeCollection(string elementName, string targetNamespace, LiquidTechnologies.Runtime.Conversions.ConversionType conversionType, int minOccurs, int maxOccurs, string format, LiquidTechnologies.Runtime.WhitespaceUtils.WhitespaceRule whitespaceRule, LiquidTechnologies.Runtime.PrimitiveRestrictions restrictions) :
+			base(elementName, targetNamespace, conversionType, minOccurs, maxOccurs, format, whitespaceRule, restrictions)
+		{
+		}
+	}
+
+	/// <summary>
+	/// A collection of enumeration values, one element each, converted by the named Enumerations methods.
+	/// </summary>
+	public class XmlEnumTypeCollection<T> : LiquidTechnologies.Runtime.XmlEnumTypeCollectionBase<T>
+	{
+		public XmlEnumTypeCollection(string elementName, string targetNamespace, int minOccurs, int maxOccurs, Type enumClass, string fromStringMethod, string toStringMethod) :
+			base(elementName, targetNamespace, minOccurs, maxOccurs, enumClass, fromStringMethod, toStringMethod)
+		{
+		}
+	}
+}
