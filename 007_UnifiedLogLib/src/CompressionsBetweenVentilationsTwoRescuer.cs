@@ -28,7 +28,7 @@ namespace Zalrevel.UnifiedLogLib
 		/// </summary>
 		protected override void Init()
 		{
-			this.Registration.iRegistrationIndicator= 0;
+			Registration.iRegistrationIndicator= 0;
 			m_Value = "";
 			m_IsValidValue = false;
 			m_Unit = Enumerations.TYPEUnit.None;

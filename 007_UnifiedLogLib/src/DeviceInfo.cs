@@ -34,7 +34,7 @@ namespace Zalrevel.UnifiedLogLib
 		/// </summary>
 		protected override void Init()
 		{
-			this.Registration.iRegistrationIndicator= 0;
+			Registration.iRegistrationIndicator= 0;
 			m_Version = LiquidTechnologies.Runtime.Conversions.ui4FromString("1",WhitespaceUtils.WhitespaceRule.Collapse);
 			m_IsValidVersion = true;
 			m_GeneratedBy = "";

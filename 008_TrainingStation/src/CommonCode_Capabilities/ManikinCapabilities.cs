@@ -74,6 +74,18 @@ namespace Zalrevel.ManikinCapabilitiesLib
       result = "VS2" ;
       break ;
     }
+        case PlatformNameEnum.Any: {
+      result = "Any" ;
+      break ;
+    }
+        case PlatformNameEnum.ALL: {
+      result = "ALL" ;
+      break ;
+    }
+        case PlatformNameEnum.HscBleClient: {
+      result = "HscBleClient" ;
+      break ;
+    }
         default: {
       throw new LiquidTechnologies.Runtime.LtInvalidValueException( "Unknown enumeration value for Zalrevel.ManikinCapabilitiesLib.Enumerations.PlatformNameEnum [" + enumValue.ToString() + "]" ) ;
     }
@@ -94,6 +106,18 @@ namespace Zalrevel.ManikinCapabilitiesLib
     }
         case "VS2": {
       result = PlatformNameEnum.VS2 ;
+      break ;
+    }
+        case "Any": {
+      result = PlatformNameEnum.Any ;
+      break ;
+    }
+        case "ALL": {
+      result = PlatformNameEnum.ALL ;
+      break ;
+    }
+        case "HscBleClient": {
+      result = PlatformNameEnum.HscBleClient ;
       break ;
     }
         default: {
@@ -322,6 +346,202 @@ namespace Zalrevel.ManikinCapabilitiesLib
       result = "UnknownManikin" ;
       break ;
     }
+        case ManikinNameEnum.Ambu_SimBaby2: {
+      result = "Ambu_SimBaby2" ;
+      break ;
+    }
+        case ManikinNameEnum.Ambu_SimJr: {
+      result = "Ambu_SimJr" ;
+      break ;
+    }
+        case ManikinNameEnum.Ambu_SimMan: {
+      result = "Ambu_SimMan" ;
+      break ;
+    }
+        case ManikinNameEnum.Ambu_SimNewB: {
+      result = "Ambu_SimNewB" ;
+      break ;
+    }
+        case ManikinNameEnum.BradOnly: {
+      result = "BradOnly" ;
+      break ;
+    }
+        case ManikinNameEnum.Bx_AAR: {
+      result = "Bx_AAR" ;
+      break ;
+    }
+        case ManikinNameEnum.Hal: {
+      result = "Hal" ;
+      break ;
+    }
+        case ManikinNameEnum.Laryngoscopy_Trainer: {
+      result = "Laryngoscopy_Trainer" ;
+      break ;
+    }
+        case ManikinNameEnum.Leo: {
+      result = "Leo" ;
+      break ;
+    }
+        case ManikinNameEnum.MAN_NEO_HR: {
+      result = "MAN_NEO_HR" ;
+      break ;
+    }
+        case ManikinNameEnum.ManikinNone: {
+      result = "ManikinNone" ;
+      break ;
+    }
+        case ManikinNameEnum.MegaCode_Kelly_Adult_Advanced: {
+      result = "MegaCode_Kelly_Adult_Advanced" ;
+      break ;
+    }
+        case ManikinNameEnum.MegaCode_Kelly_Adult_Basic: {
+      result = "MegaCode_Kelly_Adult_Basic" ;
+      break ;
+    }
+        case ManikinNameEnum.MegaCode_Kid: {
+      result = "MegaCode_Kid" ;
+      break ;
+    }
+        case ManikinNameEnum.NewGen_AAR: {
+      result = "NewGen_AAR" ;
+      break ;
+    }
+        case ManikinNameEnum.Nursing_Anne: {
+      result = "Nursing_Anne" ;
+      break ;
+    }
+        case ManikinNameEnum.Nursing_Anne_Head: {
+      result = "Nursing_Anne_Head" ;
+      break ;
+    }
+        case ManikinNameEnum.Nursing_Baby: {
+      result = "Nursing_Baby" ;
+      break ;
+    }
+        case ManikinNameEnum.PatientSim2G_1: {
+      result = "PatientSim2G_1" ;
+      break ;
+    }
+        case ManikinNameEnum.PinkLilly: {
+      result = "PinkLilly" ;
+      break ;
+    }
+        case ManikinNameEnum.Premature_Anne: {
+      result = "Premature_Anne" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciAnne: {
+      result = "ResusciAnne" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciAnneMulti: {
+      result = "ResusciAnneMulti" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciAnneOneHip: {
+      result = "ResusciAnneOneHip" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciBaby: {
+      result = "ResusciBaby" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciSim_StandngCPR_no_UUID: {
+      result = "ResusciSim_StandngCPR_no_UUID" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciSim_StandngCPR_no_UUID_unlabeled: {
+      result = "ResusciSim_StandngCPR_no_UUID_unlabeled" ;
+      break ;
+    }
+        case ManikinNameEnum.ResusciSim_StandngCPR_w_UUID: {
+      result = "ResusciSim_StandngCPR_w_UUID" ;
+      break ;
+    }
+        case ManikinNameEnum.Resusci_Anne_Advanced_AED: {
+      result = "Resusci_Anne_Advanced_AED" ;
+      break ;
+    }
+        case ManikinNameEnum.Resusci_Anne_QCPR: {
+      result = "Resusci_Anne_QCPR" ;
+      break ;
+    }
+        case ManikinNameEnum.SimBaby: {
+      result = "SimBaby" ;
+      break ;
+    }
+        case ManikinNameEnum.SimFL: {
+      result = "SimFL" ;
+      break ;
+    }
+        case ManikinNameEnum.SimJunior_BLE: {
+      result = "SimJunior_BLE" ;
+      break ;
+    }
+        case ManikinNameEnum.SimJunior_RC: {
+      result = "SimJunior_RC" ;
+      break ;
+    }
+        case ManikinNameEnum.SimJunior_RC_BLE: {
+      result = "SimJunior_RC_BLE" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMan3GPlus: {
+      result = "SimMan3GPlus" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMan3GWifi: {
+      result = "SimMan3GWifi" ;
+      break ;
+    }
+        case ManikinNameEnum.SimManAlS: {
+      result = "SimManAlS" ;
+      break ;
+    }
+        case ManikinNameEnum.SimManEssential: {
+      result = "SimManEssential" ;
+      break ;
+    }
+        case ManikinNameEnum.SimManWithFeedBack: {
+      result = "SimManWithFeedBack" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMan_ALS: {
+      result = "SimMan_ALS" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMan_RC: {
+      result = "SimMan_RC" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMan_RC_BLE: {
+      result = "SimMan_RC_BLE" ;
+      break ;
+    }
+        case ManikinNameEnum.SimMom: {
+      result = "SimMom" ;
+      break ;
+    }
+        case ManikinNameEnum.SimNewB_Classic: {
+      result = "SimNewB_Classic" ;
+      break ;
+    }
+        case ManikinNameEnum.SimStatUS_Base_BLE: {
+      result = "SimStatUS_Base_BLE" ;
+      break ;
+    }
+        case ManikinNameEnum.Simulation_Anne_Head: {
+      result = "Simulation_Anne_Head" ;
+      break ;
+    }
+        case ManikinNameEnum.Sounds_Trainer: {
+      result = "Sounds_Trainer" ;
+      break ;
+    }
+        case ManikinNameEnum.Uniqpro: {
+      result = "Uniqpro" ;
+      break ;
+    }
         default: {
       throw new LiquidTechnologies.Runtime.LtInvalidValueException( "Unknown enumeration value for Zalrevel.ManikinCapabilitiesLib.Enumerations.ManikinNameEnum [" + enumValue.ToString() + "]" ) ;
     }
@@ -464,6 +684,202 @@ namespace Zalrevel.ManikinCapabilitiesLib
       result = ManikinNameEnum.UnknownManikin ;
       break ;
     }
+        case "Ambu_SimBaby2": {
+      result = ManikinNameEnum.Ambu_SimBaby2 ;
+      break ;
+    }
+        case "Ambu_SimJr": {
+      result = ManikinNameEnum.Ambu_SimJr ;
+      break ;
+    }
+        case "Ambu_SimMan": {
+      result = ManikinNameEnum.Ambu_SimMan ;
+      break ;
+    }
+        case "Ambu_SimNewB": {
+      result = ManikinNameEnum.Ambu_SimNewB ;
+      break ;
+    }
+        case "BradOnly": {
+      result = ManikinNameEnum.BradOnly ;
+      break ;
+    }
+        case "Bx_AAR": {
+      result = ManikinNameEnum.Bx_AAR ;
+      break ;
+    }
+        case "Hal": {
+      result = ManikinNameEnum.Hal ;
+      break ;
+    }
+        case "Laryngoscopy_Trainer": {
+      result = ManikinNameEnum.Laryngoscopy_Trainer ;
+      break ;
+    }
+        case "Leo": {
+      result = ManikinNameEnum.Leo ;
+      break ;
+    }
+        case "MAN_NEO_HR": {
+      result = ManikinNameEnum.MAN_NEO_HR ;
+      break ;
+    }
+        case "ManikinNone": {
+      result = ManikinNameEnum.ManikinNone ;
+      break ;
+    }
+        case "MegaCode_Kelly_Adult_Advanced": {
+      result = ManikinNameEnum.MegaCode_Kelly_Adult_Advanced ;
+      break ;
+    }
+        case "MegaCode_Kelly_Adult_Basic": {
+      result = ManikinNameEnum.MegaCode_Kelly_Adult_Basic ;
+      break ;
+    }
+        case "MegaCode_Kid": {
+      result = ManikinNameEnum.MegaCode_Kid ;
+      break ;
+    }
+        case "NewGen_AAR": {
+      result = ManikinNameEnum.NewGen_AAR ;
+      break ;
+    }
+        case "Nursing_Anne": {
+      result = ManikinNameEnum.Nursing_Anne ;
+      break ;
+    }
+        case "Nursing_Anne_Head": {
+      result = ManikinNameEnum.Nursing_Anne_Head ;
+      break ;
+    }
+        case "Nursing_Baby": {
+      result = ManikinNameEnum.Nursing_Baby ;
+      break ;
+    }
+        case "PatientSim2G_1": {
+      result = ManikinNameEnum.PatientSim2G_1 ;
+      break ;
+    }
+        case "PinkLilly": {
+      result = ManikinNameEnum.PinkLilly ;
+      break ;
+    }
+        case "Premature_Anne": {
+      result = ManikinNameEnum.Premature_Anne ;
+      break ;
+    }
+        case "ResusciAnne": {
+      result = ManikinNameEnum.ResusciAnne ;
+      break ;
+    }
+        case "ResusciAnneMulti": {
+      result = ManikinNameEnum.ResusciAnneMulti ;
+      break ;
+    }
+        case "ResusciAnneOneHip": {
+      result = ManikinNameEnum.ResusciAnneOneHip ;
+      break ;
+    }
+        case "ResusciBaby": {
+      result = ManikinNameEnum.ResusciBaby ;
+      break ;
+    }
+        case "ResusciSim_StandngCPR_no_UUID": {
+      result = ManikinNameEnum.ResusciSim_StandngCPR_no_UUID ;
+      break ;
+    }
+        case "ResusciSim_StandngCPR_no_UUID_unlabeled": {
+      result = ManikinNameEnum.ResusciSim_StandngCPR_no_UUID_unlabeled ;
+      break ;
+    }
+        case "ResusciSim_StandngCPR_w_UUID": {
+      result = ManikinNameEnum.ResusciSim_StandngCPR_w_UUID ;
+      break ;
+    }
+        case "Resusci_Anne_Advanced_AED": {
+      result = ManikinNameEnum.Resusci_Anne_Advanced_AED ;
+      break ;
+    }
+        case "Resusci_Anne_QCPR": {
+      result = ManikinNameEnum.Resusci_Anne_QCPR ;
+      break ;
+    }
+        case "SimBaby": {
+      result = ManikinNameEnum.SimBaby ;
+      break ;
+    }
+        case "SimFL": {
+      result = ManikinNameEnum.SimFL ;
+      break ;
+    }
+        case "SimJunior_BLE": {
+      result = ManikinNameEnum.SimJunior_BLE ;
+      break ;
+    }
+        case "SimJunior_RC": {
+      result = ManikinNameEnum.SimJunior_RC ;
+      break ;
+    }
+        case "SimJunior_RC_BLE": {
+      result = ManikinNameEnum.SimJunior_RC_BLE ;
+      break ;
+    }
+        case "SimMan3GPlus": {
+      result = ManikinNameEnum.SimMan3GPlus ;
+      break ;
+    }
+        case "SimMan3GWifi": {
+      result = ManikinNameEnum.SimMan3GWifi ;
+      break ;
+    }
+        case "SimManAlS": {
+      result = ManikinNameEnum.SimManAlS ;
+      break ;
+    }
+        case "SimManEssential": {
+      result = ManikinNameEnum.SimManEssential ;
+      break ;
+    }
+        case "SimManWithFeedBack": {
+      result = ManikinNameEnum.SimManWithFeedBack ;
+      break ;
+    }
+        case "SimMan_ALS": {
+      result = ManikinNameEnum.SimMan_ALS ;
+      break ;
+    }
+        case "SimMan_RC": {
+      result = ManikinNameEnum.SimMan_RC ;
+      break ;
+    }
+        case "SimMan_RC_BLE": {
+      result = ManikinNameEnum.SimMan_RC_BLE ;
+      break ;
+    }
+        case "SimMom": {
+      result = ManikinNameEnum.SimMom ;
+      break ;
+    }
+        case "SimNewB_Classic": {
+      result = ManikinNameEnum.SimNewB_Classic ;
+      break ;
+    }
+        case "SimStatUS_Base_BLE": {
+      result = ManikinNameEnum.SimStatUS_Base_BLE ;
+      break ;
+    }
+        case "Simulation_Anne_Head": {
+      result = ManikinNameEnum.Simulation_Anne_Head ;
+      break ;
+    }
+        case "Sounds_Trainer": {
+      result = ManikinNameEnum.Sounds_Trainer ;
+      break ;
+    }
+        case "Uniqpro": {
+      result = ManikinNameEnum.Uniqpro ;
+      break ;
+    }
         default: {
       throw new LiquidTechnologies.Runtime.LtInvalidValueException( "Unknown enumeration value for Zalrevel.ManikinCapabilitiesLib.Enumerations.ManikinNameEnum [" + enumValue + "]" ) ;
     }
@@ -489,6 +905,9 @@ namespace Zalrevel.ManikinCapabilitiesLib
       SimSW,
       SimSWFullStopauto,
       VS2,
+      Any,
+      ALL,
+      HscBleClient,
     }
     public enum ResponseTypeEnum
     {
@@ -534,6 +953,58 @@ namespace Zalrevel.ManikinCapabilitiesLib
       P77,
       RAQCPR2,
       UnknownManikin,
+      Ambu_SimBaby2,
+      Ambu_SimJr,
+      Ambu_SimMan,
+      Ambu_SimNewB,
+      BradOnly,
+      Bx_AAR,
+      Hal,
+      Laryngoscopy_Trainer,
+      Leo,
+      MAN_NEO_HR,
+      ManikinNone,
+      MegaCode_Kelly_Adult_Advanced,
+      MegaCode_Kelly_Adult_Basic,
+      MegaCode_Kid,
+      NewGen_AAR,
+      Nursing_Anne,
+      Nursing_Anne_Head,
+      Nursing_Baby,
+      PatientSim2G_1,
+      PinkLilly,
+      Premature_Anne,
+      ResusciAnne,
+      ResusciAnneMulti,
+      ResusciAnneOneHip,
+      ResusciBaby,
+      ResusciSim_StandngCPR_no_UUID,
+      ResusciSim_StandngCPR_no_UUID_unlabeled,
+      ResusciSim_StandngCPR_w_UUID,
+      Resusci_Anne_Advanced_AED,
+      Resusci_Anne_QCPR,
+      SimBaby,
+      SimFL,
+      SimJunior_BLE,
+      SimJunior_RC,
+      SimJunior_RC_BLE,
+      SimMan3GPlus,
+      SimMan3GWifi,
+      SimManAlS,
+      SimManEssential,
+      SimManWithFeedBack,
+      SimMan_ALS,
+      SimMan_RC,
+      SimMan_RC_BLE,
+      SimMom,
+      SimNewB_Classic,
+      SimStatUS_Base_BLE,
+      Simulation_Anne_Head,
+      Sounds_Trainer,
+      Uniqpro,
+    }
+    public enum ParticipantRoleEnum
+    {
     }
   }
   [XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DependentSettingsGroupType", "http://www.zalrevel.com/ManikinCapabilities", true, false, false )]

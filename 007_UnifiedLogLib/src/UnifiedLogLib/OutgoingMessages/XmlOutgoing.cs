@@ -782,7 +782,7 @@ namespace Zalrevel.UnifiedLogLib {
 			set {
 				ClearChoice(((value == null) 
 								? "" 
-								: "event_"));
+								: "Event"));
 				if ((value == null)) {
 					m_Event = null;
 				}
