@@ -11,7 +11,6 @@ namespace LiquidTechnologies.Runtime
         public XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType groupType, XmlObjectBase.XmlElementType elementType,
             string elementName)
         {
-            GroupType = groupType;
             ElementName = elementName;
             Namespace = "";
             IsElement = true;
@@ -31,7 +30,6 @@ namespace LiquidTechnologies.Runtime
         public bool UnorderedContentExists { get; set; }
         public bool MixedContentExists { get; set; }
 
-        internal XmlObjectBase.XmlElementGroupType GroupType { get; }
         internal string ElementName { get; }
         internal bool IsElement { get; }
     }

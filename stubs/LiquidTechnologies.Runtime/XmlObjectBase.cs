@@ -62,12 +62,15 @@ namespace LiquidTechnologies.Runtime
         /// <summary>Checks an xs:any element's namespace against the schema's namespace list.</summary>
         public static void TestNamespace(string ns, string allowed, string targetNamespace)
         {
-            ns = ns ?? "";
-            bool ok = allowed.Split(' ').Any(a => a == "##any" || a == ns
+            if (!IsNamespaceAllowed(ns ?? "", allowed, targetNamespace))
+                throw new LtInvalidValueException("The namespace '" + ns + "' is not allowed here (" + allowed + ")");
+        }
+
+        static bool IsNamespaceAllowed(string ns, string allowed, string targetNamespace)
+        {
+            return allowed.Split(' ').Any(a => a == "##any" || a == ns
                 || (a == "##other" && ns != targetNamespace && ns != "")
                 || (a == "##local" && ns == "") || (a == "##targetNamespace" && ns == targetNamespace));
-            if (!ok)
-                throw new LtInvalidValueException("The namespace '" + ns + "' is not allowed here (" + allowed + ")");
         }
 
         public static XmlDocument LoadXmlDocument(string xml, SerializationContext context)
@@ -253,7 +256,8 @@ namespace LiquidTechnologies.Runtime
                             items.ReadItem(child, context);
                         break;
                     case XmlMemberInfoAttribute.MemberKind.Any:
-                        child = element.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => !used.Contains(e));
+                        child = element.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => !used.Contains(e)
+                            && IsNamespaceAllowed(e.NamespaceURI, info.AnyNamespaces, info.AnyTargetNamespace));
                         if (child != null)
                         {
                             used.Add(child);
