@@ -85,7 +85,7 @@ namespace CtgStreaming
             {
                 bool isInUse = (value != null && value.Trim() != "" && double.Parse(value, CultureInfo.InvariantCulture) > 0);
                 currentPattern.AddValue("FhrCustomDecelInUse", isInUse ? 1 : 0);
-                currentPattern.AddValue("FhrCustomDecelDepth", double.Parse(value, CultureInfo.InvariantCulture));
+                currentPattern.AddValue("FhrCustomDecelDepth", isInUse ? double.Parse(value, CultureInfo.InvariantCulture) : 0);
             }
             else if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float convertedValue))
             {

@@ -136,7 +136,7 @@ namespace CtgStreaming
         /// </summary>
         private static Configuration GetLoggerConfiguration()
         {
-            var loggerConfig = System.Configuration.ConfigurationManager.AppSettings;
+            var loggerConfig = new System.Collections.Specialized.NameValueCollection(System.Configuration.ConfigurationManager.AppSettings);
             loggerConfig["Logger:LogLocation"] = new ConfigStore().Build<IBaseFolders>().LogFolder;
             return new Configuration(loggerConfig);
         }

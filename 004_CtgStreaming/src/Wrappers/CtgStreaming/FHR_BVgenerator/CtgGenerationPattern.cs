@@ -81,7 +81,7 @@ namespace CtgStreaming
                         case "FhrSynchedDecel":
                         case "FhrEarlyDecel":
 
-                        case "FhrCustomDecel":
+                        case "FhrCustomDecelInUse":
                         case "FhrCustomDecelDepth":
                         case "FhrCustomDecelSlope":
                         case "FhrCustomDecelSmooth":

@@ -109,16 +109,10 @@ namespace CtgStreaming
             if (inputIndex > nextIndex + 50)
             { // we are missing a full messages worth of data, replace with plotted as dropped data
                 Console.WriteLine("Dropped data");
-                do {
-                    for (int i = 0; i < squareHalfPeriod; i++)
-                    {
-                        sampleData.Add(squareLow);
-                    }
-                    for (int i = 0; i < squareHalfPeriod; i++)
-                    {
-                        sampleData.Add(squareHigh);
-                    }
-                } while (sampleData.Count < inputIndex);
+                for (int i = 0; sampleData.Count < inputIndex; i++)
+                {
+                    sampleData.Add(i / squareHalfPeriod % 2 == 0 ? squareLow : squareHigh);
+                }
 
                 // dropping nothing from the new messages
                 AddNewData(sampleData.Count, inputIndex, samples, sampleCnt);
@@ -156,7 +150,7 @@ namespace CtgStreaming
         /// <param name="time">The time of the slot</param>
         public void DropDataBefore(int time)
         {
-            int cutOffIndex = time / samplePeriod;
+            int cutOffIndex = Math.Max((time - bufferStartTime) / samplePeriod, 0);
             
             sampleData.RemoveRange(0, cutOffIndex);
 
@@ -203,6 +197,10 @@ namespace CtgStreaming
                 }
                 double lo = sampleData[sampleInt];
                 double hi = sampleData[sampleInt + 1];
+                if (lo == Double.MaxValue || hi == Double.MaxValue)
+                {
+                    return Double.MaxValue;     // a gap: no data to interpolate
+                }
 
                 return lo + (hi - lo) * sampleFrac / samplePeriod;
             }
