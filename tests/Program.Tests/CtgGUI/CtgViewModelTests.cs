@@ -1,0 +1,77 @@
+namespace Program.Tests.CtgGUI
+{
+    using System;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using CtgStreaming;
+    using global::CtgGUI;
+    using global::CtgGUI.Ctg;
+    using Xunit;
+
+    /// <summary>The CTG the instructor applies from the library: into 004's curves, the EFM editor's view and the EFM stream.</summary>
+    [Collection("FetalSim")]
+    public class CtgViewModelTests
+    {
+        [Fact]
+        public void AnAppliedPatternRunsIntoTheEditorsViewAndOutToTheEfmMonitors()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Part004", "TwoPhasePattern.xml"), Path.Combine(folder, "TwoPhase.xml"));
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a pattern");
+
+            int port;
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+
+            var library = new CtgLibraryViewModel { Folder = folder };
+            var options = new CtgOptions_VM(library);
+            var editor = new CtgInstructorMonitor_VM(library);
+            try
+            {
+                options.SetupParameters();
+                Assert.Equal(new[] { "TwoPhase" }, library.Patterns);
+
+                using (var efm = new CtgData(new CtgStreamingBase("127.0.0.2", port, true, null)))
+                {
+                    library.StartStreaming("127.0.0.2", port);
+                    library.SelectedPattern = "TwoPhase";
+
+                    // paused: nothing applied, the CTG stands
+                    options.Library.IsEnabled = false;
+                    Assert.False(library.Apply());
+                    library.Advance();
+                    Assert.Equal(0, library.Time);
+                    Assert.Equal(-1, editor.Step);
+                    Assert.True(double.IsNaN(editor.Fhr));
+
+                    options.Library.IsEnabled = true;
+                    Assert.True(library.Apply());
+                    Assert.Equal("TwoPhase", library.AppliedPattern);
+                    for (int i = 0; i < 80; i++)
+                        library.Advance();
+
+                    CurveBuffer fhr = library.Data.GetBuffer("FHR");
+                    Assert.Equal(20, editor.Seconds);
+                    Assert.Equal(1, editor.Step);
+                    Assert.Equal(fhr.GetSample(20000), editor.Fhr);
+                    Assert.Equal(library.Data.GetBuffer("UA").GetSample(20000), editor.Ua);
+                    Assert.InRange(editor.Fhr, 100, 190);
+
+                    while (efm.GetBuffer("FHR").Samples.Count < 80 && efm.Receive())
+                    {
+                    }
+                    Assert.Equal(fhr.Samples, efm.GetBuffer("FHR").Samples);
+                }
+            }
+            finally
+            {
+                library.Stop();
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
