@@ -4,7 +4,9 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
-using CommonActionModel;
+using static CommonActionEditor.CommonActionModel;
+using SapsCommonResources;
+using SapsCommonResources.DataModels;
 
 namespace CommonActionEditor
 {
@@ -58,7 +60,7 @@ namespace CommonActionEditor
         /// <param name="path">The path.</param>
         /// <param name="probableEventList">ProbableEvent list.</param>
         public static void ReadCommonActionsFromFile(string path, 
-            out List<ProbEvent> probableEventList, CommonActionModel.CommonActionModel model)
+            out List<ProbEvent> probableEventList, CommonActionModel model)
         {
             ProbEvent probableEvent;
 
@@ -195,7 +197,7 @@ namespace CommonActionEditor
         /// <param name="defaultEventName">Default name of the event.</param>
         /// <returns></returns>
         private static string lookupDefault(string tag, string route, string defaultEventName,
-            CommonActionModel.CommonActionModel model)
+            CommonActionModel model)
         {
             if (model != null &&
                 model.findDefaultEventElementByTag(tag) != null)
@@ -208,7 +210,7 @@ namespace CommonActionEditor
             }
             else
             {
-                Drug drug = CommonActionModel.DrugList.GetDrugFromEnum(tag);
+                Drug drug = DrugList.GetDrugFromEnum(tag);
                 if (drug != null)
                 {
                     return drug.DisplayName + ", " + route;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DruglibManaged;
 using SapsCommonResources;
-using CommonActionModel;
+using static CommonActionEditor.CommonActionModel;
 using SapsCommonResources.DataModels;
 
 namespace CommonActionEditor

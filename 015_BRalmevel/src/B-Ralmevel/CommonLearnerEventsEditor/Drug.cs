@@ -25,7 +25,7 @@ namespace CommonActionEditor
         public void AddAdminType(DrugAdminInfo drugInfo)
         {
             string adminType = drugInfo.adminType.ToString();
-            if (drugInfo.picture == FocusPictureType.INHALER)
+            if (drugInfo.picture == FocusPictureType.PICT_INHALER)
                 adminType = "INHALER";
             string transAdminType = Translator.drugAdminTypeTranslate(adminType);
             if (!adminList.ContainsKey(transAdminType))

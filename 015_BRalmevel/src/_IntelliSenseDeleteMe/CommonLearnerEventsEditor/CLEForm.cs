@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
 using UnifiedTools;
+using SapsCommonResources;
+using SapsCommonResources.DataModels;
 
 
 namespace CommonActionEditor
@@ -918,7 +920,7 @@ namespace CommonActionEditor
 			addBtn.Enabled = false;
 			CommonActionModel.SrcListType srcListChoice = (CommonActionModel.SrcListType)srcListType.SelectedIndex;
 			LoadSrcList( srcListChoice );
-			if ( srcListChoice == CommonActionModel.SrcListType.Custom )
+			if ( srcListChoice == CommonActionModel.SrcListType.CustomActions )
 			{
 				updateLayout( true, false );
 			}
@@ -1404,7 +1406,7 @@ namespace CommonActionEditor
 							{
 								System.Collections.IEnumerator adminTypeEnumerator = (System.Collections.IEnumerator)drug.AdminTypeList.Keys.GetEnumerator();
 								adminTypeEnumerator.MoveNext();
-								drugRoute = new CommonActionModel.CommonActionItem( adminTypeEnumerator.Current.ToString() );
+								drugRoute = new CommonActionModel.CommonActionItem( drug.AdminTypeList[adminTypeEnumerator.Current.ToString()], adminTypeEnumerator.Current.ToString() );
 							}
 							else if ( drug.AdminTypeList.Keys.Count > 1 )
 							{
@@ -1412,7 +1414,7 @@ namespace CommonActionEditor
 								foreach ( KeyValuePair<string, string> pair in drug.AdminTypeList )
 								{
 									var menuItem = SelectRouteMenu.Items.Add(SapsCommonResources.Translator.drugAdminTypeTranslate(pair.Key));
-									menuItem.Tag = new CommonActionModel.CommonActionItem(pair.Key);
+									menuItem.Tag = new CommonActionModel.CommonActionItem(pair.Value, pair.Key);
 								}
 								itemForSelectRoute = item;
 								itemUnderMouseToDropForSelectRoute = itemUnderMouse;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using DruglibManaged;
 using SapsCommonResources;
+using SapsCommonResources.DataModels;
 using System.Windows.Forms;
 
 namespace CommonActionEditor
@@ -65,7 +66,7 @@ namespace CommonActionEditor
 					string type = parts[1].Trim();
 					if ((object)da != null)
 					{
-						if (da.picture == FocusPictureType.INHALER)
+						if (da.picture == FocusPictureType.PICT_INHALER)
 							type = "INHALER";      // Picture type for an inhaler is shared with all other kind of sprays
 
 						this._title = Translator.drugNameTranslate(da.drugId.ToString()) + ", " +
@@ -121,6 +122,14 @@ namespace CommonActionEditor
 			public override int GetHashCode()
 			{
 				return Key.GetHashCode();
+			}
+
+			/// <summary>
+			/// Items are equal when their Keys are, as their hashcodes are.
+			/// </summary>
+			public override bool Equals(object obj)
+			{
+				return obj is CommonActionItem && Key == (obj as CommonActionItem).Key;
 			}
 
             static public Dictionary<string, string> tagToUnifiedEventId = new Dictionary<string, string>();
@@ -438,17 +447,17 @@ namespace CommonActionEditor
 
 						if (i == 0)
 						{
-							ProbEvent pe = new ProbEvent(ca.Key, cai.Key, seq, "", 0, "", 0, "", "", "", "", "", 0 );
+							ProbEvent pe = new ProbEvent(ca.Key, cai.Key, seq, "", 0, "", 0, "", ca.Key, "", "", "", 0 );
 							currentActions.Add(pe);
 						}
 						else if (i == 1)
 						{
-							ProbEvent pe = new ProbEvent(ca.Key, "", 0, cai.Key, seq, "", 0, "", "", "", "", "", 0 );
+							ProbEvent pe = new ProbEvent(ca.Key, "", 0, cai.Key, seq, "", 0, "", ca.Key, "", "", "", 0 );
 							currentActions.Add(pe);
 						}
 						else if (i == 2)
 						{
-							ProbEvent pe = new ProbEvent(ca.Key, "", 0, "", 0, cai.Key, seq, "", "", "", "", "", 0 );
+							ProbEvent pe = new ProbEvent(ca.Key, "", 0, "", 0, cai.Key, seq, "", ca.Key, "", "", "", 0 );
 							currentActions.Add(pe);
 						}
 					}
@@ -1093,7 +1102,7 @@ namespace CommonActionEditor
 				if (dirty != value)
 				{
 					dirty = value;	
-					DirtyChanged(dirty);
+					DirtyChanged?.Invoke(dirty);
 				}
 			}
 		}
