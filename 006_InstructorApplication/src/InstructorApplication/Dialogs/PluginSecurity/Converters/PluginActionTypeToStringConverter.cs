@@ -12,11 +12,11 @@ namespace InstructorApplication.Dialogs.PluginSecurity.Converters
             var pluginActionTypeEnum = (PluginActionTypeEnum)value;
             switch (pluginActionTypeEnum)
             {
-                case PluginActionTypeEnum.Activate:
+                case PluginActionTypeEnum.Enable:
                     return Properties.Resources.PluginActionTypeEnumActivate;
-                case PluginActionTypeEnum.DontActivate:
+                case PluginActionTypeEnum.Disable:
                     return Properties.Resources.PluginActionTypeEnumDontActivate;
-                case PluginActionTypeEnum.AskMeLater:
+                case PluginActionTypeEnum.None:
                     return Properties.Resources.PluginActionTypeEnumAskMeLater;
             }
             return pluginActionTypeEnum.ToString();
@@ -27,7 +27,7 @@ namespace InstructorApplication.Dialogs.PluginSecurity.Converters
             var strValue = (string)value;
             foreach (var type in Enum.GetNames(typeof(PluginActionTypeEnum)))
             {
-                if (strValue == Properties.Resources.ResourceManager.GetString("PluginActionTypeEnum" + type))
+                if (strValue == (string)Convert(Enum.Parse(typeof(PluginActionTypeEnum), type), targetType, parameter, culture))
                     return Enum.Parse(typeof(PluginActionTypeEnum), type);
             }
 

@@ -77,7 +77,7 @@ namespace InstructorApplication.Dialogs.PluginSecurity.ViewModels
                 customDialog.Icon = SystemIcons.Information;
                 if (customDialog.ShowDialog() == true)
                 {
-                    if (customDialog.DialogResult == CustomDialogResult.LeftButton)
+                    if (customDialog.DialogResult == CustomDialogResult.First)
                     {
                         SavePluginChanges();
                         OnCloseDialog?.Invoke(true);
@@ -109,7 +109,7 @@ namespace InstructorApplication.Dialogs.PluginSecurity.ViewModels
             PluginServicesProvider.PluginService.UpdatePluginsAction(PluginsList
                 .Select(i => (
                     i.Id,
-                    i.IsInstalled ? PluginActionTypeEnum.Install : PluginActionTypeEnum.Uninstall,
+                    i.IsInstalled ? PluginActionTypeEnum.Enable : PluginActionTypeEnum.Disable,
                     i.PluginPath
                 ))
                 .ToList());
