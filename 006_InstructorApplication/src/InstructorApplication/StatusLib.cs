@@ -10,6 +10,7 @@ using Lleap.Ui.Base.Bases;
 using NetDataLib;
 using NetParamLibCS;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using LLEAP.Essentials;
 using Zalrevel.ManikinParameters;
 using SapsCommonResources;

@@ -7,6 +7,7 @@ using Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using Lleap.EventHub.Handler.Services.LleapEventHubHandler;
 using Lleap.Ui.Base.Bases.Forms;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using ObsaVex;
 using NetClientLib;
 using NetDataLib;

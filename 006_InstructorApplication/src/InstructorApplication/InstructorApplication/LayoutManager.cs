@@ -1,6 +1,7 @@
 using InstructorApplication.Base;
 using Zalrevel.ScenarioFileLib;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using ObsaVex;
 using Microsoft.Win32;
 using NetDataLib;

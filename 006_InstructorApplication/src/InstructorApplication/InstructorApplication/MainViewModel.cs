@@ -7,6 +7,7 @@ using Zalrevel.ScenarioFileLib.Enumerations;
 using ElteNo;
 using ElteNoPublic.Startup;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using ElteNoWPF;
 using ElteNoWPF.InstructorInfo;
 using ElteNoWPF.InputDialog;

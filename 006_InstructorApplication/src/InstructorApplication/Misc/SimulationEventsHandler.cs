@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using Lleap.EventHub.Handler;
 using ElteNoWPF.Manikin_PC_Status;
 using static ElteNoWPF.Manikin_PC_Status.ManikinStatus_ViewModel;

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using NetClientLib;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using InstructorApplication.Properties;
 using NetDataLib;
 

@@ -7,6 +7,7 @@ using NetDataLib;
 using NetRpcLib;
 using ObsaVex;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using SapsCommonResources;
 using InstructorApplication.Properties;
 using System.Windows.Threading;

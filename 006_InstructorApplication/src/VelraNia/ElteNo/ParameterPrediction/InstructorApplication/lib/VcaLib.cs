@@ -1,5 +1,6 @@
 using Zalrevel.Startup;
 using ElteNoPublic.Tools;
+using Log = ElteNoPublic.Tools.Log;
 using Lleap.Common.Configs;
 using Lleap.EventHub.Handler.Interfaces;
 using Lleap.EventHub.Handler.Services.LleapEventHubHandler;
