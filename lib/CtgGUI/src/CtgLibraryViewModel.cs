@@ -136,7 +136,7 @@ namespace CtgGUI
                 Data = new CtgData(Generation, streaming);
                 Time = 0;
                 if (timer == null)
-                    timer = new Timer(o => Advance(), null, CtgData.SamplePeriod, CtgData.SamplePeriod);
+                    timer = new Timer(OnTimer, null, CtgData.SamplePeriod, CtgData.SamplePeriod);
             }
             NotifyPropertyChanged(() => Data);
         }
@@ -149,6 +149,14 @@ namespace CtgGUI
             {
                 Time += CtgData.SamplePeriod;
                 Data.Tick(Time);
+            }
+        }
+
+        private void OnTimer(object state)
+        {
+            lock (tickLock)
+            {
+                if (timer != null) Advance();
             }
         }
 

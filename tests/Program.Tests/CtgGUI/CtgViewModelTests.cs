@@ -4,6 +4,7 @@ namespace Program.Tests.CtgGUI
     using System.IO;
     using System.Net;
     using System.Net.Sockets;
+    using System.Threading;
     using CtgStreaming;
     using global::CtgGUI;
     using global::CtgGUI.Ctg;
@@ -71,6 +72,34 @@ namespace Program.Tests.CtgGUI
             {
                 library.Stop();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ASessionStartRunsTheCtgFromItsBeginningAndAPauseHoldsIt()
+        {
+            var library = new CtgLibraryViewModel();
+            var obstetrics = new Obstetrics_VM(library, null, null);
+            try
+            {
+                library.Advance();
+                CtgData before = library.Data;
+
+                library.IsEnabled = false; // the session starts paused
+                obstetrics.SessionStarting();
+                Assert.NotSame(before, library.Data);
+                Thread.Sleep(4 * CtgData.SamplePeriod);
+                Assert.Equal(0, library.Time);
+
+                library.IsEnabled = true;
+                Thread.Sleep(4 * CtgData.SamplePeriod);
+                library.Stop();
+                Assert.InRange(library.Time, CtgData.SamplePeriod, 8 * CtgData.SamplePeriod);
+                Assert.Equal(library.Time / CtgData.SamplePeriod, library.Data.GetBuffer("FHR").Samples.Count);
+            }
+            finally
+            {
+                library.Stop();
             }
         }
     }
