@@ -17,6 +17,9 @@ namespace Lleap.Common.Abstractions
 
         void DeleteSubKey(string subkey, bool throwOnMissingSubKey);
 
+        /// <summary>The value, or null where the key has no value of that name.</summary>
+        object GetValue(string name);
+
         /// <summary>The value, or defaultValue where the key has no value of that name.</summary>
         object GetValue(string name, object defaultValue);
 

@@ -61,6 +61,8 @@ namespace Lleap.Common.Abstractions
 
             public void DeleteSubKey(string subkey, bool throwOnMissingSubKey) => key.DeleteSubKey(subkey, throwOnMissingSubKey);
 
+            public object GetValue(string name) => key.GetValue(name);
+
             public object GetValue(string name, object defaultValue) => key.GetValue(name, defaultValue);
 
             public void SetValue(string name, object value) => key.SetValue(name, value);
