@@ -72,6 +72,8 @@ namespace Zalrevel.ScenarioFileLib
 		{
 			VENOUS = 0,
 			ARTERIAL = 1,
+			Internal = 2,
+			External = 3,
 		}
 
 		#endregion
@@ -81,6 +83,7 @@ namespace Zalrevel.ScenarioFileLib
 			ATONIC = 0,
 			HOLD = 1,
 			TONIC = 2,
+			True = 3,
 		}
 
 		#endregion
@@ -334,6 +337,8 @@ namespace Zalrevel.ScenarioFileLib
 			STRIDOR = 8,
 			WHEEZES = 9,
 			NO_SOUND = 10,
+			LaboredSound = 11,
+			DeepSound = 12,
 		}
 
 		#endregion
@@ -383,6 +388,8 @@ namespace Zalrevel.ScenarioFileLib
 			OFF = 0,
 			SIMPLE = 1,
 			TENSION = 2,
+			Bilateral = 3,
+			Unilateral = 4,
 		}
 
 		#endregion
@@ -441,6 +448,8 @@ namespace Zalrevel.ScenarioFileLib
 			DISABLED = 0,
 			ENABLED = 1,
 			INFLATED = 2,
+			Distended = 3,
+			Max = 4,
 		}
 
 		#endregion
@@ -527,6 +536,8 @@ namespace Zalrevel.ScenarioFileLib
 		{
 			NO_RESPONSE = 0,
 			CONTINOUS_FIRMING = 1,
+			Response = 2,
+			None = 3,
 		}
 
 		#endregion

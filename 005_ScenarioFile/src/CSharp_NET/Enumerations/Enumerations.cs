@@ -124,6 +124,12 @@ namespace Zalrevel.ScenarioFileLib
 				case BleedingTypeEnum.ARTERIAL: 
 					return "ARTERIAL";
 
+				case BleedingTypeEnum.Internal: 
+					return "Internal";
+
+				case BleedingTypeEnum.External: 
+					return "External";
+
 				default :
 					throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue.ToString() + "]");
 			}
@@ -142,6 +148,12 @@ namespace Zalrevel.ScenarioFileLib
 
 				case "ARTERIAL": 
 					return BleedingTypeEnum.ARTERIAL;
+
+				case "Internal": 
+					return BleedingTypeEnum.Internal;
+
+				case "External": 
+					return BleedingTypeEnum.External;
 
 				default :
 					throw new LtInvalidValueException ("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BleedingTypeEnum [" + enumValue + "]");
@@ -641,6 +653,9 @@ namespace Zalrevel.ScenarioFileLib
 				case BoggyUterusEnum.TONIC: 
 					return "TONIC";
 
+				case BoggyUterusEnum.True: 
+					return "True";
+
 				default :
 					throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue.ToString() + "]");
 			}
@@ -662,6 +677,9 @@ namespace Zalrevel.ScenarioFileLib
 
 				case "TONIC": 
 					return BoggyUterusEnum.TONIC;
+
+				case "True": 
+					return BoggyUterusEnum.True;
 
 				default :
 					throw new LtInvalidValueException ("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.BoggyUterusEnum [" + enumValue + "]");

@@ -19,6 +19,10 @@ namespace Zalrevel.ScenarioFileLib
 					return "ENABLED";
 				case StomachDistentionEnum.INFLATED:
 					return "INFLATED";
+				case StomachDistentionEnum.Distended:
+					return "Distended";
+				case StomachDistentionEnum.Max:
+					return "Max";
 				default:
 					throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.StomachDistentionEnum [" + enumValue.ToString() + "]");
 			}
@@ -34,6 +38,10 @@ namespace Zalrevel.ScenarioFileLib
 					return StomachDistentionEnum.ENABLED;
 				case "INFLATED":
 					return StomachDistentionEnum.INFLATED;
+				case "Distended":
+					return StomachDistentionEnum.Distended;
+				case "Max":
+					return StomachDistentionEnum.Max;
 				default:
 					throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.StomachDistentionEnum [" + enumValue + "]");
 			}

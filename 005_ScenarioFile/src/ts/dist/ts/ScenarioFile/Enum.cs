@@ -50,6 +50,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return "SIMPLE";
                 case Enumerations.PneumothoraxEnum.TENSION:
                     return "TENSION";
+                case Enumerations.PneumothoraxEnum.Bilateral:
+                    return "Bilateral";
+                case Enumerations.PneumothoraxEnum.Unilateral:
+                    return "Unilateral";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue.ToString() + "]");
             }
@@ -63,6 +67,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return Enumerations.PneumothoraxEnum.SIMPLE;
                 case "TENSION":
                     return Enumerations.PneumothoraxEnum.TENSION;
+                case "Bilateral":
+                    return Enumerations.PneumothoraxEnum.Bilateral;
+                case "Unilateral":
+                    return Enumerations.PneumothoraxEnum.Unilateral;
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.PneumothoraxEnum [" + enumValue + "]");
             }
@@ -298,6 +306,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return "NO_RESPONSE";
                 case Enumerations.UterusMassageResponseEnum.CONTINOUS_FIRMING:
                     return "CONTINOUS_FIRMING";
+                case Enumerations.UterusMassageResponseEnum.Response:
+                    return "Response";
+                case Enumerations.UterusMassageResponseEnum.None:
+                    return "None";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UterusMassageResponseEnum [" + enumValue.ToString() + "]");
             }
@@ -309,6 +321,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return Enumerations.UterusMassageResponseEnum.NO_RESPONSE;
                 case "CONTINOUS_FIRMING":
                     return Enumerations.UterusMassageResponseEnum.CONTINOUS_FIRMING;
+                case "Response":
+                    return Enumerations.UterusMassageResponseEnum.Response;
+                case "None":
+                    return Enumerations.UterusMassageResponseEnum.None;
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.UterusMassageResponseEnum [" + enumValue + "]");
             }
@@ -464,6 +480,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return "WHEEZES";
                 case Enumerations.LungSoundEnum.NO_SOUND:
                     return "NO_SOUND";
+                case Enumerations.LungSoundEnum.LaboredSound:
+                    return "LaboredSound";
+                case Enumerations.LungSoundEnum.DeepSound:
+                    return "DeepSound";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.LungSoundEnum [" + enumValue.ToString() + "]");
             }
@@ -493,6 +513,10 @@ namespace Zalrevel.ScenarioFileLib {
                     return Enumerations.LungSoundEnum.WHEEZES;
                 case "NO_SOUND":
                     return Enumerations.LungSoundEnum.NO_SOUND;
+                case "LaboredSound":
+                    return Enumerations.LungSoundEnum.LaboredSound;
+                case "DeepSound":
+                    return Enumerations.LungSoundEnum.DeepSound;
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.LungSoundEnum [" + enumValue + "]");
             }
