@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using ResponseRange = ManikinCapabilitiesHelperCsNet.ResponseRange;
 
 namespace Zalrevel.ManikinCapabilitiesHelper {
+    using ManikinCapabilities = Zalrevel.ManikinCapabilitiesLib.ManikinCapabilities;
 
     public class ManikinCapabilitiesModel {
 
@@ -547,7 +548,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             if (response.OptionalOn != null && response.OptionalOn.ManikinCol.Count > 0) {
                 if (platform != Enumerations.PlatformNameEnum.Any) {
                     foreach (OptionalType opt in response.OptionalOn.ManikinCol) {
-                        if (opt.Name == platform.ToString()) {
+                        if (opt.Name == Enumerations.PlatformNameEnumToString(platform)) {
                             return GetOptionalStatusForParameter(responseId);
                         }
                     }
@@ -567,7 +568,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             if( response.NotSupportedOn != null ) {
                 if (platform != Enumerations.PlatformNameEnum.Any) {
                     foreach (ManikinType manikin in response.NotSupportedOn.ManikinCol) {
-                        if (manikin.Name == platform.ToString()) {
+                        if (manikin.Name == Enumerations.PlatformNameEnumToString(platform)) {
                             return false;
                         }
                     }
@@ -591,7 +592,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             } else if( response.SupportedOn != null ) {
                 if (platform != Enumerations.PlatformNameEnum.Any) {
                     foreach (ManikinType manikin in response.SupportedOn.ManikinCol) {
-                        if (manikin.Name == platform.ToString()) {
+                        if (manikin.Name == Enumerations.PlatformNameEnumToString(platform)) {
                             return true;
                         }
                     }
@@ -866,7 +867,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             if( sensor.NotSupportedOn != null ) {
                 if (platform != Enumerations.PlatformNameEnum.Any) {
                     foreach (ManikinType manikin in sensor.NotSupportedOn.ManikinCol) {
-                        if (manikin.Name == platform.ToString()) {
+                        if (manikin.Name == Enumerations.PlatformNameEnumToString(platform)) {
                             return false;
                         }
                     }
@@ -890,7 +891,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             } else if( sensor.SupportedOn != null ) {
                 if (platform != Enumerations.PlatformNameEnum.Any) {
                     foreach (ManikinType manikin in sensor.SupportedOn.ManikinCol) {
-                        if (manikin.Name == platform.ToString()) {
+                        if (manikin.Name == Enumerations.PlatformNameEnumToString(platform)) {
                             return true;
                         }
                     }
@@ -973,7 +974,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                 return CompatibilityStatusEnum.Compatible;
             }
 
-            if( setType != SetTypeEnum.Absolute ) {
+            if( setType != SetTypeEnum.SET_ABSOLUTE ) {
                 double newDouble;
                 if( !ManikinCapabilitiesModel.TryParseDouble( newValue, out newDouble ) ) {
                     return CompatibilityStatusEnum.ValueOutOfRange;
@@ -1004,7 +1005,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             if( response == null ) {
                 return false;
             }
-            return response.DataType == Enumerations.ResponseTypeEnumToString(Enumerations.ResponseTypeEnum.ActionType);
+            return response.DataType == Enumerations.ResponseTypeEnumToString(Enumerations.ResponseTypeEnum.Action);
         }
 
         public string GetDataType( AllResponsesEnum responseId, Enumerations.ManikinNameEnum manikinName, out bool canBeSetRelative, out bool hasMapping ) {
@@ -1218,7 +1219,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                 return null;
             }
 
-            if ((int)manikinName == (int)Enumerations.PlatformNameEnum.Any && response.EnumToNumericMap != null && response.EnumToNumericMap.MappingCol != null) {
+            if (manikinName == Enumerations.ManikinNameEnum.SimFL && response.EnumToNumericMap != null && response.EnumToNumericMap.MappingCol != null) {
                 choices = new List<string>();
                 foreach( MapEnumToNumericType mapping in response.EnumToNumericMap.MappingCol ) {
                     choices.Add( mapping.Name );
@@ -1336,7 +1337,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             }
 
             if( choices == null ) {
-                if( !hasMapping || (int)manikinName != (int)Enumerations.PlatformNameEnum.Any ) {
+                if( !hasMapping || manikinName != Enumerations.ManikinNameEnum.SimFL ) {
                     if( !enumListLookup.ContainsKey( response.DataType ) ) {
                         return new List<string>();
                     }

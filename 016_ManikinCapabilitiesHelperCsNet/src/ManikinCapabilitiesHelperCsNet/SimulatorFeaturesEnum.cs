@@ -58,5 +58,29 @@ public enum SimulatorFeaturesEnum
     /// all SimulatorVersions that are supported
     /// by the simulator model.</para>
     /// </summary>
-    DeliveryModuleBreech 
+    DeliveryModuleBreech,
+
+    /// <summary>
+    /// Indicates that the given simulator
+    /// has a CTG (fetal heart rate and contractions)
+    /// </summary>
+    HasCTG,
+
+    /// <summary>
+    /// Indicates that the given simulator
+    /// has palpable pulses and shockable rhythms (VFib etc.)
+    /// </summary>
+    HasPulseVFibEtc,
+
+    /// <summary>
+    /// Indicates that the given simulator
+    /// has the automatic delivery module
+    /// </summary>
+    AutomaticDeliveryModule,
+
+    /// <summary>
+    /// Indicates that the given simulator
+    /// is a neonate
+    /// </summary>
+    fNeonatal
 }
