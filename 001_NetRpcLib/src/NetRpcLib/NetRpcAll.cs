@@ -9,6 +9,10 @@ using NetFileLib;
 
 namespace NetRpcLib
 {
+    using DrugCategory = DruglibManaged.DrugCategory;
+    using DrugEnum = DruglibManaged.DrugEnum;
+    using UnitValue = DruglibManaged.UnitValue;
+
     [System.Serializable]
     public class EnumData
     {

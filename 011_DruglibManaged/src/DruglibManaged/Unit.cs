@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 namespace DruglibManaged
 {
 	[Serializable]
@@ -46,6 +47,40 @@ namespace DruglibManaged
 			}
 			array[this.elements.Length] = ue;
 			this.elements = array;
+		}
+
+		// A volume: litres, or a length cubed.
+		public bool unitIsVolume()
+		{
+			return this.elements.Length == 1 && ((this.elements[0].unitType == UnitTypeEnum.UNIT_L && this.elements[0].exponent == 1) ||
+				(this.elements[0].isLength() && this.elements[0].exponent == 3));
+		}
+
+		// Each element has one of the other unit's, of a compatible type and the same exponent.
+		public bool compatibleWith(Unit u)
+		{
+			List<UnitElement> unmatched = new List<UnitElement>(u.elements);
+			foreach (UnitElement e in this.elements)
+			{
+				UnitElement match = unmatched.Find(o => o.exponent == e.exponent && e.isCompatibleUnitType(o));
+				if (match == null)
+				{
+					return false;
+				}
+				unmatched.Remove(match);
+			}
+			return unmatched.Count == 0;
+		}
+
+		// The unit's size in base units.
+		internal double scale()
+		{
+			double factor = 1.0;
+			foreach (UnitElement e in this.elements)
+			{
+				factor *= Math.Pow(e.scale(), e.exponent);
+			}
+			return factor;
 		}
 
 		public UnitElement[] elements;

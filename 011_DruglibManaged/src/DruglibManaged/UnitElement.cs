@@ -40,6 +40,38 @@ namespace DruglibManaged
 			return e;
 		}
 
+		// Types of one kind convert into each other (the native isCompatibleUnitType): time (s, min, h) and length (m, mile, inch, cm).
+		internal bool isCompatibleUnitType(UnitElement ue)
+		{
+			return this.unitType == ue.unitType || (this.isTime() && ue.isTime()) || (this.isLength() && ue.isLength());
+		}
+
+		internal bool isTime()
+		{
+			return this.unitType >= UnitTypeEnum.UNIT_S && this.unitType <= UnitTypeEnum.UNIT_HR;
+		}
+
+		internal bool isLength()
+		{
+			return this.unitType >= UnitTypeEnum.UNIT_M && this.unitType <= UnitTypeEnum.UNIT_CM;
+		}
+
+		// The element's size in its kind's base unit (s, m, g, L, ...), to the power 1.
+		internal double scale()
+		{
+			double factor;
+			switch (this.unitType)
+			{
+			case UnitTypeEnum.UNIT_MIN: factor = 60.0; break;
+			case UnitTypeEnum.UNIT_HR: factor = 3600.0; break;
+			case UnitTypeEnum.UNIT_MIUS: factor = 1609.344; break;
+			case UnitTypeEnum.UNIT_INCH: factor = 0.0254; break;
+			case UnitTypeEnum.UNIT_CM: factor = 0.01; break;
+			default: factor = 1.0; break;
+			}
+			return factor * Math.Pow(1000.0, (double)this.prefix);
+		}
+
 		public UnitTypeEnum unitType;
 
 		public UnitPrefix prefix;

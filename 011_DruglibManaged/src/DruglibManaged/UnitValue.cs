@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 namespace DruglibManaged
 {
 	[Serializable]
@@ -27,6 +28,52 @@ namespace DruglibManaged
 		{
 			this.value = 0.0;
 			this.unit = new Unit();
+		}
+
+		// The product; an element of the other value that is compatible with one of this value's is expressed in it, so they cancel or combine.
+		public UnitValue mul(UnitValue uv)
+		{
+			double product = this.value * uv.value;
+			List<UnitElement> elements = new List<UnitElement>();
+			foreach (UnitElement e in this.unit.elements)
+			{
+				elements.Add(new UnitElement(e));
+			}
+			foreach (UnitElement o in uv.unit.elements)
+			{
+				UnitElement same = elements.Find(e => e.isCompatibleUnitType(o));
+				if (same == null)
+				{
+					elements.Add(new UnitElement(o));
+					continue;
+				}
+				product *= Math.Pow(o.scale() / same.scale(), o.exponent);
+				same.exponent += o.exponent;
+				if (same.exponent == 0)
+				{
+					elements.Remove(same);
+				}
+			}
+			return new UnitValue(product, new Unit { elements = elements.ToArray() });
+		}
+
+		public UnitValue div(UnitValue uv)
+		{
+			Unit inverse = new Unit();
+			foreach (UnitElement e in uv.unit.elements)
+			{
+				inverse.addElement(new UnitElement(e.unitType, e.prefix, -e.exponent));
+			}
+			return this.mul(new UnitValue(1.0 / uv.value, inverse));
+		}
+
+		public UnitValue convertTo(Unit u)
+		{
+			if (!this.unit.compatibleWith(u))
+			{
+				throw new ArgumentException("Units are not compatible", nameof(u));
+			}
+			return new UnitValue(this.value * this.unit.scale() / u.scale(), u);
 		}
 
 		public double value;

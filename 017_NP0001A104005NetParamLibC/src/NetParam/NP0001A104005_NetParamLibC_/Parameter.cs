@@ -250,7 +250,7 @@ namespace NetParamLibCS
             {
                 ClientWarningManager.get().reportException(e);
             }
-            NotifyPropertyChanged(paramValue);
+            NotifyPropertyChanged(nameof(paramValue));
             return 0;
         }
 

@@ -133,6 +133,7 @@ namespace NetParamLibCS
             if (l_Parameter == null)
             {
                 l_Parameter = ParameterFactory.sGet().createParameter(aVariantData, aSetParamCall);
+                mMainParameterList.AddParameter(l_Parameter);
             }
             if (l_Parameter != null)
             {
@@ -151,6 +152,7 @@ namespace NetParamLibCS
             if (l_Parameter == null)
             {
                 l_Parameter = ParameterFactory.sGet().createParameter(aEntry.mData, aSetParamCall);
+                mMainParameterList.AddParameter(l_Parameter);
             }
             l_ParameterList.AddParameter(l_Parameter);
             return l_Parameter;
@@ -165,6 +167,7 @@ namespace NetParamLibCS
             {
                 l_Parameter = ParameterFactory.sGet().createParameter(aParameterName, aParameterDescr, aParameterType,
                     aVariantType, null);
+                mMainParameterList.AddParameter(l_Parameter);
             }
             l_ParameterList.AddParameter(l_Parameter);
             return l_Parameter;

@@ -1,0 +1,49 @@
+namespace Program.Tests.Part011
+{
+    using System;
+    using DruglibManaged;
+    using Xunit;
+
+    public class UnitValueTests
+    {
+        private static Unit U(params (UnitTypeEnum type, UnitPrefix prefix, int exponent)[] elements)
+        {
+            var unit = new Unit();
+            foreach (var e in elements)
+            {
+                unit.addElement(new UnitElement(e.type, e.prefix, e.exponent));
+            }
+            return unit;
+        }
+
+        [Fact]
+        public void ConcentrationTimesVolumeCancelsAcrossPrefixesAndDividesBack()
+        {
+            var concentration = new UnitValue(5, U((UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1), (UnitTypeEnum.UNIT_L, UnitPrefix.MILLI, -1)));
+            var volume = new UnitValue(0.002, U((UnitTypeEnum.UNIT_L, UnitPrefix.NONE, 1)));
+
+            var dose = concentration.mul(volume);
+            var back = dose.div(concentration);
+
+            Assert.Equal(10, dose.value, 9);
+            Assert.Single(dose.unit.elements);
+            Assert.Equal(UnitTypeEnum.UNIT_G, dose.unit.elements[0].unitType);
+            Assert.Equal(2, back.value, 9);
+            Assert.True(back.unit.unitIsVolume());
+            Assert.False(dose.unit.unitIsVolume());
+        }
+
+        [Fact]
+        public void ConvertsBetweenCompatibleTypesOnly()
+        {
+            var rate = new UnitValue(90, U((UnitTypeEnum.UNIT_G, UnitPrefix.MICRO, 1), (UnitTypeEnum.UNIT_MIN, UnitPrefix.NONE, -1)));
+
+            var perHour = rate.convertTo(U((UnitTypeEnum.UNIT_HR, UnitPrefix.NONE, -1), (UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1)));
+
+            Assert.Equal(5.4, perHour.value, 9);
+            Assert.True(new Unit(new UnitElement(UnitTypeEnum.UNIT_CM, UnitPrefix.NONE, 3)).unitIsVolume());
+            Assert.False(rate.unit.compatibleWith(U((UnitTypeEnum.UNIT_G, UnitPrefix.NONE, 1), (UnitTypeEnum.UNIT_L, UnitPrefix.NONE, -1))));
+            Assert.Throws<ArgumentException>(() => rate.convertTo(U((UnitTypeEnum.UNIT_G, UnitPrefix.NONE, 1))));
+        }
+    }
+}
