@@ -4,7 +4,7 @@ using System;
 
 namespace InstructorApplication
 {
-    class AirwayBreathingPane : PaneBase, IParameterContainer, IOptionalFeatures, Xceed.Wpf.AvalonDock.IPaneContent
+    class AirwayBreathingPane : PaneBase, IParameterContainer, IOptionalFeatures, IPaneContent
     {
 
         AirwayManikin manikin;

@@ -4,7 +4,7 @@ using NetClientLib;
 
 namespace InstructorApplication
 {
-    class ConnectionsStatusPane : PaneBase, IParameterContainer, Xceed.Wpf.AvalonDock.IPaneContent
+    class ConnectionsStatusPane : PaneBase, IParameterContainer, IPaneContent
     {
         ConnectionsStatus content;
 

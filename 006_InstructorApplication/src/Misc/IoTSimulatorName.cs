@@ -1,7 +1,5 @@
-using InstructorApplication.BluetoothHandling;
 using System;
 using System.Windows;
-using Windows.Foundation;
 
 
 namespace InstructorApplication.Misc

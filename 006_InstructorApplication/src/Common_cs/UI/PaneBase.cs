@@ -15,7 +15,7 @@ using Zalrevel.ScenarioFileLib;
 using System.Linq.Expressions;
 using NetClientLib;
 using Lleap.Ui.Base.Bases;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using Zalrevel.ManikinCapabilitiesHelper;
 
 namespace InstructorApplication

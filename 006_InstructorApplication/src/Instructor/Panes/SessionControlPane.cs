@@ -1,11 +1,8 @@
 using System.Runtime.CompilerServices;
 using NetClientLib;
-using NetParamLib;
 using NetDataLib;
 using ObsaVex;
 using CtgGUI;
-using Avl;
-using AvsLib;
 
 
 

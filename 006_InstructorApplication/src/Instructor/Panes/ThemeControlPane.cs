@@ -1,13 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
-using Avl;
-using AvsLib;
 using NetClientLib;
 using NetDataLib;
-using NetParamLib;
 using ObsaVex;
-using Utilities.IO;
 using ElteNoWPF;
 using ElteNoWPF.ThemeView;
 

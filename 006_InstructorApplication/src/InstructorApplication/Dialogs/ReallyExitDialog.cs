@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using Lleap.EventHub.Handler.Services.LleapEventHubHandler;
 using Lleap.Ui.Base.Bases.Forms;
 using ElteNoPublic.Tools;

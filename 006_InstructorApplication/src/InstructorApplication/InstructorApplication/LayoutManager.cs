@@ -44,7 +44,7 @@ namespace InstructorApplication
     public bool IsFloating(PaneBase pane)
     {
       var layoutContent = GetLayoutContentByContentID(Extensions.Descendents(DockingManager.Layout), pane.ContentId);
-      return layoutContent.IsFloating;
+      return layoutContent?.IsFloating == true;
     }
 
     public void GrowComponent(PaneBase pane, Size contentSize)

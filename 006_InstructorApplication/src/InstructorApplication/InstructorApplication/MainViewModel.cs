@@ -2,8 +2,8 @@ using Zalrevel.Events.Models;
 using Zalrevel.Events.Models.Common;
 using Zalrevel.Events.Models.Enums;
 using Zalrevel.ManikinCapabilitiesHelper;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using ElteNo;
 using ElteNoPublic.Startup;
 using ElteNoPublic.Tools;
@@ -1064,8 +1064,8 @@ namespace InstructorApplication
                 else
                 {
                     Global.MainWindowLib.IsUnlockingGUIAllowed = false;
-                    Global.MainWindowLib.IsGUILocked = (SAPS_ManualParameterSettingAllowed != null) && SAPS_ManualParameterSettingAllowed.paramValue.Equals("NO") ||
-                        SAPS_ManualParameterSettingAllowed.paramValue.Equals("MAYBE");
+                    Global.MainWindowLib.IsGUILocked = (SAPS_ManualParameterSettingAllowed != null) && (SAPS_ManualParameterSettingAllowed.paramValue.Equals("NO") ||
+                        SAPS_ManualParameterSettingAllowed.paramValue.Equals("MAYBE"));
                     Global.MainWindowLib.IsUnlockingGUIAllowed = SAPS_ManualParameterSettingAllowed == null || !SAPS_ManualParameterSettingAllowed.paramValue.Equals("NO");
                 }
             }
@@ -1983,7 +1983,7 @@ namespace InstructorApplication
                     {
                         simEventsHandler.IsCollectingFrom3G = Is3GRealManikin;
                         simEventsHandler.SendTrainingSessionStartEventAsync(
-                            IsPatientCaseMode ? Misc.SimulationEventsHandler.TrainingSessionTypeEnum.PatientState :
+                            IsPatientCaseMode ? Misc.SimulationEventsHandler.TrainingSessionTypeEnum.Model :
                             SessionManager.@get().IsOnTheFly ? Misc.SimulationEventsHandler.TrainingSessionTypeEnum.Theme : Misc.SimulationEventsHandler.TrainingSessionTypeEnum.Scenario,
                             SAPS_ScenarioName?.paramValue,
                              LLEAP.ScenarioCloud.ScenarioCloudManager.Get().FindScenarioByPath(SessionManager.@get().GetCurrentSessionFilePath())?._id,

@@ -15,7 +15,7 @@ using Log = ElteNoPublic.Tools.Log;
 using Lleap.EventHub.Handler;
 using ElteNoWPF.Manikin_PC_Status;
 using static ElteNoWPF.Manikin_PC_Status.ManikinStatus_ViewModel;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using ObsaVex;
 using static ObsaVex.MasterManager;
 using ElteNoPublic.SimulatorDiscovery;
@@ -503,7 +503,7 @@ namespace InstructorApplication.Misc
                         AdequateHandPositionPercentage = GetCprEventDoubleValue(cprStatisticsEvent, TYPEEventParam.NORM_HAND_POSITION),
                         AverageCompressionRate = GetCprEventDoubleValue(cprStatisticsEvent, TYPEEventParam.AVERAGE_COMP_FREQ),
                         AverageDepthMm = GetCprEventDoubleValue(cprStatisticsEvent, TYPEEventParam.AVG_CPR_DEPTH) / 100,
-                        AveragePauseTimeMs = (int)(GetCprEventDoubleValue(cprStatisticsEvent, TYPEEventParam.LONGEST_HAND_OFF) * 1000),
+                        AveragePauseTimeMs = (int?)(GetCprEventDoubleValue(cprStatisticsEvent, TYPEEventParam.LONGEST_HAND_OFF) * 1000),
                         AverageCompressionsPerCycleCount = GetCprEventIntValue(cprStatisticsEvent, TYPEEventParam.AVERAGE_COMPS_IN_CYCLE),
                         CompressionCount = GetCprEventIntValue(cprStatisticsEvent, TYPEEventParam.NR_OF_CPR),
                         CompressionDecompressionRatio = null,

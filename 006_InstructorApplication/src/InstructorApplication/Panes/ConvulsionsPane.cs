@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Zalrevel.ManikinCapabilitiesHelper;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using ElteNoWPF;
 using ObsaVex;
 using NetClientLib;

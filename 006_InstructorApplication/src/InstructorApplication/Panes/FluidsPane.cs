@@ -1,11 +1,10 @@
 using System.Windows.Controls;
 using Zalrevel.ManikinCapabilitiesHelper;
 using ElteNoWPF;
-using InstructorApplication.swUpdate;
 using NetClientLib;
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using ElteNoPublic;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using ObsaVex;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using ElteNoWPF;
 using NetClientLib;
-using InstructorApplication.swUpdate;
 using System.Windows.Controls;
 using ElteNoWPF.GenericLiveStripChart;
 using ElteNoWPF.InputDialogPanel;

@@ -1,8 +1,5 @@
-using Parameters;
 using System;
-using Trace;
 using System.Windows.Forms;
-using Timers;
 using Xceed.Wpf.AvalonDock.Layout;
 using ElteNo;
 using Enum = System.Enum;

@@ -2,11 +2,6 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Input;
 using ElteNo;
-using SimulatorGUI;
-using PropertyChanged;
-using Trace;
-using GUIInterfaces;
-using PresentationLib;
 using Xceed.Wpf.AvalonDock.Layout;
 using System.Runtime.CompilerServices;
 

@@ -6,7 +6,7 @@ using ObsaVex;
 using Messenger = ObsaVex.Messenger;
 using NetClientLib;
 using System.Windows;
-using EventEnum = Global.EventEnum;
+using EventEnum = InstructorApplication.EventEnum;
 
 namespace InstructorApplication
 {

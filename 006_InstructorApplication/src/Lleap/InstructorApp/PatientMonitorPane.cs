@@ -24,13 +24,13 @@ namespace InstructorApplication
         {
             content = new PatientMonitorControl(parent);
             ContentId = PANE_ID;
-            Messenger.Subscribe<Global.EventEnum>(HandleEvent);
+            Messenger.Subscribe<EventEnum>(HandleEvent);
             Messenger.Subscribe<ElteNo.heartRhythmController.EventEnum>(HandleCardiacControlEvent);
         }
 
-        private void HandleEvent(Global.EventEnum ev)
+        private void HandleEvent(EventEnum ev)
         {
-            if (ev == Global.EventEnum.PatientMonitorSetup)
+            if (ev == EventEnum.PatientMonitorSetup)
             {
                 content.PM.editMonitorSetup(FolderManager.Get().GetLocalMonitorFileDirectory());
             }
@@ -145,7 +145,7 @@ namespace InstructorApplication
         {
             if (id == WM_SCENARIOUNPACKED)
             {
-                Messenger.Publish(Global.EventEnum.ScenarioUnpacked);
+                Messenger.Publish(EventEnum.ScenarioUnpacked);
             }
         }
         public void ConnectionObtained(INetClient newConnection)

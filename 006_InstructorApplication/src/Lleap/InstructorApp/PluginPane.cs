@@ -56,7 +56,7 @@ namespace InstructorApplication
             {
                 Log.Info("Error initializing plugin");
                 Log.Info(ex.ToString());
-                string disabledPluginName = "";
+                string disabledPluginName = ContentId;
 
                 try
                 {

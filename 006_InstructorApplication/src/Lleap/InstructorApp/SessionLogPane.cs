@@ -24,7 +24,7 @@ namespace InstructorApplication
         }
         void vm_AddCommentEvent()
         {
-            Messenger.Publish(Global.EventEnum.AddComment);
+            Messenger.Publish(EventEnum.AddComment);
         }
         void vm_TriggerNeedAttention()
         {

@@ -6,7 +6,6 @@ using Lleap.Ui.Base.Bases.UserControls;
 using LLEAPClientServer;
 using ObsaVex;
 using NetClientLib;
-using NetParamLib;
 using Xceed.Wpf.AvalonDock.Layout;
 
 

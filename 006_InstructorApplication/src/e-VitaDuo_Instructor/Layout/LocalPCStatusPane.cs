@@ -2,7 +2,6 @@ using ElteNo;
 using ElteNoWPF.Manikin_PC_Status;
 using ObsaVex;
 using NetClientLib;
-using PresentationLib;
 using System;
 using System.Windows;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using System;
 
 namespace InstructorApplication
 {
-    class CirculationBleedingPane : PaneBase, IParameterContainer, Xceed.Wpf.AvalonDock.IPaneContent, IOptionalFeatures
+    class CirculationBleedingPane : PaneBase, IParameterContainer, IPaneContent, IOptionalFeatures
     {
         public const string PANE_ID = "CirculationBleeding";
         

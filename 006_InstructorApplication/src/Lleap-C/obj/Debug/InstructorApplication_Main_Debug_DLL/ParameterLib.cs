@@ -32,7 +32,7 @@ namespace InstructorApplication
 
         internal static void Assign<T>(out ParameterDocValue<T> parameter, string name, Action action) where T: IComparable<T>
         {
-            parameter = (ParameterDocValue<T>)ParameterMaker.sGet().createServerMirrorParameter(ParameterListName, name, ParameterType.PARAMETER_DOC_EVENT_BOOL);
+            parameter = (ParameterDocValue<T>)ParameterMaker.sGet().createServerMirrorParameter(ParameterListName, name, ParameterType.Doc);
             parameter.AddValueListener((o, p) => { action(); });
             action();
         }

@@ -6,8 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using InstructorApplication.Dialogs.PluginSecurity.Helpers;
-using InstructorApplication.Libs.SystemWrappers;
-using InstructorApplication.Libs.SystemWrappersProvider;
+using static InstructorApplication.Libs.SystemWrappersProvider;
 using ElteNo.PluginSecurity;
 using ElteNo.PluginSecurity.Models;
 using ElteNoPublic.Helpers;
@@ -618,7 +617,7 @@ namespace InstructorApplication
 				Dictionary<string, string> replacements;
 
 				installationFolder = Path.Combine(
-					UnifiedTools.InstallationManager.Instance.GetInstallation(InstallationManager.InstallationEnum.LLEAP)
+					UnifiedTools.InstallationManager.Instance.GetInstallation(InstallationManager.InstallationEnum.Lleap)
 						.InstallPath, "InstructorApplication");
 
                 replacements = new Dictionary<string, string>()
