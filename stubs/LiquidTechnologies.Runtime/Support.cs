@@ -23,14 +23,6 @@ namespace LiquidTechnologies.Runtime
 
     public enum SchemaType { NET, XSD, DotNet }
 
-    /// <summary>A named value of a generated object, as the instructor application's firmware-override menu shows it.</summary>
-    public class DynamicMetaMember
-    {
-        public string Name { get; set; }
-
-        public object Value { get; set; }
-    }
-
     public enum RegistrationSetting { NONE }
 
     /// <summary>Settings for reading and writing documents.</summary>
