@@ -118,8 +118,15 @@ namespace Program.Tests.Part017
 
             manager.SaveParameterLists();
 
-            Assert.Equal(new[] { "Blink✂1", "PupilSize✂2" }, File.ReadAllLines(Path.Combine(folder, "csharpList_CL")));
-            Assert.False(File.Exists(Path.Combine(folder, "csharpList_Empty")));
+            try
+            {
+                Assert.Equal(new[] { "Blink✂1", "PupilSize✂2" }, File.ReadAllLines(Path.Combine(folder, "csharpList_CL")));
+                Assert.False(File.Exists(Path.Combine(folder, "csharpList_Empty")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         private class Dictionary : Translator

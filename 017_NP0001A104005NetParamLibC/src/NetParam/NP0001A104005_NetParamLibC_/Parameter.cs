@@ -20,6 +20,12 @@ namespace NetParamLibCS
 
         protected event PropertyChangedEventHandler ParameterPropertyChanged;
 
+        /// <summary>
+        /// Raised with PropertyChanged("paramValue"): WinForms binding under Mono follows a data source through
+        /// its "<property>Changed" events only, not INotifyPropertyChanged.
+        /// </summary>
+        public event EventHandler paramValueChanged;
+
         public bool CanWrite
         {
             get
@@ -251,6 +257,7 @@ namespace NetParamLibCS
                 ClientWarningManager.get().reportException(e);
             }
             NotifyPropertyChanged(nameof(paramValue));
+            paramValueChanged?.Invoke(this, EventArgs.Empty);
             return 0;
         }
 

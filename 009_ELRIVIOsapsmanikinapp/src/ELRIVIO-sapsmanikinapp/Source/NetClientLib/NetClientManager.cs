@@ -164,6 +164,13 @@ namespace NetClientLib
             mSapsManikinProxy = null;
         }
 
+        /// <summary>Ends the client for good: stops it and forgets the jobs kept for a reconnect.</summary>
+        public void terminateClient()
+        {
+            stopClient();
+            mStoredJobs.Clear();
+        }
+
         public void addOldJobs ()
         {
             foreach (KeyValuePair<String, DataPacketDelegate> pair in mStoredJobs)
@@ -1299,6 +1306,16 @@ namespace NetClientLib
             {
                 ClientWarningManager.get().reportException(e);
             }
+        }
+
+        public void logComment(String comment)
+        {
+            logComment(comment, new LogArgument[0]);
+        }
+
+        public void logInstructorFeedback(String msg)
+        {
+            logInstructorFeedback(msg, new LogArgument[0]);
         }
 
         public virtual void registerSessionBookmark()
