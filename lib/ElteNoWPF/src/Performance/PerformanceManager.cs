@@ -31,6 +31,7 @@ namespace ElteNoWPF
         private readonly ServerParameter ventilationRate;
         private readonly ServerParameter compressionCount;
         private readonly ServerParameter sessionStarted;
+        private readonly ServerParameter score;
         private int lastCompressionCount;
 
         public event EventHandler<CompressionsAverageEventArgs> CompAvgChange;
@@ -51,12 +52,15 @@ namespace ElteNoWPF
             ventilationRate = Parameter("CPR_VentilationRateAverage", () =>
                 VentAvgChange?.Invoke(this, new VentilationsAverageEventArgs { rate = ventilationRate.Int }));
             compressionCount = EventParameter("CPR_CompressionCount", OnCompressionCount);
+            score = Parameter("QCPR_Score", () => NotifyPropertyChanged(nameof(QCPRScore)));
             sessionStarted = EventParameter("CPR_SessionStarted", () => SessionStarted?.Invoke());
         }
 
         public bool QCPRDisabled => qcprDisabled.Bool;
         public bool EnableQCPRCompressions => enableCompressions.Bool;
         public bool EnableQCPRVentilations => enableVentilations.Bool;
+        /// <summary>The session's QCPR score in percent.</summary>
+        public int QCPRScore => score.Int;
         public bool CompressionsStarted => compressionsStarted.Bool;
         public bool VentilationsStarted => ventilationsStarted.Bool;
 
