@@ -7,16 +7,16 @@ using NetParamLibCS;
 namespace ElteNoWPF
 {
     /// <summary>
-    /// Base of the view models and managers that follow simulator parameters: each parameter is declared with
-    /// the handler its changes go to; SetupParameters mirrors them all (on each connection) and hands every
-    /// handler the current value once. Handlers run on the UI thread when there is one.
+    /// The simulator parameters a view, view model or manager follows: each is declared with the handler its
+    /// changes go to; Setup mirrors them all (on each connection) and hands every value handler the current
+    /// value once. Handlers run on the UI thread when there is one.
     /// </summary>
-    public abstract class Base_VM : PropertyChangedBase
+    public class ParameterSet
     {
         private readonly List<KeyValuePair<ServerParameter, Action>> parameters = new List<KeyValuePair<ServerParameter, Action>>();
 
         /// <summary>A parameter whose value the handler follows (handed the current value on each setup).</summary>
-        protected ServerParameter Parameter(string name, Action changed = null, ParameterType type = ParameterType.Doc)
+        public ServerParameter Parameter(string name, Action changed = null, ParameterType type = ParameterType.Doc)
         {
             var parameter = EventParameter(name, changed, type);
             parameters[parameters.Count - 1] = new KeyValuePair<ServerParameter, Action>(parameter, changed);
@@ -24,7 +24,7 @@ namespace ElteNoWPF
         }
 
         /// <summary>A parameter whose changes are events: the handler runs on each change only.</summary>
-        protected ServerParameter EventParameter(string name, Action triggered = null, ParameterType type = ParameterType.Doc)
+        public ServerParameter EventParameter(string name, Action triggered = null, ParameterType type = ParameterType.Doc)
         {
             var parameter = new ServerParameter(name, type);
             if (triggered != null)
@@ -33,10 +33,10 @@ namespace ElteNoWPF
             return parameter;
         }
 
-        /// <summary>True once SetupParameters ran.</summary>
+        /// <summary>True once Setup ran.</summary>
         public bool IsSetUp { get; private set; }
 
-        public virtual void SetupParameters()
+        public void Setup()
         {
             foreach (var entry in parameters)
                 entry.Key.Connect();
@@ -55,6 +55,27 @@ namespace ElteNoWPF
             else
                 dispatcher.BeginInvoke(action);
         }
+    }
+
+    /// <summary>Base of the view models and managers that follow simulator parameters (see ParameterSet).</summary>
+    public abstract class Base_VM : PropertyChangedBase
+    {
+        private readonly ParameterSet parameters = new ParameterSet();
+
+        protected ServerParameter Parameter(string name, Action changed = null, ParameterType type = ParameterType.Doc)
+            => parameters.Parameter(name, changed, type);
+
+        protected ServerParameter EventParameter(string name, Action triggered = null, ParameterType type = ParameterType.Doc)
+            => parameters.EventParameter(name, triggered, type);
+
+        public bool IsSetUp => parameters.IsSetUp;
+
+        public virtual void SetupParameters()
+        {
+            parameters.Setup();
+        }
+
+        public static void OnUiThread(Action action) => ParameterSet.OnUiThread(action);
     }
 
     /// <summary>Whether a group of controls shows (Show and Hide are the names some views use).</summary>
