@@ -13,18 +13,18 @@ namespace ElteNo
         {
             Controls.Add(text);
             MinimumSize = new Size(200, 100);
-            AirwayStatusManager.Instance.AirwayIssueChange += (s, e) => ParameterSet.OnUiThread(Show);
-            AirwayStatusManager.Instance.AirFlowBlockedChanged += (s, e) => ParameterSet.OnUiThread(Show);
+            AirwayStatusManager.Instance.AirwayIssueChange += (s, e) => ParameterSet.OnUiThread(ShowIssues);
+            AirwayStatusManager.Instance.AirFlowBlockedChanged += (s, e) => ParameterSet.OnUiThread(ShowIssues);
         }
 
         public override void SetupParameters()
         {
             base.SetupParameters();
             AirwayStatusManager.Instance.SetupParameters();
-            Show();
+            ShowIssues();
         }
 
-        private new void Show()
+        private void ShowIssues()
         {
             var issues = AirwayStatusManager.Instance.CurrentIssues;
             text.Text = "Pneumothorax left: " + issues.pneumoLeft + "\nPneumothorax right: " + issues.pneumoRight
