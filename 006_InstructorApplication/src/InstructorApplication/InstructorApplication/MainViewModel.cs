@@ -13,7 +13,7 @@ using ElteNoWPF.InstructorInfo;
 using ElteNoWPF.InputDialog;
 using ElteNoWPF.WarningManager;
 using ElteNoWPF.Manikin_PC_Status;
-using ElteNoWPF.Obstetrics;
+using CtgGUI;
 using ElteNoWPF.SimStore2020SupportMaterial;
 using ObsaVex;
 using Lleap.Common.Abstractions;

@@ -4,7 +4,7 @@ using NetClientLib;
 using System.Windows.Forms;
 using ObsaVex;
 using Zalrevel.MfcPatientMonitor;
-using ElteNo.heartRhythmController;
+using static ElteNo.heartRhythmController;
 
 namespace InstructorApplication
 {

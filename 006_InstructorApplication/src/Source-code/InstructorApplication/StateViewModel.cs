@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using InstructorApplication.Properties;
 using ElteNoPublic.Tools;
 using ElteNoWPF;
+using LogView = ElteNoWPF.LogView;
 using Lleap.Ui.Base.Bases;
 using LLEAPClientServer;
 using NetClientLib;

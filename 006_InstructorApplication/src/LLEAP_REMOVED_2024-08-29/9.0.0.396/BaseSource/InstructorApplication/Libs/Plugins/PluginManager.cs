@@ -9,7 +9,6 @@ using InstructorApplication.Dialogs.PluginSecurity.Helpers;
 using static InstructorApplication.Libs.SystemWrappersProvider;
 using ElteNo.PluginSecurity;
 using ElteNo.PluginSecurity.Models;
-using ElteNoPublic.Helpers;
 using ElteNoPublic.Tools;
 using Newtonsoft.Json;
 using NetParamLibCS;
