@@ -26,6 +26,28 @@ namespace Program.Tests.SimulatorServer
             {
                 throw new InvalidOperationException("The simulator stand-in did not start on " + Address);
             }
+            WarmUpWcfConfiguration();
+        }
+
+        /// <summary>
+        /// Mono's WCF finds the contract of a configured endpoint by reading the types of every loaded assembly
+        /// once; an assembly with WPF types (which Mono lacks) fails that reading once, and fails the client's
+        /// connection with it. Making a channel factory until one is made leaves no such failure to the tests.
+        /// </summary>
+        private static void WarmUpWcfConfiguration()
+        {
+            for (int attempt = 0; attempt < 50; attempt++)
+            {
+                try
+                {
+                    new System.ServiceModel.ChannelFactory<NetRpcLib.Wcf.ISapsManikinServiceBase>("SapsManikinService_HTTP").Close();
+                    return;
+                }
+                catch (Exception)
+                {
+                    // an assembly with WPF types was met (and is skipped from now on)
+                }
+            }
         }
 
         public global::SimulatorServer.SimulatorService Service => global::SimulatorServer.Program.Host.Service;

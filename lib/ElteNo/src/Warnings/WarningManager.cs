@@ -15,13 +15,13 @@ namespace ElteNo
     {
         public const string CompressorLeakageId = "CompressorLeakage";
 
-        private readonly Func<bool, System.Windows.Window> overlay;
+        private readonly Func<bool, object> overlay;
         private readonly ParameterSet parameters = new ParameterSet();
         private readonly ServerParameter compressorLeakage;
         private readonly ServerParameter simulatorWarning;
 
         /// <param name="overlay">Dims the main window (true) or lightens it again (false); returns the dimming window.</param>
-        public WarningManager(LleapEventHubHandlerService hub, Func<bool, System.Windows.Window> overlay)
+        public WarningManager(LleapEventHubHandlerService hub, Func<bool, object> overlay)
         {
             this.overlay = overlay;
             compressorLeakage = parameters.Parameter("compressorLeakageDetected");

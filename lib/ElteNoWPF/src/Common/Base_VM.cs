@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
 using System.Windows;
 using Lleap.Ui.Base.Bases;
 using NetParamLibCS;
@@ -46,14 +48,35 @@ namespace ElteNoWPF
                     OnUiThread(entry.Value);
         }
 
+        private static bool wpfMissing;
+
         /// <summary>Runs the action on the UI thread (directly when there is no application or already on it).</summary>
         public static void OnUiThread(Action action)
         {
+            if (!wpfMissing)
+            {
+                try
+                {
+                    if (Dispatch(action))
+                        return;
+                }
+                catch (FileNotFoundException)
+                {
+                    // no WPF here (Mono): there is no UI thread to go to
+                    wpfMissing = true;
+                }
+            }
+            action();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool Dispatch(Action action)
+        {
             var dispatcher = Application.Current?.Dispatcher;
             if (dispatcher == null || dispatcher.CheckAccess())
-                action();
-            else
-                dispatcher.BeginInvoke(action);
+                return false;
+            dispatcher.BeginInvoke(action);
+            return true;
         }
     }
 

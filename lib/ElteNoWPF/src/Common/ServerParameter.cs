@@ -12,8 +12,8 @@ namespace ElteNoWPF
     /// </summary>
     public class ServerParameter
     {
-        /// <summary>The list the instructor's parameters are subscribed on.</summary>
-        public const string ListName = "CL";
+        /// <summary>The list the application's parameters are subscribed on ("CL"; another application names its own).</summary>
+        public static string ListName { get; set; } = "CL";
 
         private Parameter parameter;
 

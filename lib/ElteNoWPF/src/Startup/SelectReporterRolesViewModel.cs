@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using ElteNo.Startup;
+
 using ElteNoWPF;
 using Lleap.EventHub.Handler.Services.LleapEventHubHandler;
 using NetClientLib;
