@@ -259,6 +259,7 @@ namespace Zalrevel.ScenarioFileLib
 			RIGHT_CLOSED_LEFT_OPEN = 4,
 			RIGHT_OPEN_LEFT_HALF_OPEN = 5,
 			RIGHT_HALF_OPEN_LEFT_OPEN = 6,
+			OPEN = 7,
 		}
 
 		#endregion

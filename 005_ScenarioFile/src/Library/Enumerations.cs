@@ -186,6 +186,8 @@ namespace Zalrevel.ScenarioFileLib
 				  return "RIGHT_OPEN_LEFT_HALF_OPEN";
 				case EyelidStatusEnum.RIGHT_HALF_OPEN_LEFT_OPEN:
 				  return "RIGHT_HALF_OPEN_LEFT_OPEN";
+				case EyelidStatusEnum.OPEN:
+				  return "OPEN";
 				default:
 				  throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.EyelidStatusEnum [" + enumValue.ToString() + "]");
 			}
@@ -209,6 +211,8 @@ namespace Zalrevel.ScenarioFileLib
 				   return EyelidStatusEnum.RIGHT_OPEN_LEFT_HALF_OPEN;
 				case "RIGHT_HALF_OPEN_LEFT_OPEN":
 				   return EyelidStatusEnum.RIGHT_HALF_OPEN_LEFT_OPEN;
+				case "OPEN":
+				   return EyelidStatusEnum.OPEN;
 				default:
 				   throw new LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.EyelidStatusEnum [" + enumValue + "]");
 			}

@@ -33,13 +33,13 @@ namespace Program.Tests.Part010
                 parameters.Subscribe(ParameterName.EyelidStatus, (sender, e) => lidChanges.Add(parameters.ReadString(ParameterName.EyelidStatus)));
                 parameters.Write(ParameterName.EyelidStatus, "HALF_OPEN");
                 parameters.Write(ParameterName.OverrideBlinkingFrequenzy, 4);
-                parameters.Write(ParameterName.SAPSLinkedPupils, 0);
+                parameters.Write(ParameterName.SAPSBlinkEyeCommandLocal, 2);
                 client.Poll();
 
                 Assert.Equal("HALF_OPEN", parameters.ReadString(ParameterName.EyelidStatus));
                 Assert.Equal(new[] { "HALF_OPEN" }, lidChanges);
                 Assert.Equal(4, parameters.ReadInt(ParameterName.OverrideBlinkingFrequenzy));
-                Assert.False(parameters.ReadBool(ParameterName.SAPSLinkedPupils));
+                Assert.True(parameters.ReadBool(ParameterName.SAPSBlinkEyeCommandLocal));
                 Assert.False(parameters.ReadBool(ParameterName.NoPupilResponseLeftEye));
                 Assert.Equal("1", parameters.ReadString(ParameterName.OpenEyesLeft));
                 Assert.Throws<NotImplementedException>(() => parameters.Write(ParameterName.EyelidStatus, 2));

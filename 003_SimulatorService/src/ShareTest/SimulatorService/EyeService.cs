@@ -1,4 +1,4 @@
-using Zalrevel.ScenarioFileLib.Enumerations;
+using static Zalrevel.ScenarioFileLib.Enumerations;
 using SimulatorApi;
 using SimulatorService.Events;
 using System;
@@ -277,7 +277,7 @@ namespace SimulatorService
 
         public void SetLidStatus(EyelidStatusEnum status)
         {
-            SetLidStatus(status.EyelidStatusEnumToString());
+            SetLidStatus(EyelidStatusEnumToString(status));
         }
 
         public void SetLidStatus(string blinkingMode)
@@ -451,7 +451,7 @@ namespace SimulatorService
         {
             string data = _params.ReadString(ParameterName.EyelidStatus);
 
-            LidStatus = data.EyelidStatusEnumFromString();
+            LidStatus = EyelidStatusEnumFromString(data);
             LidStatusChanged?.Invoke(LidStatus);
         }
 
