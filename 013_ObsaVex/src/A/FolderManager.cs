@@ -9,13 +9,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
-using ObsaVex.Dialogs;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using NetDataLib;
 using NetParamLibCS;
 using Simbox.Client;
 using UnifiedTools;
-using SimboxLib;
 using System.Runtime.CompilerServices;
 using SapsCommonResources;
 using System.Text.RegularExpressions;
@@ -133,7 +131,7 @@ namespace ObsaVex
 
         private FileLocationManager fileLocationManager;
         private IBaseFolders _folderConfig;
-        private IWshShell _shell = (IWshShell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+        private IWshShell _shell => (IWshShell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
         private static string clientId = null;
         private static FolderManager _folderManager = null;
 

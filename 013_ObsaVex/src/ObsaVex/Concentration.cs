@@ -220,34 +220,38 @@ namespace ObsaVex
 
         public double getMaxAmount()
         {
+            lazyInitialization();
             return 100 * _amount.value;
         }
 
         public UnitValue MaxValue
         {
-            get { return _maxDoseRate; }
+            get { lazyInitialization(); return _maxDoseRate; }
         }
 
         public UnitValue DefaultValue
         {
-            get { return _doseRate; }
+            get { lazyInitialization(); return _doseRate; }
         }
 
         public bool IsUnspecified
         {
             get
             {
+                lazyInitialization();
                 return _maxDoseRate.value == 0;
             }
         }
 
         public double getMaxDose()
         {
+            lazyInitialization();
             return _maxDoseRate.value;
         }
 
         public Unit getRateUnit()
         {
+            lazyInitialization();
             return _doseRate.unit;
         }
 
@@ -392,7 +396,7 @@ namespace ObsaVex
                     tempElements.Add(elem);
                 }
             }
-            cnt = elements.Count() - tempUnit.elements.Count();
+            cnt = elements.Count() - tempElements.Count();
             foreach (UnitElement elem in elements)
             {
                 if (elem.exponent <= 0)

@@ -112,7 +112,7 @@ namespace ObsaVex
             {
                 if (value != null && value != fa.fk.c() && value != theRunningProfileWithPath && theProfileManager != null)
                 {
-                    get().SelectProfileOnServer(theRunningProfileWithPath);
+                    get().SelectProfileOnServer(value);
                 }
 
                 theRunningProfileWithPath = value;

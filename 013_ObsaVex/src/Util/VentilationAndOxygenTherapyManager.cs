@@ -257,6 +257,7 @@ namespace ObsaVex
 				case maskCPAP: return OxygenTherapy.MaskCPAP;
 				case maskBiPAP: return OxygenTherapy.MaskBiPAP;
 				case nasalCannula: return OxygenTherapy.MaskNasal;
+				case ventilator: return OxygenTherapy.MaskVentilator;
 				case mouthToMouth: return OxygenTherapy.MaskMouth_to_mouth;
 				case pocketMask: return OxygenTherapy.MaskPocketmask;
 				case bvm: return OxygenTherapy.MaskBVM;
@@ -456,6 +457,7 @@ namespace ObsaVex
 				case OxygenTherapy.MaskCPAP: sResult = VentilationAndOxygenTherapyManager.maskCPAP; break;
 				case OxygenTherapy.MaskBiPAP: sResult = VentilationAndOxygenTherapyManager.maskBiPAP; break;
 				case OxygenTherapy.MaskNasal: sResult = VentilationAndOxygenTherapyManager.nasalCannula; break;
+				case OxygenTherapy.MaskVentilator: sResult = VentilationAndOxygenTherapyManager.ventilator; break;
 				case OxygenTherapy.MaskMouth_to_mouth: sResult = VentilationAndOxygenTherapyManager.mouthToMouth; break;
 				case OxygenTherapy.MaskPocketmask: sResult = VentilationAndOxygenTherapyManager.pocketMask; break;
 				case OxygenTherapy.MaskBVM: sResult = VentilationAndOxygenTherapyManager.bvm; break;

@@ -168,7 +168,7 @@ namespace ObsaVex
 			}
 			catch (Exception ex)
 			{
-				Log.Error(ex, "Unable to aquire license context!");
+				NetDataLib.Log.Error(ex, "Unable to aquire license context!");
 				MessageBox.Show(Strings.UnableToInitializeLicenseManager);
 				Thread.Sleep(5000);
 				Environment.Exit(0);
@@ -309,7 +309,7 @@ namespace ObsaVex
 				}
 			}
 
-			m_licenseSchema = new LicenseSchema(saps2019VREnabled, saps2019MonitorBoxEnabled, sapsCTGEnabled, linkBoxEnabled);
+			m_licenseSchema = new LicenseSchema(saps2019MonitorBoxEnabled, saps2019VREnabled, sapsCTGEnabled, linkBoxEnabled);
 			ResetFormattedLicenseString();
 		}
 

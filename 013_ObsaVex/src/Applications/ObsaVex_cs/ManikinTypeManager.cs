@@ -1,8 +1,7 @@
 using System;
 using System.Net.Sockets;
 using Zalrevel.ManikinCapabilitiesLib;
-using Zalrevel.ManikinCapabilitiesLib.Enumerations;
-using Zalrevel.ManikinCapabilitiesLib.Interfaces;
+using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using SapsCommonResources;
 using NetDataLib;
 

@@ -8,7 +8,7 @@ namespace ObsaVex
     /// <summary>
     /// Translations lookup.
     /// </summary>
-    public class ZalrevelTranslator : Translator
+    public class ZalrevelTranslator : NetParamLibCS.Translator
     {
         #region Public methods
 

@@ -236,6 +236,8 @@ namespace ObsaVex.Debrief
                 //  But only attemp this once
                 if (!deleteUploadInfoFilepath)
                 {
+                    if (Directory.Exists(dir))
+                        WriteEncryptedJson(uploadInfo, dir, "response.data");
                     logger("Wrote down new presigned urls to disk");
                     break;
                 }
