@@ -1,5 +1,3 @@
-using Saps;
-using Saps.GraphicalControls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
