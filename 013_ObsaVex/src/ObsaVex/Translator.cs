@@ -1,11 +1,22 @@
+using System.Globalization;
+
 namespace ObsaVex
 {
     /// <summary>
-    /// The strings that 013's classes read as Translator.&lt;File&gt;_&lt;n&gt;, beside SapsCommonResources.Translator's
-    /// methods, which this class inherits so that one name serves both. Internal: 006's Translator stays SapsCommonResources'.
+    /// The strings that 013's classes read as Translator.&lt;File&gt;_&lt;n&gt;, beside the SapsCommonResources.Translator
+    /// members they call through the same name, which hand on to it. Internal: 006's Translator stays SapsCommonResources'.
     /// </summary>
-    internal class Translator : SapsCommonResources.Translator
+    internal static class Translator
     {
+        public static string Locale { get { return SapsCommonResources.Translator.Locale; } }
+        public static CultureInfo DrugAliasLocation { get { return SapsCommonResources.Translator.DrugAliasLocation; } }
+        public static string Get(string key) { return SapsCommonResources.Translator.Get(key); }
+        public static string gettextTranslate(string text, bool reportMissing) { return SapsCommonResources.Translator.gettextTranslate(text, reportMissing); }
+        public static string drugNameTranslate(string drug) { return SapsCommonResources.Translator.drugNameTranslate(drug); }
+        public static string drugAdminTypeTranslate(string route) { return SapsCommonResources.Translator.drugAdminTypeTranslate(route); }
+        public static string drugCategoryTranslate(string category) { return SapsCommonResources.Translator.drugCategoryTranslate(category); }
+        public static string drugStringTranslate(string text) { return SapsCommonResources.Translator.drugStringTranslate(text); }
+
         // Property names that DirectoryEntry notifies
         public const string DirectoryEntry_1 = "IsContainerVisible";
         public const string DirectoryEntry_2 = "lockState";
