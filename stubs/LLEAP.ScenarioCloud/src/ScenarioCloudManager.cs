@@ -1,7 +1,7 @@
 // Stand-in for LLEAP.ScenarioCloud, the client of the vendor's scenario cloud (the SimStore 2020 and its sign-in).
 // The cloud and its sign-in can't be had: no one is signed in, nothing is synced, no scenario is found, and its licence
-// check refuses. Its extended services are plain HTTP: a POST of JSON to the endpoint that the setting
-// "ScenarioCloudServiceUrl" (application settings, else the environment variable SCENARIOCLOUD_SERVICE_URL) names.
+// check refuses. Its extended services are plain HTTP: a POST of JSON to the endpoint that the application setting
+// "ScenarioCloudServiceUrl" names.
 using System;
 using System.Configuration;
 using System.Net.Http;
@@ -95,7 +95,7 @@ namespace LLEAP.ScenarioCloud
         /// <summary>Posts the JSON to the service path under the configured endpoint and returns the response body.</summary>
         public async Task<string> PostExtendedServiceAsync(string devConfigKey, string jsonContent, string servicePath)
         {
-            string baseUrl = ConfigurationManager.AppSettings["ScenarioCloudServiceUrl"] ?? Environment.GetEnvironmentVariable("SCENARIOCLOUD_SERVICE_URL");
+            string baseUrl = ConfigurationManager.AppSettings["ScenarioCloudServiceUrl"];
             if (string.IsNullOrEmpty(baseUrl))
             {
                 throw new InvalidOperationException("No scenario cloud service endpoint is configured");
