@@ -13,7 +13,7 @@ namespace ObsaVex
         /// <summary>the main .net form which we would like notified when certain event occur.</summary>
         private static Form theMainForm = null;
         /// <summary>WPF variant</summary>
-        private static System.Windows.Window theMainWindow = null;
+        private static object theMainWindow = null; // typed object: on Mono, without WPF, a Window field stops Util from loading
         
 
         /// <summary>Singleton</summary>
@@ -60,7 +60,7 @@ namespace ObsaVex
         /// <summary>WPF Variant </summary>
         public static System.Windows.Window MainWindow
         {
-            get { return theMainWindow; }
+            get { return (System.Windows.Window)theMainWindow; }
             set{ theMainWindow = value;}
         }
 
