@@ -660,9 +660,95 @@ namespace Zalrevel.ScenarioFileLib
                     return "Zalrevel.Response.Simulation.Compression.ReleaseDepth_mm";
                 case Enumerations.AllResponsesEnum.ZalrevelResponseSimulationCompressionHandPosOK_Percent:
                     return "Zalrevel.Response.Simulation.Compression.HandPosOK_Percent";
+                case Enumerations.AllResponsesEnum.Man_SetStomach:
+                    return "Man_SetStomach";
+                case Enumerations.AllResponsesEnum.Pregnant_SetUterus_FirmnessPercentage:
+                    return "Pregnant_SetUterus_FirmnessPercentage";
+                case Enumerations.AllResponsesEnum.Pregnant_SetUterus_SoftnessPercentage:
+                    return "Pregnant_SetUterus_SoftnessPercentage";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_Bleeding:
+                    return "SimulatedInformation_Circulation_Bleeding";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_Bleeding_Rate:
+                    return "SimulatedInformation_Circulation_Bleeding_Rate";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_Bleeding_Rate_mlMin:
+                    return "SimulatedInformation_Circulation_Bleeding_Rate_mlMin";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_Bleeding_Type:
+                    return "SimulatedInformation_Circulation_Bleeding_Type";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_PulmonaryBleeding:
+                    return "SimulatedInformation_Circulation_PulmonaryBleeding";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_PulmonaryBleeding_Rate:
+                    return "SimulatedInformation_Circulation_PulmonaryBleeding_Rate";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Circulation_PulmonaryBleeding_Type:
+                    return "SimulatedInformation_Circulation_PulmonaryBleeding_Type";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Heart_HeartRhythmActionSelection_Agonal:
+                    return "SimulatedInformation_Heart_HeartRhythmActionSelection_Agonal";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftAnterior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftAnterior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftAnteriorInferior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftAnteriorInferior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftAnteriorSuperior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftAnteriorSuperior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftPosterior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftPosterior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftPosteriorInferior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftPosteriorInferior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftPosteriorSuperior:
+                    return "SimulatedInformation_Lungs_BreathSoundsLeftPosteriorSuperior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightAnterior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightAnterior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightAnteriorInferior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightAnteriorInferior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightAnteriorSuperior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightAnteriorSuperior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightPosterior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightPosterior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightPosteriorInferior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightPosteriorInferior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightPosteriorSuperior:
+                    return "SimulatedInformation_Lungs_BreathSoundsRightPosteriorSuperior";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_LeftPneumothorax:
+                    return "SimulatedInformation_Lungs_LeftPneumothorax";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_LeftPneumothorax_Size:
+                    return "SimulatedInformation_Lungs_LeftPneumothorax_Size";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_RightPneumothorax:
+                    return "SimulatedInformation_Lungs_RightPneumothorax";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_RightPneumothorax_Size:
+                    return "SimulatedInformation_Lungs_RightPneumothorax_Size";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_SpO2_IsEnabled:
+                    return "SimulatedInformation_Lungs_SpO2_IsEnabled";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Lungs_SpO2_Percentage:
+                    return "SimulatedInformation_Lungs_SpO2_Percentage";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Pregnancy_AbnormalBloodLoss:
+                    return "SimulatedInformation_Pregnancy_AbnormalBloodLoss";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Pregnancy_AbnormalBloodLoss_IsControlled:
+                    return "SimulatedInformation_Pregnancy_AbnormalBloodLoss_IsControlled";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Pregnancy_Uterus_Firmness:
+                    return "SimulatedInformation_Pregnancy_Uterus_Firmness";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Pregnancy_Uterus_Softness:
+                    return "SimulatedInformation_Pregnancy_Uterus_Softness";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_RightArm_MuscleTone:
+                    return "SimulatedInformation_RightArm_MuscleTone";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_RightArm_Rigidity:
+                    return "SimulatedInformation_RightArm_Rigidity";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Ventilation_GastricInsufflation:
+                    return "SimulatedInformation_Ventilation_GastricInsufflation";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Ventilation_ManualVentilationRespiratoryRate:
+                    return "SimulatedInformation_Ventilation_ManualVentilationRespiratoryRate";
+                case Enumerations.AllResponsesEnum.SimulatedInformation_Ventilation_Stomach_Volume:
+                    return "SimulatedInformation_Ventilation_Stomach_Volume";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue.ToString() + "]");
             }
+        }
+
+        public static Enumerations.AllResponsesEnum AllResponsesEnumFromString(string enumValue)
+        {
+            foreach (Enumerations.AllResponsesEnum value in System.Enum.GetValues(typeof(Enumerations.AllResponsesEnum)))
+            {
+                if (AllResponsesEnumToString(value) == enumValue)
+                    return value;
+            }
+            throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue + "]");
         }
     }
 }
