@@ -83,6 +83,48 @@ namespace DruglibManaged
 			return factor;
 		}
 
+		// A single element of the kind, to the power 1 (013 tells weight, unit and mol doses apart).
+		private bool isSingle(UnitTypeEnum type)
+		{
+			return this.elements.Length == 1 && this.elements[0].unitType == type && this.elements[0].exponent == 1;
+		}
+
+		public bool unitIsWeight()
+		{
+			return this.isSingle(UnitTypeEnum.UNIT_G);
+		}
+
+		public bool unitIsUnit()
+		{
+			return this.isSingle(UnitTypeEnum.UNIT_U) || this.isSingle(UnitTypeEnum.UNIT_IU);
+		}
+
+		public bool unitIsMol()
+		{
+			return this.isSingle(UnitTypeEnum.UNIT_MOL);
+		}
+
+		// The unit as the instructor shows it: "mg", "mg/ml", "mcg/kg/min", "m2".
+		public override string ToString()
+		{
+			string text = "";
+			foreach (UnitElement e in this.elements)
+			{
+				if (e.exponent > 0)
+				{
+					text += (text.Length > 0 ? "*" : "") + e.ToString();
+				}
+			}
+			foreach (UnitElement e in this.elements)
+			{
+				if (e.exponent < 0)
+				{
+					text += "/" + new UnitElement(e.unitType, e.prefix, -e.exponent).ToString();
+				}
+			}
+			return text;
+		}
+
 		public UnitElement[] elements;
 	}
 }

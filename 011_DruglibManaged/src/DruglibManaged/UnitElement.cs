@@ -72,6 +72,15 @@ namespace DruglibManaged
 			return factor * Math.Pow(1000.0, (double)this.prefix);
 		}
 
+		private static readonly string[] prefixSymbols = { "n", "mc", "m", "", "k", "M", "G" };
+		private static readonly string[] typeSymbols = { "g", "l", "s", "min", "h", "m", "mile", "inch", "cm", "mol", "IU", "U", "%", "g/pt" };
+
+		// The element's symbol: prefix, unit and an exponent other than 1 ("ml", "mcg", "m2").
+		public override string ToString()
+		{
+			return prefixSymbols[(int)this.prefix - (int)UnitPrefix.NANO] + typeSymbols[(int)this.unitType] + (this.exponent != 1 ? this.exponent.ToString() : "");
+		}
+
 		public UnitTypeEnum unitType;
 
 		public UnitPrefix prefix;

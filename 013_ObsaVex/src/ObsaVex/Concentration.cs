@@ -7,6 +7,11 @@ using NetClientLib;
 using NetParamLibCS;
 using SapsCommonResources;
 using NetDataLib;
+using UnitValue = DruglibManaged.UnitValue;
+using Unit = DruglibManaged.Unit;
+using UnitElement = DruglibManaged.UnitElement;
+using UnitTypeEnum = DruglibManaged.UnitTypeEnum;
+using UnitPrefix = DruglibManaged.UnitPrefix;
 
 namespace ObsaVex
 {
@@ -258,7 +263,7 @@ namespace ObsaVex
         public double convertAmountFromMicroL(double amountMicroL)
         {
             UnitValue microLitreUV = new UnitValue(amountMicroL, 
-                new Unit(new UnitElement(UnitTypeEnum.UNIT_TYPE_VOLUME, UnitPrefix.PREFIX_MICRO, 1)));
+                new Unit(new UnitElement(UnitTypeEnum.UNIT_L, UnitPrefix.MICRO, 1)));
 
             double conc_from_microL = getValue() * amountMicroL;
             double conv = getUnitValue().mul(microLitreUV).value;
@@ -516,7 +521,7 @@ namespace ObsaVex
             if (amount.unit.unitIsVolume())
             {
                 double val = amount.value;
-                Unit newUnit = new Unit(new UnitElement(UnitTypeEnum.UNIT_TYPE_VOLUME, UnitPrefix.PREFIX_MILLI, 1));
+                Unit newUnit = new Unit(new UnitElement(UnitTypeEnum.UNIT_L, UnitPrefix.MILLI, 1));
                 if (amount.unit.compatibleWith(newUnit) && (amount.convertTo(newUnit).value == val))
                 {
                     return true;

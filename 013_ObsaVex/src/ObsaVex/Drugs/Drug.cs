@@ -3,6 +3,8 @@ namespace ObsaVex
     using SapsCommonResources;
     using NetRpcLib;
     using NetCommonLib;
+    using DrugEnum = DruglibManaged.DrugEnum;
+    using DrugCategory = DruglibManaged.DrugCategory;
     using System;
     using System.Collections;
     using System.Collections.Generic;

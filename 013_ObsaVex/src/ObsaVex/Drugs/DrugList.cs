@@ -3,6 +3,8 @@ namespace ObsaVex
     using SapsCommonResources;
     using NetCommonLib;
     using NetRpcLib;
+    using DrugEnum = DruglibManaged.DrugEnum;
+    using DrugCategory = DruglibManaged.DrugCategory;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -233,7 +235,7 @@ namespace ObsaVex
         public DrugCategory nameToCategory(string categoryName)
         {
             int categoryIndex = _categories.IndexOfValue(categoryName);
-            return (categoryIndex >= 0) ? (DrugCategory)_categories.GetKey(categoryIndex) : DrugCategory.Null;
+            return (categoryIndex >= 0) ? (DrugCategory)_categories.GetKey(categoryIndex) : DrugCategory.uninitialized;
         }
 
         public string getRouteName(AdminType route)

@@ -2,6 +2,7 @@ namespace ObsaVex
 {
     using SapsCommonResources;
     using NetCommonLib;
+    using UnitValue = DruglibManaged.UnitValue;
     using System;
 
     /// <summary>
