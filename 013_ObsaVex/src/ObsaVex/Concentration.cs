@@ -7,14 +7,14 @@ using NetClientLib;
 using NetParamLibCS;
 using SapsCommonResources;
 using NetDataLib;
-using UnitValue = DruglibManaged.UnitValue;
-using Unit = DruglibManaged.Unit;
-using UnitElement = DruglibManaged.UnitElement;
-using UnitTypeEnum = DruglibManaged.UnitTypeEnum;
-using UnitPrefix = DruglibManaged.UnitPrefix;
 
 namespace ObsaVex
 {
+    using UnitValue = DruglibManaged.UnitValue;
+    using Unit = DruglibManaged.Unit;
+    using UnitElement = DruglibManaged.UnitElement;
+    using UnitTypeEnum = DruglibManaged.UnitTypeEnum;
+    using UnitPrefix = DruglibManaged.UnitPrefix;
     public class Concentration
     {
         private int _index;

@@ -13,6 +13,7 @@ using NetClientLib;
 using NetParamLibCS;
 using NetRpcLib;
 using NetDataLib;
+using NetCommonLib;
 using AVS2;
 using System.Xml.Serialization;
 using System.Threading;
@@ -504,7 +505,7 @@ namespace ObsaVex
 
             if (isPatientMonitor())
             {
-                return org + NetClientLib.NetConst.PARMANAGELIB_App_PatientMonitor;
+                return org + NetCommonLib.NetConst.PARMANAGELIB_App_PatientMonitor;
             }
             return org;
         }
