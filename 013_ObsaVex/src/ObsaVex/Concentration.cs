@@ -10,6 +10,11 @@ using NetDataLib;
 
 namespace ObsaVex
 {
+    using UnitValue = DruglibManaged.UnitValue;
+    using Unit = DruglibManaged.Unit;
+    using UnitElement = DruglibManaged.UnitElement;
+    using UnitTypeEnum = DruglibManaged.UnitTypeEnum;
+    using UnitPrefix = DruglibManaged.UnitPrefix;
     public class Concentration
     {
         private int _index;
@@ -220,41 +225,45 @@ namespace ObsaVex
 
         public double getMaxAmount()
         {
+            lazyInitialization();
             return 100 * _amount.value;
         }
 
         public UnitValue MaxValue
         {
-            get { return _maxDoseRate; }
+            get { lazyInitialization(); return _maxDoseRate; }
         }
 
         public UnitValue DefaultValue
         {
-            get { return _doseRate; }
+            get { lazyInitialization(); return _doseRate; }
         }
 
         public bool IsUnspecified
         {
             get
             {
+                lazyInitialization();
                 return _maxDoseRate.value == 0;
             }
         }
 
         public double getMaxDose()
         {
+            lazyInitialization();
             return _maxDoseRate.value;
         }
 
         public Unit getRateUnit()
         {
+            lazyInitialization();
             return _doseRate.unit;
         }
 
         public double convertAmountFromMicroL(double amountMicroL)
         {
             UnitValue microLitreUV = new UnitValue(amountMicroL, 
-                new Unit(new UnitElement(UnitTypeEnum.UNIT_TYPE_VOLUME, UnitPrefix.PREFIX_MICRO, 1)));
+                new Unit(new UnitElement(UnitTypeEnum.UNIT_L, UnitPrefix.MICRO, 1)));
 
             double conc_from_microL = getValue() * amountMicroL;
             double conv = getUnitValue().mul(microLitreUV).value;
@@ -392,7 +401,7 @@ namespace ObsaVex
                     tempElements.Add(elem);
                 }
             }
-            cnt = elements.Count() - tempUnit.elements.Count();
+            cnt = elements.Count() - tempElements.Count();
             foreach (UnitElement elem in elements)
             {
                 if (elem.exponent <= 0)
@@ -512,7 +521,7 @@ namespace ObsaVex
             if (amount.unit.unitIsVolume())
             {
                 double val = amount.value;
-                Unit newUnit = new Unit(new UnitElement(UnitTypeEnum.UNIT_TYPE_VOLUME, UnitPrefix.PREFIX_MILLI, 1));
+                Unit newUnit = new Unit(new UnitElement(UnitTypeEnum.UNIT_L, UnitPrefix.MILLI, 1));
                 if (amount.unit.compatibleWith(newUnit) && (amount.convertTo(newUnit).value == val))
                 {
                     return true;
