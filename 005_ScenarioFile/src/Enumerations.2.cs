@@ -282,6 +282,14 @@ namespace Zalrevel.ScenarioFileLib
 		}
 
 		#endregion
+		#region enum ContractionsPerformed
+		public enum ContractionsPerformed
+		{
+			NotPerformed = 0,
+			Performed = 1,
+		}
+
+		#endregion
 		#region enum FetalPresentationEnum
 		public enum FetalPresentationEnum
 		{
@@ -290,6 +298,7 @@ namespace Zalrevel.ScenarioFileLib
 			CEPHALIC = 2,
 			BREECH = 3,
 			LEGACY_SHOULDER_DYSTOCIA = 4,
+			OutOfUterus = 5,
 		}
 
 		#endregion

@@ -736,6 +736,74 @@ namespace Zalrevel.ScenarioFileLib
                     return "SimulatedInformation_Ventilation_ManualVentilationRespiratoryRate";
                 case Enumerations.AllResponsesEnum.SimulatedInformation_Ventilation_Stomach_Volume:
                     return "SimulatedInformation_Ventilation_Stomach_Volume";
+                case Enumerations.AllResponsesEnum.BleedingVenous:
+                    return "BleedingVenous";
+                case Enumerations.AllResponsesEnum.BleedingVenous1:
+                    return "BleedingVenous1";
+                case Enumerations.AllResponsesEnum.Secretion:
+                    return "Secretion";
+                case Enumerations.AllResponsesEnum.SecretionEars:
+                    return "SecretionEars";
+                case Enumerations.AllResponsesEnum.SecretionMouth:
+                    return "SecretionMouth";
+                case Enumerations.AllResponsesEnum.SecretionSweat:
+                    return "SecretionSweat";
+                case Enumerations.AllResponsesEnum.SecretionEyes:
+                    return "SecretionEyes";
+                case Enumerations.AllResponsesEnum.SecretionNose:
+                    return "SecretionNose";
+                case Enumerations.AllResponsesEnum.SecretionFeces:
+                    return "SecretionFeces";
+                case Enumerations.AllResponsesEnum.FontaneI:
+                    return "FontaneI";
+                case Enumerations.AllResponsesEnum.ECGBrain:
+                    return "ECGBrain";
+                case Enumerations.AllResponsesEnum.SpO2Brain:
+                    return "SpO2Brain";
+                case Enumerations.AllResponsesEnum.Bleeding:
+                    return "Bleeding";
+                case Enumerations.AllResponsesEnum.BPDiaStolic:
+                    return "BPDiaStolic";
+                case Enumerations.AllResponsesEnum.BPMean:
+                    return "BPMean";
+                case Enumerations.AllResponsesEnum.BPSystolic:
+                    return "BPSystolic";
+                case Enumerations.AllResponsesEnum.PulseCentral:
+                    return "PulseCentral";
+                case Enumerations.AllResponsesEnum.NoneOption7:
+                    return "NoneOption7";
+                case Enumerations.AllResponsesEnum.UpperRightArmBodyResponse1:
+                    return "UpperRightArmBodyResponse1";
+                case Enumerations.AllResponsesEnum.UpperLeftArmBodyResponse2:
+                    return "UpperLeftArmBodyResponse2";
+                case Enumerations.AllResponsesEnum.LowerRightLegBodyResponse3:
+                    return "LowerRightLegBodyResponse3";
+                case Enumerations.AllResponsesEnum.LowerLeftLegBodyResponse4:
+                    return "LowerLeftLegBodyResponse4";
+                case Enumerations.AllResponsesEnum.FullBodyResponse5:
+                    return "FullBodyResponse5";
+                case Enumerations.AllResponsesEnum.SecretionMouthParameter:
+                    return "SecretionMouthParameter";
+                case Enumerations.AllResponsesEnum.SecretionNoseParameter:
+                    return "SecretionNoseParameter";
+                case Enumerations.AllResponsesEnum.SecretionSweatParameter:
+                    return "SecretionSweatParameter";
+                case Enumerations.AllResponsesEnum.SecretionEyesParameter:
+                    return "SecretionEyesParameter";
+                case Enumerations.AllResponsesEnum.SecretionEarsParameter:
+                    return "SecretionEarsParameter";
+                case Enumerations.AllResponsesEnum.SecretionFrothParameter:
+                    return "SecretionFrothParameter";
+                case Enumerations.AllResponsesEnum.SecretionUrineParameter:
+                    return "SecretionUrineParameter";
+                case Enumerations.AllResponsesEnum.ConfigADM:
+                    return "ConfigADM";
+                case Enumerations.AllResponsesEnum.IsForceDelivering:
+                    return "IsForceDelivering";
+                case Enumerations.AllResponsesEnum.Heart_realistic_color:
+                    return "Heart_realistic_color";
+                case Enumerations.AllResponsesEnum.eGuiDefinitionBloodPressureCuffCalibration:
+                    return "eGuiDefinitionBloodPressureCuffCalibration";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.AllResponsesEnum [" + enumValue.ToString() + "]");
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Zalrevel.ManikinParameters;
 using SapsCommonResources;
 
 namespace InstructorApplication

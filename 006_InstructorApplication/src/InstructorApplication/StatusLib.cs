@@ -12,8 +12,8 @@ using NetParamLibCS;
 using ElteNoPublic.Tools;
 using Log = ElteNoPublic.Tools.Log;
 using LLEAP.Essentials;
-using Zalrevel.ManikinParameters;
 using SapsCommonResources;
+using Translator = SapsCommonResources.Translator;
 using NetClientLib;
 using AVS2;
 

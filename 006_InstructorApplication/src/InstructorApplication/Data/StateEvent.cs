@@ -1,6 +1,5 @@
 using ElteNoPublic.Tools;
 using ObsaVex;
-using Lleap.Common.Utilities.Constants;
 using Lleap.Ui.Base.Bases;
 using Lleap.EventHub.Handler.Extensions;
 using System;

@@ -344,27 +344,27 @@ namespace InstructorApplication
             LayoutAnchorable layoutAnchorable = layoutContent as LayoutAnchorable;
             switch (aVisible)
             {
-              case SetWindowPropertyEnum.Disable:
+              case SetWindowPropertyEnum.FALSE:
                 if (layoutAnchorable.IsVisible)
                 {
                   layoutAnchorable.IsVisible = false;
                 }
                 break;
-              case SetWindowPropertyEnum.Enable:
+              case SetWindowPropertyEnum.TRUE:
                 if (layoutAnchorable.IsVisible == false)
                 {
                   layoutAnchorable.IsVisible = true;
                 }
                 break;
-              case SetWindowPropertyEnum.NoValue: //default
+              case SetWindowPropertyEnum.IGNORE: //default
                 break;
-              case SetWindowPropertyEnum.DisableNow:
+              case SetWindowPropertyEnum.FORCEFALSE:
                 layoutAnchorable.IsVisible = false;
                 break;
-              case SetWindowPropertyEnum.EnableNow:
+              case SetWindowPropertyEnum.FORCETRUE:
                 layoutAnchorable.IsVisible = true;
                 break;
-              case SetWindowPropertyEnum.TogglePropertyNow:
+              case SetWindowPropertyEnum.TOGGLE:
                 layoutAnchorable.IsVisible = layoutAnchorable.IsVisible == false;
                 break;
             }
@@ -372,25 +372,25 @@ namespace InstructorApplication
 
           switch (aFloating)
           {
-            case SetWindowPropertyEnum.Disable:
+            case SetWindowPropertyEnum.FALSE:
               if (layoutContent.IsFloating)
               {
                 layoutContent.Dock();
               }
               break;
-            case SetWindowPropertyEnum.Enable:
+            case SetWindowPropertyEnum.TRUE:
               if (layoutContent.IsFloating == false)
               {
                 layoutContent.Float();
               }
               break;
-            case SetWindowPropertyEnum.DisableNow:
+            case SetWindowPropertyEnum.FORCEFALSE:
               layoutContent.Dock();
               break;
-            case SetWindowPropertyEnum.EnableNow:
+            case SetWindowPropertyEnum.FORCETRUE:
               layoutContent.Float();
               break;
-            case SetWindowPropertyEnum.TogglePropertyNow:
+            case SetWindowPropertyEnum.TOGGLE:
               if (layoutContent.IsFloating)
               {
                 layoutContent.Dock();
@@ -400,61 +400,61 @@ namespace InstructorApplication
                 layoutContent.Float();
               }
               break;
-            case SetWindowPropertyEnum.NoValue:
+            case SetWindowPropertyEnum.IGNORE:
               break;
           }
 
           switch (aActive)
           {
-            case SetWindowPropertyEnum.Disable:
+            case SetWindowPropertyEnum.FALSE:
               if (layoutContent.IsActive)
               {
                 layoutContent.IsActive = false;
               }
               break;
-            case SetWindowPropertyEnum.Enable:
+            case SetWindowPropertyEnum.TRUE:
               if (layoutContent.IsActive == false)
               {
                 layoutContent.IsActive = true;
               }
               break;
-            case SetWindowPropertyEnum.DisableNow:
+            case SetWindowPropertyEnum.FORCEFALSE:
               layoutContent.IsActive = false;
               break;
-            case SetWindowPropertyEnum.EnableNow:
+            case SetWindowPropertyEnum.FORCETRUE:
               layoutContent.IsActive = true;
               break;
-            case SetWindowPropertyEnum.TogglePropertyNow:
+            case SetWindowPropertyEnum.TOGGLE:
               layoutContent.IsActive = layoutContent.IsActive == false;
               break;
-            case SetWindowPropertyEnum.NoValue:
+            case SetWindowPropertyEnum.IGNORE:
               break;
           }
 
           switch (aSelected)
           {
-            case SetWindowPropertyEnum.Disable:
+            case SetWindowPropertyEnum.FALSE:
               if (layoutContent.IsSelected)
               {
                 layoutContent.IsSelected = false;
               }
               break;
-            case SetWindowPropertyEnum.Enable:
+            case SetWindowPropertyEnum.TRUE:
               if (layoutContent.IsSelected == false)
               {
                 layoutContent.IsSelected = true;
               }
               break;
-            case SetWindowPropertyEnum.DisableNow:
+            case SetWindowPropertyEnum.FORCEFALSE:
               layoutContent.IsSelected = false;
               break;
-            case SetWindowPropertyEnum.EnableNow:
+            case SetWindowPropertyEnum.FORCETRUE:
               layoutContent.IsSelected = true;
               break;
-            case SetWindowPropertyEnum.TogglePropertyNow:
+            case SetWindowPropertyEnum.TOGGLE:
               layoutContent.IsSelected = layoutContent.IsSelected == false;
               break;
-            case SetWindowPropertyEnum.NoValue:
+            case SetWindowPropertyEnum.IGNORE:
               break;
           }
           Global.MainWindowLib.AllowLayout = allowLayout;

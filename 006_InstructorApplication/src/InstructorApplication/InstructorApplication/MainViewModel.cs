@@ -26,7 +26,6 @@ using NetClientLib;
 using NetDataLib;
 using NetParamLibCS;
 using NetRpcLib.Wcf;
-using ScenarioFile;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -43,7 +42,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Linq;
-using xmlFileWithSeveralEntries.lib;
 using IKeyValue = NetParamLibCS.IKeyValue;
 
 using ManikinNameEnum = Zalrevel.ManikinCapabilitiesLib.Enumerations.ManikinNameEnum;
@@ -794,7 +792,7 @@ namespace InstructorApplication
         {
             if (IsMaster && NetClientManager.sGet().isBleedingSession() && hasBleeding.paramValue && !SessionManager.@get().ManikinIsPregnant)
             {
-                var forSimulation = NetClientManager.sGet().getExecutionMode() == ExecutionMode.Simulation;
+                var forSimulation = NetClientManager.sGet().getExecutionMode() == ExecutionMode.SCENARIO;
                 var popup = ElteNo.BleedingPreparationPopUp.sGet(_lleapSimulationEventHubHandlerService);
                 popup.init(forSimulation, accumulatedBloodVolumeInitialized.paramValue ? accBloodLossDoc.paramValue : -1);
                 if (!popup.Visible)
@@ -812,7 +810,7 @@ namespace InstructorApplication
         {
             if (IsMaster && HasReplaceableHeadSkin && hasFluids.paramValue)
             {
-                var forSimulation = NetClientManager.sGet().getExecutionMode() == ExecutionMode.Simulation;
+                var forSimulation = NetClientManager.sGet().getExecutionMode() == ExecutionMode.SCENARIO;
                 var popup = ElteNo.FluidPreparationPopUp.sGet(_lleapSimulationEventHubHandlerService);
                 popup.init(forSimulation);
                 if (!popup.Visible)

@@ -1,7 +1,6 @@
 using Zalrevel.Events.Models;
 using Zalrevel.Events.Models.Common;
 using Zalrevel.Events.Models.Enums;
-using ManikinCapabilitiesDefinitions;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -391,7 +390,7 @@ namespace InstructorApplication.Misc
                     Name = name,
                     DurationMs = null,
                     ExpectedDurationS = 0,
-                    Debriefer = debriefer == ObsaVex.MasterManager.DebriefSystemTypeEnum.none_debrief ? null : debriefer.ToString(),
+                    Debriefer = debriefer == ObsaVex.MasterManager.DebriefSystemTypeEnum.None ? null : debriefer.ToString(),
                     NumberOfParticipants = null,
                     CprProtocol = cprProtocol,
                     IsVirtualSimulator = Manikin_PC_StatusManager.Instance.IsVirtualManikin

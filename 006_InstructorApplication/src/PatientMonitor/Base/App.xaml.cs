@@ -23,9 +23,10 @@ using Zalrevel.Startup;
 using ObsaVex;
 using ElteNo.Startup;
 using Zalrevel.Events.Models;
-using InstructorApplication.Resources.Translations;
+using InstructorApplication.Translations;
 using NetParamLibCS;
 using SapsCommonResources;
+using Translator = SapsCommonResources.Translator;
 using UnifiedTools;
 using LleapLog = LLEAP.ScenarioCloud.Log;
 
@@ -289,6 +290,8 @@ namespace InstructorApplication
                 {
                 }
 
+                // the loaded appSettings are read-only: open them, so that these values reach what reads them in this process
+                typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ConfigurationManager.AppSettings, false);
                 ConfigurationManager.AppSettings["enableInstructorMonitor"] = "true";
                 ConfigurationManager.AppSettings["listSimmonitorService"] = "true";
                 ConfigurationManager.AppSettings["lang"] = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;

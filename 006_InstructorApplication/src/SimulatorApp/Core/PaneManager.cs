@@ -16,7 +16,6 @@ using ElteNoWPF.RQI;
 using ObsaVex;
 using NetClientLib;
 using NetParamLibCS;
-using PluginInterface;
 using SapsCommonResources;
 using System;
 using System.Collections.Generic;

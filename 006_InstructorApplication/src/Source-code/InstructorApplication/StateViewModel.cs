@@ -13,7 +13,6 @@ using ElteNoPublic.Tools;
 using ElteNoWPF;
 using LogView = ElteNoWPF.LogView;
 using Lleap.Ui.Base.Bases;
-using LLEAPClientServer;
 using NetClientLib;
 using static System.String;
 using SessionManager = ObsaVex.SessionManager;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using ElteNoWPF;
 using Lleap.Ui.Base.Bases;
 using Lleap.Ui.Base.Bases.UserControls;
-using LLEAPClientServer;
 using ObsaVex;
 using NetClientLib;
 using Xceed.Wpf.AvalonDock.Layout;

@@ -16,6 +16,7 @@ namespace ElteNoWPF.EventViews
     public enum EventSearchEnum
     {
         Search,
+        PreviousMatch,
     }
 
     /// <summary>A command that runs an action.</summary>

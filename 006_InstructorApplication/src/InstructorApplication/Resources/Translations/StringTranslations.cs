@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 
-namespace InstructorApplication.Resources.Translations
+namespace InstructorApplication.Translations
 {
     /// <summary>
     /// Strongly typed access to the translated application texts, looked up by their English text.

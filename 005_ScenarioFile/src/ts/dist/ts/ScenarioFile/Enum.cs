@@ -12,6 +12,8 @@ namespace Zalrevel.ScenarioFileLib {
                     return "BREECH";
                 case Enumerations.FetalPresentationEnum.LEGACY_SHOULDER_DYSTOCIA:
                     return "LEGACY_SHOULDER_DYSTOCIA";
+                case Enumerations.FetalPresentationEnum.OutOfUterus:
+                    return "OutOfUterus";
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.FetalPresentationEnum [" + enumValue.ToString() + "]");
             }
@@ -29,6 +31,8 @@ namespace Zalrevel.ScenarioFileLib {
                     return Enumerations.FetalPresentationEnum.BREECH;
                 case "LEGACY_SHOULDER_DYSTOCIA":
                     return Enumerations.FetalPresentationEnum.LEGACY_SHOULDER_DYSTOCIA;
+                case "OutOfUterus":
+                    return Enumerations.FetalPresentationEnum.OutOfUterus;
                 default:
                     throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.FetalPresentationEnum [" + enumValue + "]");
             }
@@ -625,6 +629,36 @@ namespace Zalrevel.ScenarioFileLib {
             System.Type typ = typeof(Enumerations.EyePupilSizeEnum);
             foreach (Enumerations.EyePupilSizeEnum enumValue in System.Enum.GetValues(typ))
                 retVal.Add(EyePupilSizeEnumToString(enumValue));
+            return retVal;
+        }
+
+        public static string ContractionsPerformedToString(Enumerations.ContractionsPerformed enumValue) {
+            switch (enumValue) {
+                case Enumerations.ContractionsPerformed.NotPerformed:
+                    return "NotPerformed";
+                case Enumerations.ContractionsPerformed.Performed:
+                    return "Performed";
+                default:
+                    throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionsPerformed [" + enumValue.ToString() + "]");
+            }
+        }
+
+        public static Enumerations.ContractionsPerformed ContractionsPerformedFromString(string enumValue) {
+            switch (enumValue) {
+                case "NotPerformed":
+                    return Enumerations.ContractionsPerformed.NotPerformed;
+                case "Performed":
+                    return Enumerations.ContractionsPerformed.Performed;
+                default:
+                    throw new LiquidTechnologies.Runtime.LtInvalidValueException("Unknown enumeration value for Zalrevel.ScenarioFileLib.Enumerations.ContractionsPerformed [" + enumValue + "]");
+            }
+        }
+
+        public static System.Collections.Specialized.StringCollection ContractionsPerformedNames() {
+            System.Collections.Specialized.StringCollection retVal = new System.Collections.Specialized.StringCollection();
+            System.Type typ = typeof(Enumerations.ContractionsPerformed);
+            foreach (Enumerations.ContractionsPerformed enumValue in System.Enum.GetValues(typ))
+                retVal.Add(ContractionsPerformedToString(enumValue));
             return retVal;
         }
     }

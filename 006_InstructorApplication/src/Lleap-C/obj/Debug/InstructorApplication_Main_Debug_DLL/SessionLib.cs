@@ -60,9 +60,9 @@ namespace InstructorApplication
             ParameterLib.Assign(out clientConfigPerformedDoc, "ClientConfigPerformed", () => { NotifyPropertyChanged("IsConfigDone"); });
             ParameterLib.Assign(out configADMDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.ConfigADM), () => { NotifyPropertyChanged("IsConfigDone"); });
 
-            ParameterLib.Assign(out isDeliveringDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.IsDelivering), () => { NotifyPropertyChanged("CanFastForward"); });
+            ParameterLib.Assign(out isDeliveringDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.ZalrevelResponsePregnantIsDelivering), () => { NotifyPropertyChanged("CanFastForward"); });
             ParameterLib.Assign(out isForceDeliveringDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.IsForceDelivering), () => { NotifyPropertyChanged("CanFastForward"); });
-            ParameterLib.Assign(out contractionPhaseDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.ContractionPhase), () => { NotifyPropertyChanged("CanFastForward"); });
+            ParameterLib.Assign(out contractionPhaseDoc, Enumerations.AllResponsesEnumToString(Enumerations.AllResponsesEnum.ZalrevelResponsePregnantContractionPhase), () => { NotifyPropertyChanged("CanFastForward"); });
         }
 
         public string ScenarioName

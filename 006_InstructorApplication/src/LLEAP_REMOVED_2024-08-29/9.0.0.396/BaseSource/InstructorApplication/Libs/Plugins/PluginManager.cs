@@ -859,9 +859,9 @@ namespace InstructorApplication
 				//suppress
 				Log.Info(e, "Failed to handle out-dated SDK dll version");
 
-				var translation = CultureConverter.translate(InstructorApplication.Resources.Translations.StringTranslations.Need_to_restart_LLEAP);
+				var translation = CultureConverter.translate(InstructorApplication.Translations.StringTranslations.Need_to_restart_LLEAP);
 				var mBoxButton = MessageBoxButton.OK;
-				var translation2 = CultureConverter.translate(InstructorApplication.Resources.Translations.StringTranslations.Sorry__something_went_wrong_and_you_need_to_restart_LLEAP_If_the_problem_continues__please_contact_Zalrevel_support_);
+				var translation2 = CultureConverter.translate(InstructorApplication.Translations.StringTranslations.Sorry__something_went_wrong_and_you_need_to_restart_LLEAP_If_the_problem_continues__please_contact_Zalrevel_support_);
 				Log.Info(translation2);
 				if (MessageBox.Show(translation2, translation,
 					    mBoxButton) ==
