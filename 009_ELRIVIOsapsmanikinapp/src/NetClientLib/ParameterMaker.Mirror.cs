@@ -10,6 +10,12 @@ namespace NetClientLib
     {
         private bool mDefaultSubscriptionsAdded;
 
+        /// <summary>The server parameter of a common parameter class (whose values are those of ParameterType), mirrored here.</summary>
+        public Parameter createServerMirrorParameter(string aParameterListName, string aParameterName, NetCommonLib.ParameterMakerType aParameterType)
+        {
+            return createServerMirrorParameter(aParameterListName, aParameterName, (ParameterType)aParameterType);
+        }
+
         /// <summary>
         /// The parameter aParameterName of list aParameterListName on host aHostName ("Server" or a component),
         /// mirrored here: found in the ParameterManager's list, or subscribed on the host and made from the
