@@ -1,9 +1,11 @@
 // Stand-in for the simulator's RPC service (ISapsManikinService): the simulator is a host program that commands
 // the manikins and can't be had, so this plain service lets the RPC client (001/009) run against this machine.
 // It keeps in memory what the clients rely on: registered clients, parameters with their values and versions,
-// parameter lists, subscriptions and each client's buffered parameter-list packets (for polling), alive data.
-// Parameter values travel as serialized parameter data whose first ushort is the version: each value set gets
-// the parameter's next version, and goes to the subscriptions of every list that holds the parameter.
+// subscriptions, each with its own parameter list (a client numbers a list's parameters in the order it adds them,
+// so each subscription keeps that order), and each client's buffered parameter-list packets (for polling), alive data.
+// Adding parameters names a list but no client: they go into each subscription of that list name (with one client
+// per list name, the caller's). Parameter values travel as serialized parameter data whose first ushort is the
+// version: each value set gets the parameter's next version, and goes to every subscription that holds the parameter.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -34,6 +36,8 @@ namespace SimulatorServer
             public string JobName;
             public string ListName;
             public uint PacketNr;
+            /// <summary>The subscribed parameters (keys) in the order the client added them: their indexes in its packets.</summary>
+            public readonly List<string> Keys = new List<string>();
         }
 
         private class Client
@@ -45,7 +49,6 @@ namespace SimulatorServer
         private readonly object mLock = new object();
         private readonly DateTime mStart = DateTime.Now;
         private readonly Dictionary<string, ServerParameter> mParameters = new Dictionary<string, ServerParameter>();
-        private readonly Dictionary<string, List<string>> mLists = new Dictionary<string, List<string>>();
         private readonly List<Subscription> mSubscriptions = new List<Subscription>();
         private readonly Dictionary<string, Client> mClients = new Dictionary<string, Client>();
         private int mLastLockId;
@@ -180,7 +183,6 @@ namespace SimulatorServer
                     return -2;
                 }
                 mSubscriptions.Add(new Subscription { ClientId = aClientId, Uri = aClientListeningUri, JobName = aJobName, ListName = aParameterListName });
-                GetList(aParameterListName);
                 return 0;
             }
         }
@@ -197,7 +199,9 @@ namespace SimulatorServer
         {
             lock (mLock)
             {
-                var list = GetList(aParameterListName);
+                // the newest subscription of that list: the caller's, which asks right after subscribing
+                var subscription = mSubscriptions.LastOrDefault(s => s.ListName == aParameterListName);
+                var list = subscription != null ? subscription.Keys : new List<string>();
                 return list.Skip(start).Take(count).Select((key, i) => new ParameterListEntry { mId = start + i, mData = Describe(mParameters[key]) }).ToArray();
             }
         }
@@ -212,7 +216,7 @@ namespace SimulatorServer
         {
             lock (mLock)
             {
-                var list = GetList(aParameterListName);
+                var lists = mSubscriptions.Where(s => s.ListName == aParameterListName).Select(s => s.Keys).ToList();
                 var added = new List<VariantData>();
                 foreach (var info in aParameterList)
                 {
@@ -222,7 +226,7 @@ namespace SimulatorServer
                     {
                         continue;
                     }
-                    if (!list.Contains(key))
+                    foreach (var list in lists.Where(l => !l.Contains(key)))
                     {
                         list.Add(key);
                     }
@@ -263,7 +267,7 @@ namespace SimulatorServer
                 parameter.Value = value;
                 foreach (var subscription in mSubscriptions)
                 {
-                    var index = GetList(subscription.ListName).IndexOf(key);
+                    var index = subscription.Keys.IndexOf(key);
                     if (index >= 0)
                     {
                         Queue(subscription, new[] { index });
@@ -284,7 +288,7 @@ namespace SimulatorServer
             {
                 foreach (var subscription in mSubscriptions.Where(s => s.JobName == aJobName))
                 {
-                    Queue(subscription, Enumerable.Range(0, GetList(subscription.ListName).Count));
+                    Queue(subscription, Enumerable.Range(0, subscription.Keys.Count));
                 }
             }
         }
@@ -294,9 +298,9 @@ namespace SimulatorServer
             lock (mLock)
             {
                 var key = Key(aParameterId, aParameterType);
-                foreach (var subscription in mSubscriptions.Where(s => GetList(s.ListName).Contains(key)))
+                foreach (var subscription in mSubscriptions.Where(s => s.Keys.Contains(key)))
                 {
-                    Queue(subscription, new[] { GetList(subscription.ListName).IndexOf(key) });
+                    Queue(subscription, new[] { subscription.Keys.IndexOf(key) });
                 }
             }
         }
@@ -326,17 +330,6 @@ namespace SimulatorServer
             return aType + "_" + aName;
         }
 
-        private List<string> GetList(string aName)
-        {
-            List<string> list;
-            if (!mLists.TryGetValue(aName ?? "", out list))
-            {
-                list = new List<string>();
-                mLists[aName ?? ""] = list;
-            }
-            return list;
-        }
-
         /// <summary>A copy of a parameter's definition with its value, Base64 as "b64_...".</summary>
         private static VariantData Describe(ServerParameter aParameter)
         {
@@ -354,7 +347,7 @@ namespace SimulatorServer
             {
                 return;
             }
-            var list = GetList(aSubscription.ListName);
+            var list = aSubscription.Keys;
             var stream = new MemoryStream();
             foreach (var index in aIndexes)
             {
