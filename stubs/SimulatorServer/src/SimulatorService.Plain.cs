@@ -44,8 +44,6 @@ namespace SimulatorServer
         public ModelControlVariable[] getModelControlVariables() => new ModelControlVariable[0];
         public void startPatient(string aPatientName, string aProfileName, string aClientMasterId) { }
         public void restartPatient(string aClientMasterId) { }
-        public DrugAdminInfo[] getDrugAdminInfo() => new DrugAdminInfo[0];
-        public bool administerDrug(DrugAdministration drugAdmin) => default(bool);
         public bool endDrugAdministration(int indexKey) => default(bool);
         public bool changeDrugAdministration(int indexKey, double newRate, double newCapTotal, bool putOnHold) => default(bool);
         public InfusionInfo[] getActiveInfusions() => new InfusionInfo[0];
