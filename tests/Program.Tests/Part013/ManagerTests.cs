@@ -5,6 +5,7 @@ namespace Program.Tests.Part013
     using System.IO;
     using System.Linq;
     using System.Xml.Serialization;
+    using AVS2;
     using NetDataLib;
     using ObsaVex;
     using Program.Tests.SimulatorServer;
@@ -208,6 +209,26 @@ namespace Program.Tests.Part013
                     drugs.InfusionEvent -= onInfusion;
                     ObsaVexServer.SetDoc(simulator, "General.Enable drug library", true);
                 }
+            }
+        }
+
+        [Fact]
+        public void DrugManagerRecordsAnAdministrationFromTheServersDrugList()
+        {
+            using (var client = Connect())
+            {
+                var drugs = DrugManager.get();
+                drugs.clearDrugList();
+                // the server's list (011's drug library): atropine as a bolus, intramuscular and by auto-injector
+                Drug atropine = drugs.AllDrugs.getDrugFromDrugName("Atropine");
+                Assert.Equal(new[] { 5, 6, 7 }, atropine.getConcentrations().Cast<Concentration>().Select(c => c.getIndexKey()));
+                Concentration intramuscular = atropine.getConcentrations().Cast<Concentration>().First(c => c.getRoute() == NetCommonLib.AdminType.IM);
+
+                drugs.registerDrugAdm(intramuscular.getIndexKey(), 0.5, false, false, 20, 0, false);
+                var given = simulator.Service.Administrations.Last();
+                Assert.Equal(6, given.indexKey);
+                Assert.Equal(0.5, given.adminDose);
+                Assert.Equal(20, given.temperature);
             }
         }
 
