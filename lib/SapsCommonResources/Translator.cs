@@ -122,6 +122,12 @@ namespace SapsCommonResources
             return resources.GetString(key, CultureInfo.InvariantCulture) ?? key;
         }
 
+        /// <summary>The translation of an English text; a text with none is traced</summary>
+        public static string gettextTranslate(string msgid)
+        {
+            return gettextTranslate(msgid, true);
+        }
+
         /// <summary>The translation of an English text</summary>
         /// <param name="reportMissing">true to trace a text that has no translation</param>
         public static string gettextTranslate(string msgid, bool reportMissing)

@@ -17,7 +17,7 @@ namespace NetDataLib
         public ClientInfo(ClientType aClientType)
         {
             mClientType = aClientType;
-            mClientId = aClientType + "|" + HostNameInfo.GetBonjourAndAliveDataName() + "|" +
+            mClientId = aClientType.ToString() + TextFilter.DataSeparator + HostNameInfo.GetBonjourAndAliveDataName() + TextFilter.DataSeparator +
                         Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref sCount);
         }
 

@@ -16,6 +16,12 @@ namespace LLEAP.ScenarioCloud
         public const string DEBRIEF_UPLOAD_URL = "debrief/upload-url";
     }
 
+    public static class PublicConstants
+    {
+        /// <summary>The page of a scenario's support material (its id follows): the setting "ScenarioCloudSupportMaterialUrl".</summary>
+        public static readonly string SUPPORTMATERIAL_URL = ConfigurationManager.AppSettings["ScenarioCloudSupportMaterialUrl"] ?? "";
+    }
+
     public static class ErrorDescriptions
     {
         public const string DESERIALIZATION_FAILED = "Failed to deserialize the service response";

@@ -33,5 +33,11 @@ namespace ObsaVex
         public const string dash_merge = "-merge";
         /// <summary>A GUID that no machine id read from a volume serial number (8 hex digits) can equal.</summary>
         public const string AdminMachineGUID = "3f2c9a61-7d4e-4b8a-9c15-e0a7b6d2f493";
+        // the lab report and media dialogs
+        public const string LabReports = "Lab reports";
+        public const string TransferMedia = "Transfer media";
+        public const string Send = "Send";
+        public const string Close = "Close";
+        public const string SendFailed = "Could not send to the simulator: ";
     }
 }
