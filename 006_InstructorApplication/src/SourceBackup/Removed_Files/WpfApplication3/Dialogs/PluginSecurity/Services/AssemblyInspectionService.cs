@@ -15,7 +15,7 @@ namespace InstructorApplication.Dialogs.PluginSecurity.Services
             }
 
             var module = AssemblyDefinition
-                            .ReadAssembly(filePath)
+                            .ReadAssembly(filePath, new ReaderParameters { InMemory = true })
                             .MainModule;
 
             var types = module.Types;
