@@ -1,0 +1,116 @@
+namespace Program.Tests.ZalrevelStartup
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading;
+    using NetClientLib;
+    using NetParamLibCS;
+    using Program.Tests.SimulatorServer;
+    using SimulatorApi;
+    using Xunit;
+    using Zalrevel.Startup;
+
+    [Collection(SimulatorCollection.Name)]
+    public class StartupLibTests : IDisposable
+    {
+        private readonly SimulatorFixture mFixture;
+
+        public StartupLibTests(SimulatorFixture aFixture)
+        {
+            mFixture = aFixture;
+            NetClientManager.sGet().terminateClient();
+        }
+
+        public void Dispose()
+        {
+            StartupLib.ClearReconnect();
+            StartupLib.StopConnectionCheck();
+            StartupLib.StopParameterUpdate();
+            StartupLib.ExecuteInSyncWithProcessBufferedData(NetClientManager.sGet().terminateClient);
+        }
+
+        private static void WaitUntil(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < end)
+            {
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void StartupConnectsThenRunsCallbacksAfterStartupAndInitialisersInOrderAndProcessesUpdates()
+        {
+            mFixture.Service.DefineParameter(ParameterType.Doc, VariantType.String, "StartupPatientName", "Anne");
+            var steps = new List<string>();
+            ParameterDocValue<string> name = null;
+            StartupLib.AddConnectionEstablished(client => steps.Add("connected"));
+            StartupLib.AddParameterInitialiser(() =>
+            {
+                steps.Add("parameters");
+                name = (ParameterDocValue<string>)ParameterMaker.sGet().createServerMirrorParameter("StartupPatient", "StartupPatientName", ParameterType.Doc);
+            });
+            StartupLib.SetAfterStartupDelegate(() =>
+            {
+                steps.Add("after startup");
+                if (name == null)
+                {
+                    StartupLib.AddParameterInitialiser(() => steps.Add("pane parameters"));
+                }
+            });
+
+            Assert.True(StartupLib.Startup());
+
+            Assert.Equal(new[] { "connected", "after startup", "parameters", "pane parameters" }, steps);
+            Assert.Equal(SimulatorFixture.Address, Simulator.ConnectionResult.Simulator.Address);
+            Assert.Equal("Simulator:" + SimulatorFixture.Address, StartupLib.GetConnectionArguments());
+            StartupLib.ExecuteInSyncWithProcessBufferedData(() => name.paramValue = "Bert");
+            WaitUntil(() => name.paramValue == "Bert");
+            Assert.Equal("Bert", name.paramValue);
+
+            // a new session on the same connection: only the after-startup delegate runs again
+            Assert.True(StartupLib.Startup(true, true));
+            Assert.Equal(new[] { "connected", "after startup", "parameters", "pane parameters", "after startup" }, steps);
+        }
+
+        [Fact]
+        public void LostConnectionIsReconnectedUntilTheApplicationAcceptsItAndGivenUpOnAnotherSession()
+        {
+            var events = new List<string>();
+            var answers = new Queue<ConnectionRestoredResult>(new[]
+            {
+                ConnectionRestoredResult.TryAgain, ConnectionRestoredResult.Success, ConnectionRestoredResult.WrongSession
+            });
+            StartupLib.SetReconnect(
+                () =>
+                {
+                    lock (events) events.Add("lost");
+                    NetClientManager.sGet().stopClient();
+                    return true;
+                },
+                () =>
+                {
+                    var answer = answers.Dequeue();
+                    lock (events) events.Add(answer.ToString());
+                    if (answer == ConnectionRestoredResult.Success)
+                    {
+                        NetClientManager.sGet().addOldJobs();
+                        StartupLib.StartParameterUpdate(10);
+                        StartupLib.StartConnectionCheck();
+                    }
+                    return answer;
+                });
+            Assert.True(StartupLib.Startup());
+
+            StartupLib.ExecuteInSyncWithProcessBufferedData(NetClientManager.sGet().stopClient);
+            WaitUntil(() => { lock (events) return events.Count == 3; });
+            Assert.Equal(new[] { "lost", "TryAgain", "Success" }, events);
+
+            StartupLib.ExecuteInSyncWithProcessBufferedData(NetClientManager.sGet().stopClient);
+            WaitUntil(() => { lock (events) return events.Count == 5; });
+            Thread.Sleep(2500);
+            Assert.Equal(new[] { "lost", "TryAgain", "Success", "lost", "WrongSession" }, events);
+        }
+    }
+}
