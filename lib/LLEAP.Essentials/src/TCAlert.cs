@@ -19,5 +19,8 @@ namespace LLEAP.Essentials
         public AlertSeverity Severity { get; set; }
 
         public AlertType Type { get; set; }
+
+        /// <summary>The debriefing system's warning the alert stands for.</summary>
+        public AVS2.Warning Warning { get; set; }
     }
 }

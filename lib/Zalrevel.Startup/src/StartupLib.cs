@@ -39,7 +39,7 @@ namespace Zalrevel.Startup
     /// are processed and the connection is checked. A lost connection is handed to the reconnect handlers, and the
     /// simulator is connected again until they accept it.
     /// </summary>
-    public static class StartupLib
+    public static partial class StartupLib
     {
         private const int ConnectionAttempts = 5;
         private const int ConnectionCheckIntervalMs = 1000;

@@ -17,7 +17,6 @@ using static ElteNoWPF.Manikin_PC_Status.ManikinStatus_ViewModel;
 using static Zalrevel.ManikinCapabilitiesLib.Enumerations;
 using ObsaVex;
 using static ObsaVex.MasterManager;
-using ElteNoPublic.SimulatorDiscovery;
 using System.Net.Http;
 using SimulatorApi.Model;
 using SimulatorApi;

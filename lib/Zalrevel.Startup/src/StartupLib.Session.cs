@@ -1,0 +1,119 @@
+using System;
+using ElteNo.Startup;
+using ElteNoPublic.Startup;
+using NetClientLib;
+using NetCommonLib;
+using NetDataLib;
+using Log = ElteNoPublic.Tools.Log;
+using NetParamLibCS;
+using ObsaVex;
+using ObsaVex.Debriefing;
+
+namespace Zalrevel.Startup
+{
+    /// <summary>
+    /// The choices a session start asks of the instructor: the debriefing system the session is sent to (the one the
+    /// simulator names, or one selected), the EcoHub's users, the reporter role and the configuration.
+    /// </summary>
+    public static partial class StartupLib
+    {
+        private static Debriefing debriefing;
+        private static ParameterDocValue<int> configPerformed;
+
+        /// <summary>A debriefing system is selected and in use.</summary>
+        public static bool DebriefingEnabled
+        {
+            get { return GetDebriefingSystem()?.IsEnabled ?? false; }
+        }
+
+        /// <summary>The selected debriefing system is this PC's session viewer; null while none is known.</summary>
+        public static bool? IsLocalDebriefing
+        {
+            get { return debriefing == null ? (bool?)null : debriefing.Type == DebriefingType.Local; }
+        }
+
+        /// <summary>The debriefing system of the sessions: the one selected, else the one the simulator names.</summary>
+        public static Debriefing GetDebriefingSystem()
+        {
+            string name = SessionManager.get().DebriefSystemName;
+            if (!string.IsNullOrEmpty(name) && (debriefing == null || !string.Equals(debriefing.Hostname, name, StringComparison.OrdinalIgnoreCase)))
+            {
+                bool local = string.Equals(name, HostNameInfo.GetBonjourAndAliveDataName(), StringComparison.OrdinalIgnoreCase);
+                debriefing = new Debriefing
+                {
+                    Name = name.ToUpperInvariant(),
+                    Hostname = name,
+                    Address = "",
+                    IsEnabled = true,
+                    CanConnect = true,
+                    IsManual = false,
+                    Type = local ? DebriefingType.Local : DebriefingType.Server,
+                    Comment = ""
+                };
+            }
+            return debriefing;
+        }
+
+        /// <summary>Selects a debriefing system; one the simulator doesn't know yet is registered with it.</summary>
+        /// <param name="registered">the simulator was already told of it</param>
+        public static void SelectDebriefSystem(Debriefing system, bool registered)
+        {
+            debriefing = system;
+            if (system != null && system.IsEnabled && !registered)
+            {
+                string address = string.IsNullOrEmpty(system.Address) ? system.Hostname : system.Address;
+                if (!NetClientManager.sGet().SetDebriefingSystem(address, system.Type == DebriefingType.Server))
+                {
+                    Log.Info("The simulator did not take the debriefing system {0}", address);
+                }
+            }
+        }
+
+        /// <summary>The debriefing system went away: the selection is dropped and taken again from the simulator.</summary>
+        public static void ReselectDebriefingSystem()
+        {
+            debriefing = null;
+            GetDebriefingSystem();
+        }
+
+        /// <summary>Lets the EcoHub master choose the session's users; false when no choice was needed.</summary>
+        public static bool SelectEcoHubUsers()
+        {
+            var users = EcoHubSelectUsersViewModel.Get(eventHub);
+            if (!users.IsSelectionNeeded)
+            {
+                return false;
+            }
+            users.MainWindowShown();
+            return true;
+        }
+
+        /// <summary>A start that asks for the reporter role first, then the configuration unless that is skipped.</summary>
+        public static bool Startup(SelectReporterRolesViewModel reporterRoles)
+        {
+            if (!reporterRoles.Run())
+            {
+                return false;
+            }
+            if (!reporterRoles.ShouldSkipConfigAfterwards)
+            {
+                SelectConfiguration();
+            }
+            return true;
+        }
+
+        /// <summary>The master takes the simulator's configuration of the manikin for the session.</summary>
+        public static void SelectConfiguration()
+        {
+            if (configPerformed == null)
+            {
+                configPerformed = ParameterMaker.sGet().createServerMirrorParameter(SessionManager.ParameterListName,
+                    NetConst.Variables.CLIENT_CONFIG_PERFORMED, ParameterMakerType.PARCOMMON_APP) as ParameterDocValue<int>;
+            }
+            if (configPerformed != null && configPerformed.paramValue != (int)SessionManager.ConfigPerformedStatus.DONE)
+            {
+                configPerformed.paramValue = (int)SessionManager.ConfigPerformedStatus.DONE;
+            }
+        }
+    }
+}

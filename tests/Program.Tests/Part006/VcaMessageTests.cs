@@ -1,0 +1,26 @@
+namespace Program.Tests.Part006
+{
+    using System.Linq;
+    using InstructorApplication;
+    using Xunit;
+
+    public class VcaMessageTests
+    {
+        [Fact]
+        public void AMessageIsEncodedAndTheStreamOfMessagesDecoded()
+        {
+            var command = new VcaMessage("SetMicrophone", "1");
+            command.Parameters["Open"] = "true";
+            command.Parameters["Channel"] = "2";
+            string encoded = command.Serialize();
+            Assert.Equal("<Msg Id=\"SetMicrophone\" Rev=\"1\"><Open>true</Open><Channel>2</Channel></Msg>", encoded);
+
+            // the VCA's pipe delivers messages back to back
+            var decoded = VcaMessage.Parse(encoded + "<Msg Id=\"MicStatus\" Rev=\"1\"><Open>false</Open></Msg>");
+            Assert.Equal(new[] { "SetMicrophone", "MicStatus" }, decoded.Select(m => m.Id));
+            Assert.Equal("1", decoded[0].Rev);
+            Assert.Equal(command.Parameters, decoded[0].Parameters);
+            Assert.Equal("false", decoded[1].Parameters["Open"]);
+        }
+    }
+}
