@@ -1,0 +1,58 @@
+namespace Program.Tests.ZalrevelStartup
+{
+    using System;
+    using System.IO;
+    using NetDataLib;
+    using ObsaVex;
+    using ObsaVex.Debriefing;
+    using Program.Tests.Part013;
+    using Program.Tests.SimulatorServer;
+    using Xunit;
+    using Zalrevel.Startup;
+
+    /// <summary>The debriefing system of the sessions, as the simulator names it to 013's SessionManager.</summary>
+    [Collection(SimulatorCollection.Name)]
+    public class DebriefingSelectionTests
+    {
+        private readonly SimulatorFixture simulator;
+
+        public DebriefingSelectionTests(SimulatorFixture simulator)
+        {
+            this.simulator = simulator;
+            ObsaVexServer.Define(simulator);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "obsavex-" + Path.GetRandomFileName()));
+        }
+
+        private void NameDebriefSystem(SimulatorClient client, string hostName)
+        {
+            ObsaVexServer.SetDoc(simulator, ParameterPardoxes.DEBRIEF_SYSTEM, hostName);
+            client.Poll();
+        }
+
+        [Fact]
+        public void TheSessionViewerOfThisPcIsLocalAnotherHostIsAServerAndASelectionOfTheNamedHostIsKept()
+        {
+            using (var client = new SimulatorClient(simulator))
+            {
+                FolderManager.Init("Client_Test");
+                Util.get().init("Instructor");
+                Util.get().ConnectionObtained(null);
+
+                NameDebriefSystem(client, HostNameInfo.GetBonjourAndAliveDataName());
+                Assert.Equal(DebriefingType.Local, StartupLib.GetDebriefingSystem().Type);
+                Assert.True(StartupLib.IsLocalDebriefing);
+                Assert.True(StartupLib.DebriefingEnabled);
+
+                NameDebriefSystem(client, "simview-server");
+                var server = StartupLib.GetDebriefingSystem();
+                Assert.Equal(DebriefingType.Server, server.Type);
+                Assert.Equal("SIMVIEW-SERVER", server.Name);
+                Assert.False(StartupLib.IsLocalDebriefing);
+
+                // the one selected (the simulator already has it) stands while the simulator names the same host
+                StartupLib.SelectDebriefSystem(new Debriefing { Hostname = "SimView-Server", IsEnabled = true, IsManual = true, Type = DebriefingType.Server }, true);
+                Assert.True(StartupLib.GetDebriefingSystem().IsManual);
+            }
+        }
+    }
+}
