@@ -18,7 +18,6 @@ namespace Zalrevel.Startup
     public static partial class StartupLib
     {
         private static Debriefing debriefing;
-        private static ParameterDocValue<int> configPerformed;
 
         /// <summary>A debriefing system is selected and in use.</summary>
         public static bool DebriefingEnabled
@@ -102,18 +101,11 @@ namespace Zalrevel.Startup
             return true;
         }
 
-        /// <summary>The master takes the simulator's configuration of the manikin for the session.</summary>
+        /// <summary>The master takes the simulator's configuration of the manikin for the session: the client is
+        /// configured (SessionManager.SetConfigReady), which shows the main window through ClientConfigReadyUpdated.</summary>
         public static void SelectConfiguration()
         {
-            if (configPerformed == null)
-            {
-                configPerformed = ParameterMaker.sGet().createServerMirrorParameter(SessionManager.ParameterListName,
-                    NetConst.Variables.CLIENT_CONFIG_PERFORMED, ParameterMakerType.PARCOMMON_APP) as ParameterDocValue<int>;
-            }
-            if (configPerformed != null && configPerformed.paramValue != (int)SessionManager.ConfigPerformedStatus.DONE)
-            {
-                configPerformed.paramValue = (int)SessionManager.ConfigPerformedStatus.DONE;
-            }
+            SessionManager.@get().SetConfigReady();
         }
     }
 }
