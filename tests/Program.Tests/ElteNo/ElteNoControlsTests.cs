@@ -52,6 +52,19 @@ namespace Program.Tests.ElteNo
                 Assert.Equal(heartRhythmController.MaxHeartRate, ClientValue(rate));
                 Assert.Equal((int)ExtraSystoleEnum.NONE, ClientValue(extrasystole));
                 Assert.Equal(0, ClientValue(frequency));
+
+                // the ECG buttons ask the patient monitor pane, which subscribes through ObsaVex's messenger
+                var asked = new System.Collections.Generic.List<heartRhythmController.EventEnum>();
+                System.Action<heartRhythmController.EventEnum> monitor = asked.Add;
+                ObsaVex.Messenger.Subscribe(monitor);
+                var table = controller.Controls[0];
+                foreach (System.Windows.Forms.Control button in table.Controls)
+                {
+                    (button as System.Windows.Forms.Button)?.PerformClick();
+                }
+                Assert.Contains(heartRhythmController.EventEnum.SelectECG12, asked);
+                Assert.Contains(heartRhythmController.EventEnum.SelectIECG, asked);
+                System.GC.KeepAlive(monitor);
             }
             global::ElteNoWPF.ServerParameter.ListName = "CL";
         }

@@ -20,9 +20,6 @@ namespace ElteNo
             SelectIECG,
         }
 
-        /// <summary>A button asked the patient monitor for its ECG selection.</summary>
-        public static event Action<EventEnum> CardiacControlEvent;
-
         public const int MinHeartRate = 0, MaxHeartRate = 300;
 
         private readonly ServerParameter rhythm, heartRate, extrasystole, extrasystoleFrequency, pea, muscular, electrical;
@@ -84,9 +81,10 @@ namespace ElteNo
             MinimumSize = new Size(360, 200);
         }
 
+        /// <summary>A button asks the patient monitor for its ECG selection (PatientMonitorPane subscribes).</summary>
         private void Publish(EventEnum ev)
         {
-            CardiacControlEvent?.Invoke(ev);
+            ObsaVex.Messenger.Publish(ev);
         }
 
         public void SetRhythm(Enumerations.BasicRhythmEnum value)

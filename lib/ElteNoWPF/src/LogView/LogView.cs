@@ -48,7 +48,7 @@ namespace ElteNoWPF.LogView
 
     /// <summary>
     /// The session log pane's entries: the whole log read on a reload, new entries as the simulator logs them
-    /// (both as 007 event lists), each arrival announced to the pane and to the listeners of Notified.
+    /// (both as 007 event lists), each arrival announced to the pane and published through ObsaVex.Messenger (StateViewModel subscribes).
     /// </summary>
     public class LogElements_VM : Base_VM
     {
@@ -62,9 +62,6 @@ namespace ElteNoWPF.LogView
 
         /// <summary>New entries arrived.</summary>
         public event Action TriggerNeedAttention;
-
-        /// <summary>The entries that arrived (all of them, after a reset).</summary>
-        public static event Action<LogEventNotification> Notified;
 
         public LogElements_VM()
         {
@@ -112,7 +109,7 @@ namespace ElteNoWPF.LogView
             });
             if (notification.Events.Count > 0 && !reset)
                 TriggerNeedAttention?.Invoke();
-            Notified?.Invoke(notification);
+            ObsaVex.Messenger.Publish(notification);
         }
 
         public static List<LogElementBase_VM> Parse(string eventListXml)
