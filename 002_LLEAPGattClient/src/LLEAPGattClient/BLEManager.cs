@@ -267,6 +267,7 @@ namespace LLEAPGattClient
 						{
 							if (this.devices.ContainsKey(bluetoothAddress))
 							{
+								this.devices[bluetoothAddress].LastSeen = DateTime.UtcNow;
 								break;
 							}
 						}

@@ -30,7 +30,8 @@ namespace DruglibManaged
 			this.unit = new Unit();
 		}
 
-		// The product; an element of the other value that is compatible with one of this value's is expressed in it, so they cancel or combine.
+		// The product; an element of the other value that is compatible with one of this value's is expressed in it, so they cancel or combine
+		// (one it cancels first: kg cancels the kg-1 of mg/kg, not the mg).
 		public UnitValue mul(UnitValue uv)
 		{
 			double product = this.value * uv.value;
@@ -41,7 +42,7 @@ namespace DruglibManaged
 			}
 			foreach (UnitElement o in uv.unit.elements)
 			{
-				UnitElement same = elements.Find(e => e.isCompatibleUnitType(o));
+				UnitElement same = elements.Find(e => e.isCompatibleUnitType(o) && e.exponent * o.exponent < 0) ?? elements.Find(e => e.isCompatibleUnitType(o));
 				if (same == null)
 				{
 					elements.Add(new UnitElement(o));

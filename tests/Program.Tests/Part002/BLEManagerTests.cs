@@ -2,6 +2,7 @@ namespace Program.Tests.Part002
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using LLEAPGattClient;
     using Windows.Devices.Bluetooth;
     using Windows.Devices.Bluetooth.Advertisement;
@@ -120,22 +121,29 @@ namespace Program.Tests.Part002
         [Fact]
         public void CheckForOldDevicesRemovesOnlyDevicesThatStoppedAdvertising()
         {
-            using (var manager = Start(Manikin))
+            BluetoothLEDevice.PutInRange(0xB1, "Instructor PC");
+            BluetoothLEDevice.PutInRange(0xB3, "Other PC");
+            using (var manager = Start(Manikin, BluetoothProductID.PRODUCT_PC))
             {
                 Send(1, (byte)Manikin, 0x50);
                 SendSerial(1, "SN1");
                 Send(2, (byte)Manikin, 0x50);
                 SendSerial(2, "SN2");
+                SendPc(0xB1);
+                SendPc(0xB3);
                 events.Clear();
-                manager.devices[1].LastSeen = DateTime.UtcNow.AddSeconds(-13);
-                manager.devices[2].LastSeen = DateTime.UtcNow.AddSeconds(-13);
-                Send(2, (byte)Manikin, 0x50); // 2 still advertises
+                foreach (var device in manager.devices.Values)
+                {
+                    device.LastSeen = DateTime.UtcNow.AddSeconds(-13);
+                }
+                Send(2, (byte)Manikin, 0x50); // 2 and the instructor PC still advertise
+                SendPc(0xB1);
 
                 manager.CheckForOldDevices(null);
 
-                Assert.Equal(new[] { 2UL }, manager.devices.Keys);
+                Assert.Equal(new[] { 2UL, 0xB1UL }, manager.devices.Keys.OrderBy(k => k));
             }
-            Assert.Equal(new[] { $"{BLEDeviceChangeEnum.BLEDEVICE_REMOVED} 1 SN1" }, events);
+            Assert.Equal(new[] { $"{BLEDeviceChangeEnum.BLEDEVICE_REMOVED} 1 SN1", $"{BLEDeviceChangeEnum.BLEDEVICE_REMOVED} {0xB3} Other PC" }, events);
         }
     }
 }

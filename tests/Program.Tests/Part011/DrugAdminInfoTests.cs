@@ -37,6 +37,16 @@ namespace Program.Tests.Part011
         }
 
         [Fact]
+        public void EveryListedDrugCopiesWithItsDoses()
+        {
+            foreach (var info in DrugListAdminService.sGet().getDrugAdminInfo())
+            {
+                var copy = info.deepCopy();
+                Assert.True(copy.defaultValue.value > 0 && copy.defaultValue.value <= copy.maxValue.value, info.drugDisplayName);
+            }
+        }
+
+        [Fact]
         public unsafe void UnitsKeepTheirElementsThroughTheNativeLayout()
         {
             var unit = new Unit(new UnitElement(UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1));

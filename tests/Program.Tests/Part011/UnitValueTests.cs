@@ -34,6 +34,21 @@ namespace Program.Tests.Part011
         }
 
         [Fact]
+        public void AWeightBasedDoseCancelsTheWeightInProductAndQuotient()
+        {
+            var perKg = new UnitValue(0.1, U((UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1), (UnitTypeEnum.UNIT_G, UnitPrefix.KILO, -1)));
+            var dose = perKg.mul(new UnitValue(70, U((UnitTypeEnum.UNIT_G, UnitPrefix.KILO, 1))));
+            Assert.Equal(7, dose.value, 9);
+            Assert.Equal(UnitPrefix.MILLI, Assert.Single(dose.unit.elements).prefix);
+
+            // mg/kg written kg first, divided by a concentration in mg/ml: ml/kg
+            var volume = new UnitValue(0.1, U((UnitTypeEnum.UNIT_G, UnitPrefix.KILO, -1), (UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1)))
+                .div(new UnitValue(0.5, U((UnitTypeEnum.UNIT_G, UnitPrefix.MILLI, 1), (UnitTypeEnum.UNIT_L, UnitPrefix.MILLI, -1))));
+            Assert.Equal(0.2, volume.value, 9);
+            Assert.Equal(new[] { "kg-1", "ml" }, System.Array.ConvertAll(volume.unit.elements, e => e.ToString()));
+        }
+
+        [Fact]
         public void ConvertsBetweenCompatibleTypesOnly()
         {
             var rate = new UnitValue(90, U((UnitTypeEnum.UNIT_G, UnitPrefix.MICRO, 1), (UnitTypeEnum.UNIT_MIN, UnitPrefix.NONE, -1)));

@@ -122,5 +122,22 @@ namespace Program.Tests.Part012
             }
             strip.Close();
         }
+
+        [Fact]
+        public void EveryCategoryHasItsPictureForEachItemCount()
+        {
+            var renderer = new SAPSMenuRenderer();
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var toName = typeof(SAPSMenuRenderer).GetMethod("ItemCategoryToImageName", flags);
+            var byName = typeof(SAPSMenuRenderer).GetMethod("getImageByName", flags);
+            foreach (ItemCategory category in System.Enum.GetValues(typeof(ItemCategory)))
+            {
+                var name = (string)toName.Invoke(renderer, new object[] { category });
+                for (int items = 1; name != "" && items <= 6; items++)
+                {
+                    Assert.True(byName.Invoke(renderer, new object[] { name, items }) is Image, name + " " + items);
+                }
+            }
+        }
     }
 }

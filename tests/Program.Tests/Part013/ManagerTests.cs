@@ -219,9 +219,10 @@ namespace Program.Tests.Part013
             {
                 var drugs = DrugManager.get();
                 drugs.clearDrugList();
-                // the server's list (011's drug library): atropine as a bolus, intramuscular and by auto-injector
+                // the server's list (011's drug library): atropine as a bolus, intramuscular and by auto-injector,
+                // the last two also at their maximum dose
                 Drug atropine = drugs.AllDrugs.getDrugFromDrugName("Atropine");
-                Assert.Equal(new[] { 5, 6, 7 }, atropine.getConcentrations().Cast<Concentration>().Select(c => c.getIndexKey()));
+                Assert.Equal(new[] { 5, 6, 6, 7, 7 }, atropine.getConcentrations().Cast<Concentration>().Select(c => c.getIndexKey()));
                 Concentration intramuscular = atropine.getConcentrations().Cast<Concentration>().First(c => c.getRoute() == NetCommonLib.AdminType.IM);
 
                 drugs.registerDrugAdm(intramuscular.getIndexKey(), 0.5, false, false, 20, 0, false);

@@ -141,6 +141,55 @@ namespace Program.Tests.Part015
             Assert.Contains("Salbutamol, Inhaler", abc);
         }
 
+        [Fact]
+        public void AnAddedGroupTakesItsPlaceInTheListsOrder()
+        {
+            CommonActionModel model = Load();
+            model.AddAction(DstListType.ABC, new CommonActionItem("Transfer to hospital"));
+            model.AddAction(DstListType.One23, new CommonActionItem("Transfer to hospital"));
+            Assert.Equal(new[] { "A", "B", "C", "D", "M", "X" }, model.CurrentGroups[(int)DstListType.ABC].Select(g => g.Key));
+            Assert.Equal(new[] { "1", "2", "3", "M", "X" }, model.CurrentGroups[(int)DstListType.One23].Select(g => g.Key));
+
+            model.ClearCurrent((int)DstListType.ABC);
+            model.AddAction(DstListType.ABC, new CommonActionItem("Check airway"));
+            model.AddAction(DstListType.ABC, new CommonActionItem("Check pulse"));
+            Assert.Equal(new[] { "A", "C" }, model.CurrentGroups[(int)DstListType.ABC].Select(g => g.Key));
+        }
+
+        [Fact]
+        public void ANewGroupBeforeAnEventTakesTheEventsFromThereOn()
+        {
+            using (CommonActionForm form = new CommonActionForm(""))
+            {
+                CommonActionModel model = Load((CommonActionModel)Field(form, "model"));
+                form.LoadDstListType();
+                form.ReloadDstList();
+                ListBox dstList = (ListBox)Field(form, "dstList");
+                dstList.SelectedIndex = dstList.Items.Cast<CommonActionItem>().ToList().FindIndex(i => i.Key == "Head tilt chin lift");
+
+                // the new group dialog is answered with group "E" once it shows
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (NewGroupDialog dialog in Application.OpenForms.OfType<NewGroupDialog>().ToList())
+                    {
+                        answer.Stop();
+                        ListBox groups = (ListBox)typeof(NewGroupDialog).GetField("groups", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        groups.SelectedItem = groups.Items.Cast<CommonActionItem>().First(g => g.Key == "E");
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                Invoke(form, "newGroupBtn_Click", null, EventArgs.Empty);
+                model.Save(userFile, customFile);
+            }
+
+            CommonActionModel again = Load();
+            Assert.Equal(new[] { "A", "E", "B", "C", "D", "M" }, again.CurrentGroups[(int)DstListType.ABC].Select(g => g.Key));
+            Assert.Equal(new[] { "Check airway" }, again.CurrentActions[(int)DstListType.ABC][0].Select(i => i.Key));
+            Assert.Equal(new[] { "Head tilt chin lift" }, again.CurrentActions[(int)DstListType.ABC][1].Select(i => i.Key));
+        }
+
         private static void Drop(CommonActionForm form, CommonActionItem item)
         {
             typeof(CommonActionForm).GetField("indexOfItemUnderMouseToCopy", BindingFlags.Instance | BindingFlags.NonPublic)

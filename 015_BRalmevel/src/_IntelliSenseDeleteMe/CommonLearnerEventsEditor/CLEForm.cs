@@ -629,7 +629,9 @@ namespace CommonActionEditor
 				{
 					if ( !model.CheckIfCategoryExist( this.SelectedDstListIndex, addGroup ) )
 					{
+						int selectedEventIndex = dstList.SelectedIndex;
 						dstList.Items.Insert( dstList.SelectedIndex, addGroup );
+						dstList.SelectedIndex = selectedEventIndex + 1;
 						int index = FindIndexToAddCategory( model.CurrentActions[(int)SelectedDstListIndex] );
 						model.CurrentGroups[(int)SelectedDstListIndex].Insert( index + 1, addGroup );
 

@@ -877,8 +877,6 @@ namespace CommonActionEditor
 					idx++;
 				}
 			}
-			if (insertAt >= groupItems.Count)
-				insertAt = groupItems.Count - 1;
 
 			if (insertAt == -1)
 			{
