@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using CtgStreaming;
 using Lleap.Ui.Base.Bases;
+using ObsaVex;
 
 namespace CtgGUI
 {
@@ -30,6 +31,7 @@ namespace CtgGUI
         {
             Generation = new CtgGeneration();
             Data = new CtgData(Generation, null);
+            Folder = FolderManager.Get().GetUserCtgDirectory();
             Current = this;
         }
 
@@ -47,7 +49,7 @@ namespace CtgGUI
         /// <summary>The names of the pattern files in Folder.</summary>
         public ObservableCollection<string> Patterns { get; } = new ObservableCollection<string>();
 
-        /// <summary>The folder of the pattern files (the user's CTG folder).</summary>
+        /// <summary>The folder of the pattern files: the user's CTG folder, unless set otherwise.</summary>
         public string Folder
         {
             get { return folder; }

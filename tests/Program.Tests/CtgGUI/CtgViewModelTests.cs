@@ -2,12 +2,14 @@ namespace Program.Tests.CtgGUI
 {
     using System;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.Net.Sockets;
     using System.Threading;
     using CtgStreaming;
     using global::CtgGUI;
     using global::CtgGUI.Ctg;
+    using ObsaVex;
     using Xunit;
 
     /// <summary>The CTG the instructor applies from the library: into 004's curves, the EFM editor's view and the EFM stream.</summary>
@@ -72,6 +74,37 @@ namespace Program.Tests.CtgGUI
             {
                 library.Stop();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheApplicationsLibraryListsThePatternsOfTheUsersCtgFolder()
+        {
+            string name = "TwoPhase" + Guid.NewGuid().ToString("N");
+            string file = Path.Combine(FolderManager.Get().GetUserCtgDirectory(), name + CtgLibraryViewModel.PatternExtension);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Part004", "TwoPhasePattern.xml"), file);
+
+            var library = new CtgLibraryViewModel(); // as PaneManager creates it
+            try
+            {
+                Assert.Contains(name, library.Patterns);
+                for (int i = 0; i < 80; i++)
+                    library.Advance();
+                library.SelectedPattern = name;
+                Assert.True(library.Apply());
+                for (int i = 0; i < 160; i++)
+                    library.Advance();
+
+                // the default curve holds 140 bpm; the pattern's contraction brings a late deceleration
+                var fhr = library.Data.GetBuffer("FHR").Samples;
+                Assert.InRange(fhr.Take(80).Min(), 135, 145);
+                Assert.InRange(fhr.Skip(80).Min(), 100, 130);
+            }
+            finally
+            {
+                library.Stop();
+                File.Delete(file);
             }
         }
 
