@@ -4,6 +4,7 @@ namespace Program.Tests.ElteNoWPF
     using System.Linq;
     using global::ElteNoWPF.EventViews;
     using global::ElteNoWPF.LogView;
+    using ObsaVex;
     using Xunit;
 
     public class EventViewsTests
@@ -41,6 +42,22 @@ namespace Program.Tests.ElteNoWPF
             Assert.False(dialog.IsValueValid);
             dialog.Value = "15";
             Assert.True(dialog.IsValueValid);
+        }
+
+        [Fact]
+        public void TheSearchKeysPutTheFocusInTheSearchBoxWithTheInstructorsSearch()
+        {
+            var view = new EventsView_VM { XML = View };
+
+            Messenger.Publish(EventSearchEnum.Search); // F9
+            Assert.True(view.IsSearchFocused);
+            view.SearchText = "oxy";
+
+            view.IsSearchFocused = false; // a preset comment's dialog takes the focus
+            Messenger.Publish(EventSearchEnum.PreviousMatch); // ... and closes
+            Assert.True(view.IsSearchFocused);
+            Assert.Equal("oxy", view.SearchText);
+            Assert.Equal(new[] { "GiveOxygen" }, view.Events.Select(e => e.Id));
         }
 
         [Fact]

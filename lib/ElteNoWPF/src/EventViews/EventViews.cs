@@ -8,11 +8,12 @@ using System.Xml.Linq;
 using Lleap.Ui.Base.Bases;
 using NetClientLib;
 using NetRpcLib;
+using ObsaVex;
 using Zalrevel.ScenarioFileLib;
 
 namespace ElteNoWPF.EventViews
 {
-    /// <summary>What a search key asks of the events view.</summary>
+    /// <summary>What a search key asks of the events view (published through ObsaVex's Messenger).</summary>
     public enum EventSearchEnum
     {
         Search,
@@ -104,12 +105,13 @@ namespace ElteNoWPF.EventViews
 
     /// <summary>
     /// The events view: the events the scenario lets the instructor log, read from the simulator's events view XML.
-    /// Selecting one raises EventOccurred, which the pane turns into the event on the simulator.
+    /// Selecting one raises EventOccurred, which the pane turns into the event on the simulator. The search keys
+    /// (EventSearchEnum: F9, and the end of a preset comment) put the keyboard focus in the search box, its text kept.
     /// </summary>
     public class EventsView_VM : Base_VM
     {
         private string xml = "";
-        private bool isPaused, isCustomEnabled = true, isDynamicView;
+        private bool isPaused, isCustomEnabled = true, isDynamicView, isSearchFocused;
         private string searchText = "";
         private readonly List<Event_VM> all = new List<Event_VM>();
         private readonly List<string> recent = new List<string>();
@@ -121,6 +123,7 @@ namespace ElteNoWPF.EventViews
         {
             EventParameter("SAPS_EventsViewChanged", ReloadEvents);
             SelectCommand = new ActionCommand(o => { if (o is Event_VM vm) Select(vm); });
+            Messenger.Subscribe<EventSearchEnum>(SearchKey);
         }
 
         public ObservableCollection<Event_VM> Events { get; } = new ObservableCollection<Event_VM>();
@@ -155,6 +158,16 @@ namespace ElteNoWPF.EventViews
         public bool IsDynamicView { get => isDynamicView; set { isDynamicView = value; Show(); NotifyPropertyChanged(nameof(IsDynamicView)); } }
 
         public string SearchText { get => searchText; set { searchText = value ?? ""; Show(); NotifyPropertyChanged(nameof(SearchText)); } }
+
+        /// <summary>The search box has (or is to take) the keyboard focus; the view clears it when the box loses the focus.</summary>
+        public bool IsSearchFocused { get => isSearchFocused; set { isSearchFocused = value; NotifyPropertyChanged(nameof(IsSearchFocused)); } }
+
+        private void SearchKey(EventSearchEnum key)
+        {
+            // Search (F9) and PreviousMatch (a preset comment is done) alike: back into the search box, its search kept
+            IsSearchFocused = false;
+            IsSearchFocused = true;
+        }
 
         private void Show()
         {
