@@ -142,5 +142,24 @@ namespace Program.Tests.Part006
                 Assert.Empty(faults);
             }
         }
+
+        [Fact]
+        public void TheMainWindowsStaticResourcesComeWithTheApplicationsResources()
+        {
+            string window = File.ReadAllText(RepositoryFile("006_InstructorApplication", "src", "_Projects", "InstructorApplication", "Base", "MainWindow.xaml"));
+            var app = XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"));
+            var keys = new HashSet<string>(Regex.Matches(window, "x:Key=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+            foreach (var source in app.Descendants(Wpf + "ResourceDictionary").Select(d => (string)d.Attribute("Source")))
+            {
+                // /ObsaVex;component/<page>: ObsaVex's compiled page, whose source is 013_ObsaVex/<page>
+                var page = Regex.Match(source, "^/ObsaVex;component/(.+)\\.xaml$").Groups[1].Value;
+                using (var reader = new System.Resources.ResourceReader(typeof(ObsaVex.Messenger).Assembly.GetManifestResourceStream("ObsaVex.g.resources")))
+                    Assert.Contains(page.ToLowerInvariant() + ".baml", reader.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key));
+                keys.UnionWith(XDocument.Load(RepositoryFile(new[] { "013_ObsaVex" }.Concat(page.Split('/')).ToArray()) + ".xaml")
+                    .Descendants().Select(e => (string)e.Attribute(XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Key")));
+            }
+
+            Assert.Empty(Regex.Matches(window, @"StaticResource (\w+)\}").Cast<Match>().Select(m => m.Groups[1].Value).Where(k => !keys.Contains(k)));
+        }
     }
 }
