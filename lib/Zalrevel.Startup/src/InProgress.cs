@@ -6,8 +6,10 @@ namespace Zalrevel.Startup
     /// <summary>The small window that tells the instructor what the application is busy with ("Loading...").</summary>
     internal static class InProgress
     {
-        private static Window window;
-        private static TextBlock text;
+        // typed object: on Mono, without WPF, fields of WPF types stop the class from loading, and with it the start
+        // that closes a window never shown
+        private static object window;
+        private static object text;
 
         public static void Show(string title, string message)
         {
@@ -20,11 +22,11 @@ namespace Zalrevel.Startup
             {
                 if (window == null)
                 {
-                    text = new TextBlock { Margin = new Thickness(24), TextWrapping = TextWrapping.Wrap, MaxWidth = 400 };
-                    window = new Window
+                    var block = new TextBlock { Margin = new Thickness(24), TextWrapping = TextWrapping.Wrap, MaxWidth = 400 };
+                    var shown = new Window
                     {
                         Title = title,
-                        Content = text,
+                        Content = block,
                         SizeToContent = SizeToContent.WidthAndHeight,
                         WindowStyle = WindowStyle.ToolWindow,
                         ResizeMode = ResizeMode.NoResize,
@@ -32,9 +34,11 @@ namespace Zalrevel.Startup
                         ShowInTaskbar = false,
                         Topmost = true
                     };
-                    window.Show();
+                    shown.Show();
+                    window = shown;
+                    text = block;
                 }
-                text.Text = message;
+                ((TextBlock)text).Text = message;
             });
         }
 
@@ -47,7 +51,7 @@ namespace Zalrevel.Startup
             }
             application.Dispatcher.Invoke(() =>
             {
-                window?.Close();
+                ((Window)window)?.Close();
                 window = null;
             });
         }

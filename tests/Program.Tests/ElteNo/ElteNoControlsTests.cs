@@ -4,6 +4,7 @@ namespace Program.Tests.ElteNo
     using global::ElteNo;
     using NetClientLib;
     using NetParamLibCS;
+    using Program.Tests.Part013;
     using Program.Tests.SimulatorServer;
     using Xunit;
     using static Zalrevel.ScenarioFileLib.Enumerations;
@@ -30,10 +31,10 @@ namespace Program.Tests.ElteNo
             string rate = AllResponsesEnumToString(AllResponsesEnum.ZalrevelResponseEcgHeartRate_bpm);
             string extrasystole = AllResponsesEnumToString(AllResponsesEnum.ZalrevelResponseEcgExtrasystole);
             string frequency = AllResponsesEnumToString(AllResponsesEnum.ZalrevelResponseEcgExtrasystoleFrequency);
-            mFixture.Service.DefineParameter(ParameterType.Doc, VariantType.Integer, rhythm, "0");
-            mFixture.Service.DefineParameter(ParameterType.Doc, VariantType.Integer, rate, "80");
-            mFixture.Service.DefineParameter(ParameterType.Doc, VariantType.Integer, extrasystole, "1");
-            mFixture.Service.DefineParameter(ParameterType.Doc, VariantType.Integer, frequency, "20");
+            ObsaVexServer.SetDoc(mFixture, rhythm, 0);
+            ObsaVexServer.SetDoc(mFixture, rate, 80);
+            ObsaVexServer.SetDoc(mFixture, extrasystole, 1);
+            ObsaVexServer.SetDoc(mFixture, frequency, 20);
             var context = SynchronizationContext.Current;
             // a list of its own: the stand-in keeps a list's parameters for the next client, in the order they came
             global::ElteNoWPF.ServerParameter.ListName = "CL_Cardiac";

@@ -2,7 +2,7 @@ namespace Program.Tests.Part006
 {
     using System.Threading.Tasks;
     using InstructorApplication.Misc;
-    using NetParamLibCS;
+    using Program.Tests.Part013;
     using Program.Tests.SimulatorServer;
     using Xunit;
 
@@ -37,7 +37,7 @@ namespace Program.Tests.Part006
         [Fact]
         public async Task TheLinkBoxsLifetimeDataIsSentAsTheManikinsLifetimeMetrics()
         {
-            simulator.Service.DefineParameter(ParameterType.Doc, VariantType.String, "MM manikinLifetimeData",
+            ObsaVexServer.SetDoc(simulator, "MM manikinLifetimeData",
                 "{\"manikin_lifetime_data\": {\"lifetime_compression_counter\": 1200, \"lifetime_ventilation_counter\": 300, " +
                 "\"lifetime_uptime_s\": 3600, \"lifetime_training_session_time_s\": 900, \"lifetime_training_session_compression_counter\": 800}}");
             using (new SimulatorClient(simulator))

@@ -22,7 +22,6 @@ namespace Program.Tests.Part013
         public ManagerTests(SimulatorFixture simulator)
         {
             this.simulator = simulator;
-            ObsaVexServer.Define(simulator);
             // the client and session folders lie in the application data folder, which this points here
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Home);
         }

@@ -19,7 +19,6 @@ namespace Program.Tests.ZalrevelStartup
         public DebriefingSelectionTests(SimulatorFixture simulator)
         {
             this.simulator = simulator;
-            ObsaVexServer.Define(simulator);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "obsavex-" + Path.GetRandomFileName()));
         }
 

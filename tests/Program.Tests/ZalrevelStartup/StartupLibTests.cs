@@ -4,8 +4,11 @@ namespace Program.Tests.ZalrevelStartup
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading;
+    using InstructorApplication.Misc;
     using NetClientLib;
+    using NetDataLib;
     using NetParamLibCS;
+    using ObsaVex;
     using Program.Tests.SimulatorServer;
     using SimulatorApi;
     using Xunit;
@@ -111,6 +114,38 @@ namespace Program.Tests.ZalrevelStartup
             WaitUntil(() => { lock (events) return events.Count == 5; });
             Thread.Sleep(2500);
             Assert.Equal(new[] { "lost", "TryAgain", "Success", "lost", "WrongSession" }, events);
+        }
+
+        [Fact]
+        public void TheInstructorsStartAgainstTheStandInAsShippedConfiguresTheClientWithNoWarning()
+        {
+            var warnings = new List<string>();
+            EventHandler<ClientWarningManager.WarningEventArgs> onWarning = (sender, e) => { lock (warnings) warnings.Add(e.Text); };
+            ClientWarningManager.get().WarningEvent += onWarning;
+            try
+            {
+                // what 006's MainViewModel joins to the start, as far as it needs no WPF object
+                FolderManager.Init("Client_IA");
+                StartupLib.AddConnectionEstablished(new SimulationEventsHandler().ConnectionObtained);
+                StartupLib.AddConnectionEstablished(Util.get().ConnectionObtained);
+                StartupLib.AddParameterInitialiser(IntubationManager.get().SetupParameters);
+                StartupLib.AddParameterInitialiser(VentilationAndOxygenTherapyManager.get().SetupParameters);
+                StartupLib.AddParameterInitialiser(DrugManager.get().SetupParameters);
+                StartupLib.AddParameterInitialiser(ReportManager.get().SetupParameters);
+                StartupLib.AddParameterInitialiser(MediaTransferManager.get().SetupParameters);
+                StartupLib.AddParameterInitialiser(CommonActionsManager.get(null).SetupParameters);
+
+                Assert.True(StartupLib.Startup());
+                StartupLib.ExecuteInSyncWithProcessBufferedData(StartupLib.SelectConfiguration);
+
+                WaitUntil(SessionManager.get().IsConfigReady);
+                Assert.True(SessionManager.get().IsConfigReady());
+                Assert.Empty(warnings);
+            }
+            finally
+            {
+                ClientWarningManager.get().WarningEvent -= onWarning;
+            }
         }
     }
 }
