@@ -31,11 +31,18 @@ namespace Zalrevel.Startup
             get { return debriefing == null ? (bool?)null : debriefing.Type == DebriefingType.Local; }
         }
 
-        /// <summary>The debriefing system of the sessions: the one selected, else the one the simulator names.</summary>
+        /// <summary>
+        /// The debriefing system of the sessions, as the simulator names it: the one selected while the simulator names
+        /// the same host, else the one it names; none once it names none.
+        /// </summary>
         public static Debriefing GetDebriefingSystem()
         {
             string name = SessionManager.get().DebriefSystemName;
-            if (!string.IsNullOrEmpty(name) && (debriefing == null || !string.Equals(debriefing.Hostname, name, StringComparison.OrdinalIgnoreCase)))
+            if (string.IsNullOrEmpty(name))
+            {
+                debriefing = null;
+            }
+            else if (debriefing == null || !string.Equals(debriefing.Hostname, name, StringComparison.OrdinalIgnoreCase))
             {
                 bool local = string.Equals(name, HostNameInfo.GetBonjourAndAliveDataName(), StringComparison.OrdinalIgnoreCase);
                 debriefing = new Debriefing
@@ -75,16 +82,20 @@ namespace Zalrevel.Startup
             GetDebriefingSystem();
         }
 
-        /// <summary>Lets the EcoHub master choose the session's users; false when no choice was needed.</summary>
+        /// <summary>
+        /// Lets the EcoHub master choose the ready session's users (when the simulator offers some and none are chosen),
+        /// and the caller's start goes on (false), whether they were chosen or the choice was given up. True only while
+        /// that choice is open already: the start that asks it goes on once it is made, and the caller's stops here.
+        /// </summary>
         public static bool SelectEcoHubUsers()
         {
             var users = EcoHubSelectUsersViewModel.Get(eventHub);
-            if (!users.IsSelectionNeeded)
+            if (users.IsRunning)
             {
-                return false;
+                return true;
             }
-            users.MainWindowShown();
-            return true;
+            users.Ask(true);
+            return false;
         }
 
         /// <summary>A start that asks for the reporter role first, then the configuration unless that is skipped.</summary>

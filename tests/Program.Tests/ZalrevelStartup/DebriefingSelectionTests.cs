@@ -29,7 +29,7 @@ namespace Program.Tests.ZalrevelStartup
         }
 
         [Fact]
-        public void TheSessionViewerOfThisPcIsLocalAnotherHostIsAServerAndASelectionOfTheNamedHostIsKept()
+        public void TheSessionViewerOfThisPcIsLocalAnotherHostIsAServerASelectionOfTheNamedHostIsKeptAndNoneNamedIsNone()
         {
             using (var client = new SimulatorClient(simulator))
             {
@@ -51,6 +51,11 @@ namespace Program.Tests.ZalrevelStartup
                 // the one selected (the simulator already has it) stands while the simulator names the same host
                 StartupLib.SelectDebriefSystem(new Debriefing { Hostname = "SimView-Server", IsEnabled = true, IsManual = true, Type = DebriefingType.Server }, true);
                 Assert.True(StartupLib.GetDebriefingSystem().IsManual);
+
+                // the simulator names none any more: neither is the selection kept, nor is debriefing enabled
+                NameDebriefSystem(client, "");
+                Assert.Null(StartupLib.GetDebriefingSystem());
+                Assert.False(StartupLib.DebriefingEnabled);
             }
         }
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using NetClientLib;
 using NetParamLibCS;
 
@@ -121,6 +123,12 @@ namespace ElteNoWPF
         {
             get { return Convert.ToString(Value, CultureInfo.InvariantCulture) ?? ""; }
             set { Value = value; }
+        }
+
+        /// <summary>The items of a list the simulator names (';' between them; "-" while it doesn't know them yet).</summary>
+        public List<string> Items
+        {
+            get { return Text.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0 && s != "-").ToList(); }
         }
 
         /// <summary>Triggers a doc event (or turns a bool event parameter over).</summary>

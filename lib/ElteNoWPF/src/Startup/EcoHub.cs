@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using ElteNoWPF;
 using Lleap.EventHub.Handler.Services.LleapEventHubHandler;
@@ -49,10 +50,14 @@ namespace ElteNo.Startup
         }
     }
 
-    /// <summary>The master station chooses the EcoHub's users (the trainees taking part) once the main window is up.</summary>
+    /// <summary>
+    /// The master station chooses the EcoHub's users (the trainees taking part) when a session is ready, or once the
+    /// main window is up: once a session, whether they are chosen or the choice is given up.
+    /// </summary>
     public class EcoHubSelectUsersViewModel
     {
         private static EcoHubSelectUsersViewModel instance;
+        private bool asked;
 
         private EcoHubSelectUsersViewModel()
         {
@@ -63,31 +68,60 @@ namespace ElteNo.Startup
             return instance ?? (instance = new EcoHubSelectUsersViewModel());
         }
 
+        /// <summary>Asks for the users among those offered; null when the choice is given up. A dialog by default.</summary>
+        public Func<List<string>, List<string>> Choose { get; set; } = AskInWindow;
+
+        /// <summary>The choice is being asked.</summary>
+        public bool IsRunning { get; private set; }
+
         /// <summary>The users offered and none chosen yet.</summary>
         public bool IsSelectionNeeded
         {
             get
             {
                 var configuration = EcoHubConfiguration.Get();
-                return configuration.IsEcoHubMaster && ChoiceWindow.Split(configuration.AvailableUsers.Text).Count > 0
-                    && ChoiceWindow.Split(configuration.SelectedUsers.Text).Count == 0;
+                return configuration.IsEcoHubMaster && configuration.AvailableUsers.Items.Count > 0 && configuration.SelectedUsers.Items.Count == 0;
+            }
+        }
+
+        /// <summary>Asks for the users when a choice is needed and wasn't asked in this session.</summary>
+        /// <param name="anew">A new session.</param>
+        public void Ask(bool anew)
+        {
+            asked &= !anew;
+            if (asked || IsRunning || !IsSelectionNeeded)
+                return;
+            asked = true;
+            IsRunning = true;
+            try
+            {
+                var users = Choose(EcoHubConfiguration.Get().AvailableUsers.Items);
+                if (users != null && users.Count > 0)
+                    Select(users);
+            }
+            finally
+            {
+                IsRunning = false;
             }
         }
 
         public void MainWindowShown()
         {
-            if (!IsSelectionNeeded || System.Windows.Application.Current == null)
-                return;
-            var configuration = EcoHubConfiguration.Get();
-            var window = new ChoiceWindow("Select users", "The users taking part in the session:");
-            window.AddChoices(ChoiceWindow.Split(configuration.AvailableUsers.Text), true, null);
-            if (window.Ask())
-                Select(window.Selected);
+            Ask(false);
         }
 
-        public void Select(System.Collections.Generic.IEnumerable<string> users)
+        public void Select(IEnumerable<string> users)
         {
             EcoHubConfiguration.Get().SelectedUsers.Text = string.Join(";", users);
+        }
+
+        private static List<string> AskInWindow(List<string> offered)
+        {
+            if (System.Windows.Application.Current == null)
+                return null;
+            var window = new ChoiceWindow("Select users", "The users taking part in the session:");
+            window.AddChoices(offered, true, null);
+            return window.Ask() ? window.Selected : null;
         }
     }
 

@@ -50,7 +50,7 @@ namespace ElteNoPublic.Startup
             {
                 if (!parameters.IsSetUp)
                     parameters.Setup();
-                return ChoiceWindow.Split(availableRoles.Text);
+                return availableRoles.Items;
             }
         }
 
