@@ -6,6 +6,9 @@
 // Adding parameters names a list but no client: they go into each subscription of that list name (with one client
 // per list name, the caller's). Parameter values travel as serialized parameter data whose first ushort is the
 // version: each value set gets the parameter's next version, and goes to every subscription that holds the parameter.
+// A client that lost its connection registers again (the same type, host and process; another number after the '-')
+// and adds its jobs again by the names it gave them: a job that its former registration still holds here resumes with
+// the parameters it had, in their order.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -182,7 +185,14 @@ namespace SimulatorServer
                 {
                     return -2;
                 }
-                mSubscriptions.Add(new Subscription { ClientId = aClientId, Uri = aClientListeningUri, JobName = aJobName, ListName = aParameterListName });
+                var subscription = new Subscription { ClientId = aClientId, Uri = aClientListeningUri, JobName = aJobName, ListName = aParameterListName };
+                var former = mSubscriptions.FirstOrDefault(s => s.JobName == aJobName && s.ClientId != aClientId && Registration(s.ClientId) == Registration(aClientId));
+                if (former != null)
+                {
+                    subscription.Keys.AddRange(former.Keys);
+                    mSubscriptions.Remove(former);
+                }
+                mSubscriptions.Add(subscription);
                 return 0;
             }
         }
@@ -323,6 +333,12 @@ namespace SimulatorServer
         public CompressedDataPacket[] GetCompressedParameterListUpdates(string clientId)
         {
             return GetParameterListUpdates(clientId).Select(p => new CompressedDataPacket(p)).ToArray();
+        }
+
+        /// <summary>A client's id without the number of its registration: its type, host and process.</summary>
+        private static string Registration(string aClientId)
+        {
+            return aClientId.Substring(0, Math.Max(0, aClientId.LastIndexOf('-')));
         }
 
         private static string Key(string aName, int aType)

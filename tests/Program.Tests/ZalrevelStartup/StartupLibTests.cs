@@ -9,6 +9,7 @@ namespace Program.Tests.ZalrevelStartup
     using NetDataLib;
     using NetParamLibCS;
     using ObsaVex;
+    using Program.Tests.Part013;
     using Program.Tests.SimulatorServer;
     using SimulatorApi;
     using Xunit;
@@ -146,6 +147,42 @@ namespace Program.Tests.ZalrevelStartup
             {
                 ClientWarningManager.get().WarningEvent -= onWarning;
             }
+        }
+
+        [Fact]
+        public void UpdatesGoOnAfterTheSimulatorWasLostAndConnectedAgain()
+        {
+            int lost = 0, restored = 0;
+            StartupLib.SetReconnect(
+                () =>
+                {
+                    NetClientManager.sGet().stopClient();
+                    Interlocked.Increment(ref lost);
+                    return true;
+                },
+                () =>
+                {
+                    // what 006's MainViewModel does when the same session goes on
+                    NetClientManager.sGet().addOldJobs();
+                    StartupLib.StartParameterUpdate(10);
+                    StartupLib.StartConnectionCheck();
+                    Interlocked.Increment(ref restored);
+                    return ConnectionRestoredResult.Success;
+                });
+            ParameterDocValue<string> scenario = null;
+            StartupLib.AddParameterInitialiser(() => scenario = (ParameterDocValue<string>)ParameterMaker.sGet().createServerMirrorParameter("CL", "SAPS_ScenarioName", ParameterType.Doc));
+            Assert.True(StartupLib.Startup());
+
+            var host = global::SimulatorServer.Program.Host;
+            host.Dispose();
+            WaitUntil(() => lost == 1);
+            host.Open();
+            WaitUntil(() => restored == 1);
+            Assert.Equal(1, restored);
+
+            ObsaVexServer.SetDoc(mFixture, "SAPS_ScenarioName", "Cardiac arrest");
+            WaitUntil(() => scenario.paramValue == "Cardiac arrest");
+            Assert.Equal("Cardiac arrest", scenario.paramValue);
         }
     }
 }
