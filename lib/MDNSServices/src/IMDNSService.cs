@@ -23,6 +23,9 @@ namespace MDNSServices
         public int Port { get; set; }
 
         public List<MDNSServiceItemLocation> Addresses { get; set; } = new List<MDNSServiceItemLocation>();
+
+        /// <summary>The instance's TXT record: its name=value strings, by name.</summary>
+        public Dictionary<string, string> Properties { get; set; } = new Dictionary<string, string>();
     }
 
     public class MDNSServiceItemLocation

@@ -8,7 +8,7 @@ namespace MDNSServices
 {
     /// <summary>
     /// IMDNSService over Makaretu.Dns.Multicast: asks for the instances of each service type (PTR),
-    /// then for each instance's host and port (SRV) and the host's addresses (A/AAAA).
+    /// then for each instance's host and port (SRV), its properties (TXT) and the host's addresses (A/AAAA).
     /// </summary>
     internal class MDNSService : IMDNSService, IDisposable
     {
@@ -43,6 +43,7 @@ namespace MDNSServices
                         Name = i.Name,
                         Host = i.Host,
                         Port = i.Port,
+                        Properties = new Dictionary<string, string>(i.Properties),
                         Addresses = (i.Host != null && hosts.TryGetValue(Key(i.Host), out var addresses) ? addresses : new List<IPAddress>())
                             .Select(a => new MDNSServiceItemLocation { IPAddress = a, Port = i.Port }).ToList()
                     });
@@ -60,7 +61,7 @@ namespace MDNSServices
             return serviceTypes.Any(t => name.IsSubdomainOf(new DomainName(t + ".local")) || Key(name) == Key(new DomainName(t + ".local")));
         }
 
-        private void OnAnswer(object sender, MessageEventArgs e)
+        internal void OnAnswer(object sender, MessageEventArgs e)
         {
             var records = e.Message.Answers.Concat(e.Message.AdditionalRecords).ToList();
             var queries = new List<Tuple<DomainName, DnsType>>();
@@ -74,7 +75,15 @@ namespace MDNSServices
                         instances[Key(ptr.DomainName)] = new MDNSServiceItem { Name = ptr.DomainName.ToString() };
                         if (!records.OfType<SRVRecord>().Any(s => Key(s.Name) == Key(ptr.DomainName)))
                             queries.Add(Tuple.Create(ptr.DomainName, DnsType.SRV));
+                        if (!records.OfType<TXTRecord>().Any(t => Key(t.Name) == Key(ptr.DomainName)))
+                            queries.Add(Tuple.Create(ptr.DomainName, DnsType.TXT));
                     }
+                }
+                foreach (TXTRecord txt in records.OfType<TXTRecord>())
+                {
+                    if (instances.TryGetValue(Key(txt.Name), out MDNSServiceItem item))
+                        foreach (string[] property in txt.Strings.Select(s => s.Split(new[] { '=' }, 2)))
+                            item.Properties[property[0]] = property.Length > 1 ? property[1] : "";
                 }
                 foreach (SRVRecord srv in records.OfType<SRVRecord>())
                 {

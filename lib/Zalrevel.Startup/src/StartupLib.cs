@@ -365,7 +365,14 @@ namespace Zalrevel.Startup
             }
             var addresses = found.Addresses.Select(a => IPAddress.TryParse(a, out IPAddress ip) ? ip : null).Where(ip => ip != null);
             var best = NetworkTools.PingToFindBestIP(250, addresses);
-            return new SimulatorInfo { Name = found.Name, Address = best?.ToString() ?? found.Host };
+            return new SimulatorInfo
+            {
+                Name = found.Name,
+                Address = best?.ToString() ?? found.Host,
+                ApplicationVersion = found.ApplicationVersion,
+                ProtocolVersion = found.ProtocolVersion,
+                IsSimPadLinkBox = found.IsSimPadLinkBox
+            };
         }
 
         private static void Kill()

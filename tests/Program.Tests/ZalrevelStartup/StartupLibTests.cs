@@ -5,6 +5,8 @@ namespace Program.Tests.ZalrevelStartup
     using System.Linq;
     using System.Threading;
     using InstructorApplication.Misc;
+    using Makaretu.Dns;
+    using MDNSServices;
     using NetClientLib;
     using NetDataLib;
     using NetParamLibCS;
@@ -183,6 +185,29 @@ namespace Program.Tests.ZalrevelStartup
             ObsaVexServer.SetDoc(mFixture, "SAPS_ScenarioName", "Cardiac arrest");
             WaitUntil(() => scenario.paramValue == "Cardiac arrest");
             Assert.Equal("Cardiac arrest", scenario.paramValue);
+        }
+
+        [Fact]
+        public void TheVersionsTheSimulatorAnnouncesReachTheSimulatorInfo()
+        {
+            if (MulticastService.GetNetworkInterfaces().Any())
+            {
+                // the stand-in announces itself as the simulator does; the start's discovery (Bonjour, as 006's App.config has it) finds it
+                var found = new global::ElteNoPublic.SimulatorDiscovery.Bonjour(null).Browse(TimeSpan.FromSeconds(3))
+                    .Single(s => s.Name.StartsWith(HostNameInfo.GetBonjourAndAliveDataName() + "._simulator._tcp"));
+                Assert.Equal(new[] { SimulatorFixture.Address }, found.Addresses);
+                Assert.Equal(("8.6.0.0", "8.6.0.0", false), (found.ApplicationVersion, found.ProtocolVersion, found.IsSimPadLinkBox));
+                return;
+            }
+            // no multicast on this machine's interfaces: the browsing reads the TXT record of an answer built here
+            var browse = (MDNSService)MDNSServiceFactory.CreateService(new List<string> { "_simulator._tcp" });
+            var answer = new Message();
+            answer.Answers.Add(new PTRRecord { Name = "_simulator._tcp.local", DomainName = "sim._simulator._tcp.local" });
+            answer.AdditionalRecords.Add(new SRVRecord { Name = "sim._simulator._tcp.local", Target = "sim.local", Port = 15020 });
+            answer.AdditionalRecords.Add(new TXTRecord { Name = "sim._simulator._tcp.local", Strings = { "ApplicationVersion=8.6.1.0", "IsSimPadLinkBox=true" } });
+            browse.OnAnswer(null, new MessageEventArgs { Message = answer });
+            var properties = browse.ServiceList.Values.Single().Properties;
+            Assert.Equal(("8.6.1.0", "true"), (properties["ApplicationVersion"], properties["IsSimPadLinkBox"]));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Threading;
-using System.Windows;
 using ElteNoPublic.Tools;
 using MDNSServices;
 
@@ -11,7 +10,8 @@ namespace ElteNoPublic.SimulatorDiscovery
 {
     /// <summary>
     /// Looks up the simulators on this machine's network by multicast DNS (Bonjour): the instances of the
-    /// simulator service type (app setting "SimulatorServiceType", by default "_simulator._tcp").
+    /// simulator service type (app setting "SimulatorServiceType", by default "_simulator._tcp"), with the versions
+    /// their TXT records name (ApplicationVersion, ProtocolVersion, IsSimPadLinkBox).
     /// </summary>
     public class Bonjour
     {
@@ -30,8 +30,9 @@ namespace ElteNoPublic.SimulatorDiscovery
         }
 
         /// <summary>Starts the multicast DNS service on this machine; false when it can't run here.</summary>
-        /// <param name="owner">The window a caller shows its message over; not used to browse.</param>
-        public bool CheckBonjourService(Window owner)
+        /// <param name="owner">The window a caller shows its message over; not used to browse (typed object: a Window
+        /// parameter stops the class from loading where WPF is missing, as on Mono).</param>
+        public bool CheckBonjourService(object owner)
         {
             try
             {
@@ -57,7 +58,10 @@ namespace ElteNoPublic.SimulatorDiscovery
                 Name = item.Name,
                 Host = item.Host,
                 Port = item.Port,
-                Addresses = item.Addresses.Select(a => a.IPAddress.ToString()).ToList()
+                Addresses = item.Addresses.Select(a => a.IPAddress.ToString()).ToList(),
+                ApplicationVersion = item.Properties.TryGetValue("ApplicationVersion", out string application) ? application : null,
+                ProtocolVersion = item.Properties.TryGetValue("ProtocolVersion", out string protocol) ? protocol : null,
+                IsSimPadLinkBox = item.Properties.TryGetValue("IsSimPadLinkBox", out string linkBox) && bool.TryParse(linkBox, out bool isLinkBox) && isLinkBox
             }).ToList();
             foreach (var simulator in simulators)
                 simulatorFound?.Invoke(simulator);
