@@ -400,6 +400,7 @@ namespace InstructorApplication
             applicationTitle = AssemblyInfo.GetAssemblyInfo(AssemblyInfoEnum.Product);
 
             FolderManager.Init("Client_IA");
+            Util.@get().init(Environment.UserName); // the local user that starts sessions (RTMUtil: called by the client program)
 
             Translator.QueryAboutChangingSystemLocale(Translator.SpecificLocale, parentForm);
             EnsureVisibleWindow();
