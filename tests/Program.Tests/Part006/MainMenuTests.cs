@@ -159,7 +159,8 @@ namespace Program.Tests.Part006
                     .Descendants().Select(e => (string)e.Attribute(XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Key")));
             }
 
-            Assert.Empty(Regex.Matches(window, @"StaticResource (\w+)\}").Cast<Match>().Select(m => m.Groups[1].Value).Where(k => !keys.Contains(k)));
+            var missing = Regex.Matches(window, @"StaticResource (\w+)\}").Cast<Match>().Select(m => m.Groups[1].Value).Where(k => !keys.Contains(k)).ToList();
+            Assert.Empty(missing);
         }
     }
 }
