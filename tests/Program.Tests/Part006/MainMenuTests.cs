@@ -80,13 +80,19 @@ namespace Program.Tests.Part006
         }
 
         [Fact]
-        public void TheMenuItemsCarryingInstructorEventsBindMembersTheirTypesHoldAndEveryEventHandledIsReachable()
+        public void TheMenuItemsCarryingInstructorEventsBindMembersTheirTypesHoldHaveTextsAndEveryEventHandledIsReachable()
         {
             var xaml = XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "_Projects", "InstructorApplication", "Base", "MainWindow.xaml"));
             using (var module = ModuleDefinition.ReadModule(typeof(EventEnum).Assembly.Location))
             {
                 var viewModel = module.GetType("InstructorApplication.MainViewModel");
                 var faults = new List<string>();
+
+                // the texts App.xaml merges from the application's own pages (/InstructorApplication;component/<path>)
+                var texts = new HashSet<string>(XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"))
+                    .Descendants(Wpf + "ResourceDictionary").Select(d => Regex.Match((string)d.Attribute("Source") ?? "", "^/InstructorApplication;component/(.+)$").Groups[1].Value)
+                    .Where(page => page != "").SelectMany(page => XDocument.Load(RepositoryFile(new[] { "006_InstructorApplication" }.Concat(page.Split('/')).ToArray())).Root.Elements())
+                    .Select(e => (string)e.Attribute(XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Key")));
                 var carried = new HashSet<int>();
 
                 // a binding's path from the window's DataContext (MainViewModel): each member on the type of the one before
@@ -121,6 +127,8 @@ namespace Program.Tests.Part006
                         continue; // an item of the script editor (README)
 
                     faults.AddRange(paths.Where(path => Resolve(path) == null).Select(path => item.Attribute("Header")?.Value + ": " + path + " is missing"));
+                    faults.AddRange(item.AncestorsAndSelf(Wpf + "MenuItem").Select(i => Regex.Match((string)i.Attribute("Header") ?? "", @"^\{DynamicResource (LS_\w+)\}").Groups[1].Value)
+                        .Where(key => key != "" && !texts.Contains(key)).Select(key => key + " has no text"));
                     if (commandProperty != null && !events.Contains((int)expected))
                         faults.Add(commandPath + " doesn't publish " + expected);
                 }
@@ -149,7 +157,7 @@ namespace Program.Tests.Part006
             string window = File.ReadAllText(RepositoryFile("006_InstructorApplication", "src", "_Projects", "InstructorApplication", "Base", "MainWindow.xaml"));
             var app = XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"));
             var keys = new HashSet<string>(Regex.Matches(window, "x:Key=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
-            foreach (var source in app.Descendants(Wpf + "ResourceDictionary").Select(d => (string)d.Attribute("Source")))
+            foreach (var source in app.Descendants(Wpf + "ResourceDictionary").Select(d => (string)d.Attribute("Source")).Where(s => s?.StartsWith("/ObsaVex;") == true))
             {
                 // /ObsaVex;component/<page>: ObsaVex's compiled page, whose source is 013_ObsaVex/<page>
                 var page = Regex.Match(source, "^/ObsaVex;component/(.+)\\.xaml$").Groups[1].Value;
