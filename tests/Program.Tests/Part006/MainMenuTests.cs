@@ -18,6 +18,7 @@ namespace Program.Tests.Part006
     public class MainMenuTests
     {
         private static readonly XNamespace Wpf = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+        private static readonly XNamespace Xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
 
         // the first commit's items that carry an instructor event; the items added since bind a command named <event>Command
         private static readonly Dictionary<string, EventEnum> FirstCommitItems = new Dictionary<string, EventEnum>
@@ -92,7 +93,7 @@ namespace Program.Tests.Part006
                 var texts = new HashSet<string>(XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"))
                     .Descendants(Wpf + "ResourceDictionary").Select(d => Regex.Match((string)d.Attribute("Source") ?? "", "^/InstructorApplication;component/(.+)$").Groups[1].Value)
                     .Where(page => page != "").SelectMany(page => XDocument.Load(RepositoryFile(new[] { "006_InstructorApplication" }.Concat(page.Split('/')).ToArray())).Root.Elements())
-                    .Select(e => (string)e.Attribute(XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Key")));
+                    .Select(e => (string)e.Attribute(Xaml + "Key")));
                 var carried = new HashSet<int>();
 
                 // a binding's path from the window's DataContext (MainViewModel): each member on the type of the one before
@@ -164,7 +165,7 @@ namespace Program.Tests.Part006
                 using (var reader = new System.Resources.ResourceReader(typeof(ObsaVex.Messenger).Assembly.GetManifestResourceStream("ObsaVex.g.resources")))
                     Assert.Contains(page.ToLowerInvariant() + ".baml", reader.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key));
                 keys.UnionWith(XDocument.Load(RepositoryFile(new[] { "013_ObsaVex" }.Concat(page.Split('/')).ToArray()) + ".xaml")
-                    .Descendants().Select(e => (string)e.Attribute(XNamespace.Get("http://schemas.microsoft.com/winfx/2006/xaml") + "Key")));
+                    .Descendants().Select(e => (string)e.Attribute(Xaml + "Key")));
             }
 
             var missing = Regex.Matches(window, @"StaticResource (\w+)\}").Cast<Match>().Select(m => m.Groups[1].Value).Where(k => !keys.Contains(k)).ToList();
