@@ -67,6 +67,16 @@ namespace Program.Tests.Part003
                 client.Poll();
                 Assert.Equal(1, parameters.ReadInt(ParameterName.DocOverridePupilSizeRight));
                 Assert.Equal(1, parameters.ReadInt(ParameterName.DocOverridePupilSizeLeft));
+
+                // with no pupil response the pupils don't react, whatever their size
+                var speeds = new List<string>();
+                eyes.PapillaeSpeedChanged += speed => speeds.Add(speed.ToString());
+                client.SetOnServer("NoPupilResponseLeftEye", (int)ParameterType.Doc, true, 0, true, 0, true);
+                client.Poll();
+                client.SetOnServer("currentPupilSizeLeftDoc", (int)ParameterType.Doc, true, 0, true, 0, 4);
+                client.Poll();
+                Assert.Equal(new[] { "None", "None" }, speeds);
+                client.SetOnServer("NoPupilResponseLeftEye", (int)ParameterType.Doc, true, 0, true, 0, false);   // as the other tests find it
             }
         }
     }

@@ -140,7 +140,7 @@ namespace SimulatorService
             _params.Subscribe(ParameterName.OpenEyesLeft, OnOpenEyesLeft, false);
             _params.Subscribe(ParameterName.OpenEyesRight, OnOpenEyesRight, false);
             _params.Subscribe(ParameterName.HalfWayOpen, OnHalfWayOpen, false);
-            _params.Subscribe(ParameterName.ReducedPapillaeSpeedMode, OnReducedPapillaeSpeedChange, false);
+            _params.Subscribe(ParameterName.ReducedPapillaeSpeedMode, OnNoPupilResponseAnyEye, false);
             _params.Subscribe(ParameterName.NoPupilResponseLeftEye, OnNoPupilResponseAnyEye, false);
             _params.Subscribe(ParameterName.NoPupilResponseRightEye, OnNoPupilResponseAnyEye, false);
         }
@@ -460,7 +460,7 @@ namespace SimulatorService
             PupilSize size = PupilSizeFromInt(_params.ReadInt(parameterName));
             PupilSizeChanged?.Invoke(eye, size);
 
-            OnReducedPapillaeSpeedChange(null, null);
+            OnNoPupilResponseAnyEye(null, null);
         }
 
         private void OnLeftPupilSizeChanged(object sender, EventArgs args)
