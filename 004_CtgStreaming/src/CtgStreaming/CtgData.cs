@@ -84,7 +84,7 @@ namespace CtgStreaming
 
             if (current != step)
             {
-                if (Steps.Count > 0)
+                if (step >= 0 && Steps.Count > 0)
                 {
                     Steps[Steps.Count - 1].Stop = timestamp;
                 }
