@@ -192,9 +192,9 @@ namespace CtgStreaming
                 {
                     e.Close();
                 }
-            }
 
-            _udpSenders.Clear();
+                _udpSenders.Clear();
+            }
 
             if (_receiver)
             {
@@ -338,7 +338,8 @@ namespace CtgStreaming
                         }
                         else
                         {
-                            // no data received, return null
+                            // connection closed by the server, reconnect and return null
+                            InitTCPClient();
                             return null;
                         }
                     }
@@ -350,6 +351,11 @@ namespace CtgStreaming
                 }
                 else
                 {
+                    if (_receiver && System.Configuration.ConfigurationManager.AppSettings["useTcpForEFM"] == "true" && !string.IsNullOrEmpty(_tcpIP))
+                    {
+                        Thread.Sleep(UDP_SEND_RECEIVE_TIMEOUT_MS);
+                        InitTCPClient();
+                    }
                     return null;
                 }
             }
