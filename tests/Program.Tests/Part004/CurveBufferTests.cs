@@ -22,6 +22,9 @@ namespace Program.Tests.Part004
 
             Assert.Equal(1500, buffer.GetBufferStartTime());
             Assert.Equal(new double[] { 5, 7, 9, 13, 13 }, buffer.GetSamplesArray(0, 2750, 250));
+
+            buffer.DropDataBefore(5000);   // past the last sample: all go
+            Assert.Empty(buffer.Samples);
         }
 
         [Fact]

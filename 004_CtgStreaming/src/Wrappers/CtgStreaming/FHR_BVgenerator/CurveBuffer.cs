@@ -150,7 +150,7 @@ namespace CtgStreaming
         /// <param name="time">The time of the slot</param>
         public void DropDataBefore(int time)
         {
-            int cutOffIndex = Math.Max((time - bufferStartTime) / samplePeriod, 0);
+            int cutOffIndex = Math.Min(Math.Max((time - bufferStartTime) / samplePeriod, 0), sampleData.Count);
             
             sampleData.RemoveRange(0, cutOffIndex);
 
