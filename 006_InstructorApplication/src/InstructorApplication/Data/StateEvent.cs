@@ -40,8 +40,10 @@ namespace InstructorApplication
                 details = details,
                 val = val,
                 isActive = isActive,
+                isNotActive = isNotActive,
                 IsExcluded = IsExcluded,
                 isFadingOut = isFadingOut,
+                isNotFadingOut = isNotFadingOut,
                 isVisible = isVisible,
                 timestampSet = timestampSet,
                 timestampUnset = timestampUnset
@@ -261,6 +263,7 @@ namespace InstructorApplication
         //We do not load the images until they are actually used
         private static BitmapImage LoadImage(string iconName, ImageState imageState)
         {
+            var previousCulture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
 
             string uri = null;
@@ -283,6 +286,10 @@ namespace InstructorApplication
             {
                 Log.Error(ex, $"Unable to load image named: {uri}");
                 return null;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = previousCulture;
             }
         }
 
