@@ -55,7 +55,7 @@ namespace InstructorApplication
             AboutView.ShowWindow(Tools.ProgramName, 
                 url, 
                 Translator.gettextTranslate("Title_AdditionalVersionInformation", false), 
-                string.IsNullOrEmpty(branch) ? "" : branch + Environment.NewLine
+                (string.IsNullOrEmpty(branch) ? "" : branch + Environment.NewLine)
                 + string.Format(Translator.gettextTranslate("AboutCapabiliesVersions_Format", false), ManikinCapabilitiesModel.get().Capabilities.DataVersion, ManikinCapabilitiesModel.get().EventCapabilities.DataVersion));
         }
     }
