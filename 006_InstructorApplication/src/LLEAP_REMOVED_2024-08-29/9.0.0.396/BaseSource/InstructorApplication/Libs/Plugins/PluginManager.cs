@@ -427,6 +427,7 @@ namespace InstructorApplication
 			{
 				AppDomain.CurrentDomain.AssemblyResolve -=
 					new ResolveEventHandler(this.CurrentDomain_AssemblyResolve);
+				_assembleResolverAdded = false;
 			}
 
 			return true;
@@ -827,13 +828,14 @@ namespace InstructorApplication
 							b.Append("explorer ");
 							b.Append("\"");
 							b.Append(Assembly.GetEntryAssembly().Location);
+							b.Append("\"");
 							if (!string.IsNullOrWhiteSpace(argument) &&
 								argument.IndexOfAny(new[] { '"', '%', '\r', '\n' }) < 0)
 							{
 								b.Append(" " + argument);
 							}
 
-							b.AppendLine("\"");
+							b.AppendLine();
 
 							//create script and make lleap pick it up after it has exited
 							var pathname = Path.Combine(Path.GetTempPath(), "sdkUpgrade.bat");
