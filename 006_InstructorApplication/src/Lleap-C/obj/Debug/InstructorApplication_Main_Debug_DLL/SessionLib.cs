@@ -170,6 +170,7 @@ namespace InstructorApplication
             {
                 return new RelayCommand(o =>
                 {
+                    if (_timerLapTime == null) return;
                     NetClientManager.sGet().logComment(string.Format(Resources.Timer_Lap, new SecondsConverter().Convert(_timerLapTime, typeof(string), "doubleMinute", CultureInfo.InvariantCulture) as string));
                     _timerLaps.Insert(0, (int)_timerLapTime);
                     _timerLapTime = 0;
@@ -393,7 +394,7 @@ namespace InstructorApplication
             }
             else
             {
-                if (started.paramValue == true && fastForward.paramValue > seconds.paramValue)
+                if (started.paramValue == true && fastForward.paramValue > 0)
                 {
                     if (this.fastForwardStopped == 0)
                     {
