@@ -21,6 +21,10 @@ namespace Program.Tests.Part006
             Assert.Equal("1", decoded[0].Rev);
             Assert.Equal(command.Parameters, decoded[0].Parameters);
             Assert.Equal("false", decoded[1].Parameters["Open"]);
+
+            var setup = new VcaMessage("SetupAsIA", "1");
+            setup.Parameters["HostAddress"] = "R&D <lab>";
+            Assert.Equal("R&D <lab>", VcaMessage.Parse(setup.Serialize())[0].Parameters["HostAddress"]);
         }
     }
 }

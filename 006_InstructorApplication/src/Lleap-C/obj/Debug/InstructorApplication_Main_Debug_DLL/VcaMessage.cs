@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using System.Security;
 
 namespace InstructorApplication
 {
@@ -61,10 +62,10 @@ namespace InstructorApplication
 
         public string Serialize()
         {
-            string serializedXmlString = "<Msg Id=\"" + this._id + "\" Rev=\"" + this._rev + "\">";
+            string serializedXmlString = "<Msg Id=\"" + SecurityElement.Escape(this._id) + "\" Rev=\"" + SecurityElement.Escape(this._rev) + "\">";
             foreach (var item in this.parameters)
             {
-                serializedXmlString += String.Format("<{0}>{1}</{0}>", item.Key, item.Value);
+                serializedXmlString += String.Format("<{0}>{1}</{0}>", item.Key, SecurityElement.Escape(item.Value));
             }
             serializedXmlString += "</Msg>";
 
