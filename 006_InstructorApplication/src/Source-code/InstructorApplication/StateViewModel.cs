@@ -359,7 +359,7 @@ namespace InstructorApplication
                     String details = drugChanged.DoseAndUnitSoFar;
                     if (drugChanged.SecondsRemaining != -1)
                     {
-                        String timeLeft = (TimeSpan.FromSeconds(drugChanged.SecondsRemaining).ToString("m\\:ss"));
+                        String timeLeft = ((int)TimeSpan.FromSeconds(drugChanged.SecondsRemaining).TotalMinutes + ":" + TimeSpan.FromSeconds(drugChanged.SecondsRemaining).ToString("ss"));
                         details += ", " + timeLeft + " " + Resources.StateViewModel_TimeRemaining;
                     }
                     e.Details = details;
