@@ -93,14 +93,16 @@ namespace InstructorApplication
             {
                 Associations[listBox].Dispose();
             }
-            listBox.Unloaded -= ListBox_Unloaded;
         }
 
         private static void ListBox_Loaded(object sender, RoutedEventArgs e)
         {
             var listBox = (ListBox)sender;
             if (listBox.Items == null) return;
-            listBox.Loaded -= ListBox_Loaded;
+            if (Associations.ContainsKey(listBox))
+            {
+                Associations[listBox].Dispose();
+            }
             Associations[listBox] = new Capture(listBox);
         }
 
