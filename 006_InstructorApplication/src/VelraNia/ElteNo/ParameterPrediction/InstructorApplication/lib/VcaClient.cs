@@ -27,7 +27,7 @@ namespace InstructorApplication
         {
             try
             {
-                pipe = new NamedPipeClientStream(".", ControlPipeName, PipeDirection.InOut);
+                pipe = new NamedPipeClientStream(".", ControlPipeName, PipeDirection.InOut, PipeOptions.Asynchronous);
                 pipe.Connect(ConnectTimeoutMs);
                 online = true;
                 new Thread(Receive) { IsBackground = true, Name = "VCA pipe" }.Start(pipe);
