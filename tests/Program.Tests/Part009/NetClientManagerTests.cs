@@ -43,6 +43,10 @@ namespace Program.Tests.Part009
                 Assert.Equal(95, heartRate.paramValue);
                 Assert.Equal(new[] { "Value", "Value" }, changes);
                 Assert.True(manager.subscriptionExists("Vitals"));
+
+                // a component that isn't there takes no subscription, so a later try starts afresh
+                Assert.Equal(-3, manager.addSubscription("Monitor", "Alarms", list.DeserializeRawData));
+                Assert.False(manager.subscriptionExists("Alarms"));
             }
         }
 

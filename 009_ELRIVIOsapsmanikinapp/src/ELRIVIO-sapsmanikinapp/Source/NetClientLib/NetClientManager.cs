@@ -327,9 +327,10 @@ namespace NetClientLib
 
         public virtual int addSubscription(String aHostName, String aParameterListName, DataPacketDelegate aDataPacketDelegate)
         {
+            String jobName = null;
             try
             {
-                String jobName = makeJobName(aParameterListName, mDataEncodingFormatter);
+                jobName = makeJobName(aParameterListName, mDataEncodingFormatter);
                 if (null == jobName || 0 >= jobName.Length)
                 {
                     return -1;
@@ -359,6 +360,7 @@ namespace NetClientLib
                         IGenericUserControl component = null;
                         if (!mComponentsList.TryGetValue(aHostName, out component))
                         {
+                            mJobNameList.Remove(jobName);
                             return -3;
                         }
                         int res = component.AddSubscription(aParameterListName);
@@ -379,6 +381,10 @@ namespace NetClientLib
             catch (Exception e)
             {
                 ClientWarningManager.get().reportException(e);
+                if (null != jobName)
+                {
+                    mJobNameList.Remove(jobName);
+                }
             }
             GC.KeepAlive(this);
             return -4;
