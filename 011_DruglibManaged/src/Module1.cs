@@ -2045,7 +2045,7 @@ internal partial class Module1
 						}
 						catch (OutOfMemoryException)
 						{
-							IntPtr block = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+							IntPtr block = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 							end = (delegate*<void>*)((byte*)block.ToPointer() - (byte*)begin + (byte*)end);
 							begin = (delegate*<void>*)block.ToPointer();
 							*__pexit_list_size = *__pexit_list_size + 4;
