@@ -220,6 +220,7 @@ namespace ElteNo
                         if (!noAutos || memento.Category != ItemCategory.Automatic)
                         {
                             ContextMenuStrip subMenu = new ContextMenuStrip();
+                            subMenu.Name = memento.AutoMenuName;
                             deserializeMenu(ref subMenu, memento.AutoMenuName, noAutos);
                             ((SAPSToolStripMenuItemBase)item).DropDown = subMenu;
                             subMenu.OwnerItem = (SAPSToolStripMenuItemBase)item;
