@@ -738,7 +738,7 @@ namespace ObsaVex
                             }
 
                             string simStoreScenarioName = String.Empty;
-                            if (Regex.Match(extensionName, ".SimStore", RegexOptions.IgnoreCase).Success)
+                            if (Regex.Match(extensionName, "SimStore", RegexOptions.IgnoreCase).Success)
                             {
                                 if (SimboxManager.IsSimStoreScenario(sPath))
                                 {
