@@ -145,7 +145,7 @@ namespace ObsaVex
 
         public bool IsLinkboxReady
         {
-            get { return mOptionalIsWaitingForAnalysis == null || mOptionalIsWaitingForAnalysis.paramValue; }
+            get { return mOptionalIsWaitingForAnalysis == null || !mOptionalIsWaitingForAnalysis.paramValue; }
         }
 
         
@@ -460,7 +460,8 @@ namespace ObsaVex
 
                 // video capture is a new config event. Therefore setting it to not done. This tells the watchdog that the client is new. 
            
-                mPerformConfig.paramValue = (int)ConfigPerformedStatus.NOT_DONE;
+                if (mPerformConfig != null)
+                    mPerformConfig.paramValue = (int)ConfigPerformedStatus.NOT_DONE;
             
                 mClientConfigStatus.paramValue = true;
 
@@ -754,7 +755,8 @@ namespace ObsaVex
             copyTempPropFilesToServer(NetCommonLib.NetConst.Messages.SPEC_EMPTY);
 
 
-            mSessionLanguageOnServer.paramValue = SapsCommonResources.SessionResources.Get().GetSessionLanguage().Name;
+            if (mSessionLanguageOnServer != null)
+                mSessionLanguageOnServer.paramValue = SapsCommonResources.SessionResources.Get().GetSessionLanguage().Name;
 
 
             mUseOnTheFly.paramValue = isOnTheFly ? 101 : 0;
@@ -952,7 +954,8 @@ namespace ObsaVex
 
             copyTempPropFilesToServer(mergeProfileFileNames);
             copyUserActionFileToServer(useractionFileName);
-            mSessionLanguageOnServer.paramValue = new CultureInfo(SapsCommonResources.Translator.SpecificLocale).Name;
+            if (mSessionLanguageOnServer != null)
+                mSessionLanguageOnServer.paramValue = new CultureInfo(SapsCommonResources.Translator.SpecificLocale).Name;
 
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
