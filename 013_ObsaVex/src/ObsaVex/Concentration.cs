@@ -268,6 +268,10 @@ namespace ObsaVex
             double conc_from_microL = getValue() * amountMicroL;
             double conv = getUnitValue().mul(microLitreUV).value;
 
+            if (conc_from_microL == 0)
+            {
+                return 0;
+            }
             return amountMicroL * conv / conc_from_microL;
         }
         public double getDoseFromAmount(double amount)
@@ -480,7 +484,7 @@ namespace ObsaVex
         public bool doseIsWeight() { lazyInitialization(); return _doseRate.unit.unitIsWeight(); }
         public bool doseIsUnit() { lazyInitialization(); return _doseRate.unit.unitIsUnit(); }
         public bool doseIsMol() { lazyInitialization(); return _doseRate.unit.unitIsMol(); }
-        public bool HasFixedDose { get { return _fixedAmount; } }
+        public bool HasFixedDose { get { lazyInitialization(); return _fixedAmount; } }
 
         public string getAmountUnitName()
         {
