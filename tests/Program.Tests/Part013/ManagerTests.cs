@@ -233,6 +233,19 @@ namespace Program.Tests.Part013
         }
 
         [Fact]
+        public void ADrugAliasListIsReadBackAsItWasWritten()
+        {
+            var aliases = new DrugAliasList();
+            aliases.Add("epinephrine", "adrenaline");
+            var file = new StringWriter();
+            aliases.Write(file);
+
+            var again = new DrugAliasList();
+            again.Read(new StringReader(file.ToString()));
+            Assert.Equal(new[] { "adrenaline" }, again.GetAliases("Epinephrine"));
+        }
+
+        [Fact]
         public void AProfileIsSelectedOnTheServer()
         {
             using (var client = Connect())

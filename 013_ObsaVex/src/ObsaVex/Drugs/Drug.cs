@@ -105,6 +105,11 @@ namespace ObsaVex
                 {
                     continue;
                 }
+
+                if (line.StartsWith(header) || line.StartsWith("[") || (line.IndexOf('=') >= 0 && line.IndexOf(',') < 0))
+                {
+                    continue;
+                }
                 var result = line.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
                 if (result.Length == 0)
