@@ -108,7 +108,7 @@ namespace ObsaVex
 
             int K = 0; // driver "id"
             Lleap.Common.Abstractions.IRegistryKey key;
-            while ((key = currentControlSet.OpenSubKey(K.ToString(fa.fk.DD()), true)) != null)
+            while ((key = currentControlSet.OpenSubKey(K.ToString(fa.fk.DD()), false)) != null)
             {
                 if (key.GetValue(fa.fk.cW(), null) != null)
                 {
@@ -177,7 +177,7 @@ namespace ObsaVex
                     theWanConnType = adv.GetValue(fa.fk.cx(), 0).ToString();
                     theWanDHCPClient = adv.GetValue(fa.fk.cY(), 0).ToString();
                     theIsDHCPActive = adv.GetValue(fa.fk.cT(), 1).ToString();
-                    theChannel = adv.GetValue(fa.fk.cS(), null).ToString(); // the channel
+                    theChannel = adv.GetValue(fa.fk.cS(), theChannel).ToString(); // the channel
 
                     if (theLanIP == null || theLanIP.Length == 0)
                     {
