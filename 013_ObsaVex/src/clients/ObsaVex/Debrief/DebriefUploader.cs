@@ -155,7 +155,14 @@ namespace ObsaVex.Debrief
                     {
                         if (f == null)
                             break;
-                        ProcessSingleUploadRequest(f);
+                        try
+                        {
+                            ProcessSingleUploadRequest(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            logger(string.Format("Failed processing upload request in {0}, case of  {1}", f, ex));
+                        }
                     }
                 }
                 logger("Upload thread is terminating");
