@@ -125,7 +125,7 @@ namespace ObsaVex
             string mastersTimeFormat = "hh:mm:ss";
             if (this.masterTimeFormat != null && this.masterTimeFormat.paramValue.Length > 0)
             {
-                if (this.masterTimeFormat.paramValue.Contains("am"))
+                if (this.masterTimeFormat.paramValue.Contains("tt"))
                 {
                     mastersTimeFormat = "hh";   // 12-hour clock format
                 }
@@ -141,7 +141,7 @@ namespace ObsaVex
                     mastersTimeFormat = mastersTimeFormat + ":ss";
                 }
 
-                if (this.masterTimeFormat.paramValue.Contains("am"))
+                if (this.masterTimeFormat.paramValue.Contains("tt"))
                 {
                     mastersTimeFormat = mastersTimeFormat + " tt";
                 }
@@ -151,21 +151,21 @@ namespace ObsaVex
 
         public bool IsUsingDebriefSystem()
         {
-            return this.typeOfDebriefingSystem.paramValue.Length > 0;
+            return this.typeOfDebriefingSystem != null && this.typeOfDebriefingSystem.paramValue.Length > 0;
         }
 
         public bool IsUsingSimCaptureServer
         {
             get 
             {
-                return this.typeOfDebriefingSystem.paramValue == "SIMCAPTURE";
+                return this.typeOfDebriefingSystem != null && this.typeOfDebriefingSystem.paramValue == "SIMCAPTURE";
             }
         }
         public bool IsUsingSimViewServer
         { 
             get 
             {
-                return this.typeOfDebriefingSystem.paramValue == "SIMVIEW";
+                return this.typeOfDebriefingSystem != null && this.typeOfDebriefingSystem.paramValue == "SIMVIEW";
             }
         }
 
@@ -173,7 +173,7 @@ namespace ObsaVex
         {
             get
             {
-                return this.typeOfDebriefingSystem.paramValue == "SESSIONVIEWER";
+                return this.typeOfDebriefingSystem != null && this.typeOfDebriefingSystem.paramValue == "SESSIONVIEWER";
             }
         }
 
