@@ -63,7 +63,7 @@ namespace ObsaVex
 				// Cleanup lazily at publish time. This avoids having to have a critical-section
 				// in Dispose, and cleaning up the collection here is more efficient anyways.
 				List<IWeakSubscriber> removalList = null;
-				foreach (IWeakSubscriber subscriber in list)
+				foreach (IWeakSubscriber subscriber in list.ToArray())
 				{
 					if (!subscriber.Publish(data))
 					{
@@ -148,7 +148,7 @@ namespace ObsaVex
 			/// False is returned if the subscriber owner has since been finalized.</returns>
 			public bool Publish(object data)
 			{
-				if (!subscriberInstance.IsAlive)
+				if (!subscriberMethod.IsStatic && !subscriberInstance.IsAlive)
 					return false;
 
 				subscriberMethod.Invoke(subscriberInstance.Target, new object[] { data });

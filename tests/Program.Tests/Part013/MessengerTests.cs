@@ -10,6 +10,10 @@ namespace Program.Tests.Part013
     {
         public class LiveMessage { public string Text; }
         public class CollectedMessage { }
+        public class StaticMessage { }
+
+        private static int staticReceived;
+        private static void ReceiveStatic(StaticMessage message) { staticReceived++; }
 
         private class Receiver
         {
@@ -41,6 +45,11 @@ namespace Program.Tests.Part013
             Assert.True(Messenger.Publish(new LiveMessage { Text = "a" }));
             Assert.Equal(new[] { "a" }, live.Received);
             GC.KeepAlive(live);
+
+            Messenger.Subscribe<StaticMessage>(ReceiveStatic);
+            Messenger.Publish(new StaticMessage());
+            Assert.True(Messenger.Publish(new StaticMessage()));
+            Assert.Equal(2, staticReceived);
 
             WeakReference gone = SubscribeAndForget();
             for (int i = 0; i < 5 && gone.IsAlive; i++)
