@@ -856,7 +856,7 @@ namespace CommonActionEditor
 			do
 			{
 				i++;
-			} while ( i < dstList.Items.Count - 1 && !( dstList.Items[i] as CommonActionModel.CommonActionItem ).IsGroup );
+			} while ( i < dstList.Items.Count && !( dstList.Items[i] as CommonActionModel.CommonActionItem ).IsGroup );
 			return i;
 		}
 
