@@ -154,6 +154,12 @@ namespace Program.Tests.Part015
             model.AddAction(DstListType.ABC, new CommonActionItem("Check airway"));
             model.AddAction(DstListType.ABC, new CommonActionItem("Check pulse"));
             Assert.Equal(new[] { "A", "C" }, model.CurrentGroups[(int)DstListType.ABC].Select(g => g.Key));
+
+            model.ClearCurrent((int)DstListType.ABC);
+            model.AddAction(DstListType.ABC, new CommonActionItem("Check pulse"));
+            model.AddAction(DstListType.ABC, new CommonActionItem("Check pupils"));
+            model.AddAction(DstListType.ABC, new CommonActionItem("Check airway"));
+            Assert.Equal(new[] { "A", "C", "D" }, model.CurrentGroups[(int)DstListType.ABC].Select(g => g.Key));
         }
 
         [Fact]

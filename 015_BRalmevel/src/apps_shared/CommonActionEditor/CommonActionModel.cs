@@ -861,7 +861,7 @@ namespace CommonActionEditor
 				return groupIndex;
 			
 			// Insert and sort
-			int insertAt = groupItems.Count - 1;	// Overwritten if not last
+			int insertAt = groupItems.Count > 0 ? 0 : -1;	// Overwritten if not first
 			
 			int defPos = GetDefaultGroupPosition(dstListType, group);
 			if (defPos != -1)
