@@ -16,7 +16,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper
             {
                 if (typeof(T) == typeof(double))
                 {
-                    if (!double.TryParse(value, out double dblValue))
+                    if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double dblValue))
                     {
                         return false;
                     }
