@@ -112,6 +112,11 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
             reportedOptionalFeatures = new Dictionary<AllResponsesEnum, bool>();
             reportedOptionalFeatureValues = new Dictionary<AllResponsesEnum, Dictionary<string, bool>>();
             reportedOptionalSensors = new Dictionary<string, bool>();
+            groupLookup.Clear();
+            groupListLookup.Clear();
+            manikinPhysData.Clear();
+            responseLookup.Clear();
+            enumListLookup.Clear();
 
             foreach (ManikinGroupType groupType in capabilities.ManikinGroupCol) {
                 List<Enumerations.ManikinNameEnum> manikinsInGroup = new List<Enumerations.ManikinNameEnum>();
@@ -751,7 +756,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
 
         static bool Equals(string a, string b, bool isNumeric) {
             if (isNumeric) {
-                return double.Parse(a) == double.Parse(b);
+                return double.Parse(a, CultureInfo.InvariantCulture) == double.Parse(b, CultureInfo.InvariantCulture);
             } else {
                 return a == b;
             }
@@ -777,7 +782,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                 case AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsLeftPosteriorInferior:
                 case AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightPosteriorSuperior:
                 case AllResponsesEnum.SimulatedInformation_Lungs_BreathSoundsRightPosteriorInferior:
-                    if (value.Equals(LungSoundEnumToString(LungSoundEnum.LaboredSound)))
+                    if (value == LungSoundEnumToString(LungSoundEnum.LaboredSound))
                     {
                         value = LungSoundEnumToString(LungSoundEnum.DeepSound);
                         return true;
@@ -828,7 +833,10 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                     return true;
                 case AllResponsesEnum.SimulatedInformation_Pregnancy_Uterus_Firmness:
                     id = AllResponsesEnum.SimulatedInformation_Pregnancy_Uterus_Softness;
-                    value = (100 - int.Parse(value)).ToString();
+                    double firmness;
+                    if (TryParseDouble(value, out firmness)) {
+                        value = (100 - firmness).ToString(CultureInfo.InvariantCulture);
+                    }
                     return true;
                 case AllResponsesEnum.SimulatedInformation_Pregnancy_AbnormalBloodLoss:
                     id = AllResponsesEnum.SimulatedInformation_Pregnancy_AbnormalBloodLoss_IsControlled;
@@ -1133,7 +1141,7 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                 
                 string throwawayDefault;
                 List<string> choices = GetChoices( responseId, true, out throwawayDefault, platform, manikinName, getDependencyValue );
-                double default_double = System.Convert.ToDouble( throwawayDefault );
+                double default_double = System.Convert.ToDouble( throwawayDefault, CultureInfo.InvariantCulture );
 
                 foreach( MapEnumToNumericType mapping in response.EnumToNumericMap.MappingCol ) {
                     if( choices == null || choices.Contains( mapping.Name ) ) {
