@@ -89,6 +89,7 @@ namespace ElteNo
     {
         private readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, AutoScroll = true };
         private readonly List<ServerParameter> variables = new List<ServerParameter>();
+        private bool showing;
 
         public ModelControlContainer(Form parent) : base(parent)
         {
@@ -108,8 +109,13 @@ namespace ElteNo
                     continue;
                 variables.Add(parameter);
                 var value = new NumericUpDown { Minimum = -100000, Maximum = 100000, DecimalPlaces = 1, Value = (decimal)parameter.Double, Width = 90 };
-                value.ValueChanged += (s, e) => { if (!Paused) parameter.Double = (double)value.Value; };
-                parameter.Changed += (s, e) => FormThread.Run(this, () => value.Value = Math.Max(value.Minimum, Math.Min(value.Maximum, (decimal)parameter.Double)));
+                value.ValueChanged += (s, e) => { if (!Paused && !showing) parameter.Double = (double)value.Value; };
+                parameter.Changed += (s, e) => FormThread.Run(this, () =>
+                {
+                    showing = true;
+                    try { value.Value = Math.Max(value.Minimum, Math.Min(value.Maximum, (decimal)parameter.Double)); }
+                    finally { showing = false; }
+                });
                 table.Controls.Add(new Label { Text = variable.name, AutoSize = true, Anchor = AnchorStyles.Left });
                 table.Controls.Add(value);
                 table.Controls.Add(new Label { Text = variable.hasUnit ? variable.postFix : "", AutoSize = true, Anchor = AnchorStyles.Left });
