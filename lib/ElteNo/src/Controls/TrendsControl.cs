@@ -59,6 +59,7 @@ namespace ElteNo
         public void Reload()
         {
             var trends = Client.getRunningTrends() ?? new NamedId[0];
+            var selected = list.SelectedItems.Count == 1 ? list.SelectedItems[0].Tag : null;
             list.BeginUpdate();
             list.Items.Clear();
             foreach (var trend in trends)
@@ -67,6 +68,7 @@ namespace ElteNo
                 int played = Client.getTrendPlayedLength(trend.id);
                 var item = new ListViewItem(new[] { trend.displayName, length > 0 ? (100 * played / length) + "%" : played + " s" }) { Tag = trend.id };
                 list.Items.Add(item);
+                item.Selected = Equals(selected, item.Tag);
             }
             list.EndUpdate();
         }
