@@ -13,11 +13,12 @@ namespace ElteNo
 {
     internal static class FormThread
     {
-        /// <summary>Runs the action on the control's thread once it has a handle; directly before.</summary>
+        /// <summary>Runs the action on the control's thread once it has a handle; before that on the thread of an open form with a handle, or directly when there is none.</summary>
         public static void Run(Control control, Action action)
         {
-            if (control.IsHandleCreated && control.InvokeRequired)
-                control.BeginInvoke(action);
+            var target = control.IsHandleCreated ? control : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated);
+            if (target != null && target.InvokeRequired)
+                target.BeginInvoke(action);
             else
                 action();
         }
