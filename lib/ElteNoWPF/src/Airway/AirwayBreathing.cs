@@ -251,9 +251,10 @@ namespace ElteNoWPF
 
         private void Quietly(Action action)
         {
+            bool wasUpdating = updating;
             updating = true;
             try { action(); }
-            finally { updating = false; }
+            finally { updating = wasUpdating; }
         }
 
         public void selectAirwayPreset(AirwayStatusManager.AirwayPresetEnum preset)
