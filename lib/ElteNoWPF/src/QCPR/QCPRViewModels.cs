@@ -22,6 +22,7 @@ namespace ElteNoWPF.QCPR
             });
             performance.VentAvgChange += (s, e) => Base_VM.OnUiThread(() => VentilationRate = e.rate);
             performance.SessionStarted += () => Base_VM.OnUiThread(() => CompressionRates.Clear());
+            performance.CPRStateChanged += (s, e) => Base_VM.OnUiThread(() => NotifyPropertyChanged(nameof(CompressionsStarted)));
         }
 
         public ObservableCollection<double> CompressionRates { get; } = new ObservableCollection<double>();
