@@ -60,7 +60,16 @@ namespace ElteNoWPF.SimStore2020SupportMaterial
         public void Open(string file)
         {
             if (!string.IsNullOrEmpty(file) && File.Exists(file))
-                Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
+            {
+                try
+                {
+                    Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
+                }
+                catch (Exception e) when (e is System.ComponentModel.Win32Exception || e is InvalidOperationException || e is FileNotFoundException)
+                {
+                    MessageBox.Show(e.Message, Path.GetFileName(file), MessageBoxButton.OK, MessageBoxImage.Warning);
+                }
+            }
         }
     }
 
