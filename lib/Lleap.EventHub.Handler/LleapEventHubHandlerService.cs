@@ -33,12 +33,12 @@ namespace Lleap.EventHub.Handler.Services.LleapEventHubHandler
             this.client = client;
         }
 
-        /// <summary>The application's handler (the simulation handler once that is created).</summary>
+        /// <summary>The application's handler, created as the simulation handler so that one run keeps one handler.</summary>
         public static LleapEventHubHandlerService Instance()
         {
             lock (instanceLock)
             {
-                return instance ?? (instance = new LleapEventHubHandlerService(null, EventHubClients.FromSettings()));
+                return instance ?? (instance = new Lleap.EventHub.Handler.Services.LleapSimulationEventHubHandler.LleapSimulationEventHubHandlerService(null, EventHubClients.FromSettings()));
             }
         }
 
@@ -129,7 +129,7 @@ namespace Lleap.EventHub.Handler.Services.LleapSimulationEventHubHandler
             return Instance(null);
         }
 
-        /// <summary>The application's handler; the first call creates it for the application's assembly.</summary>
+        /// <summary>The application's handler; the first call of either accessor creates it, this one for the application's assembly.</summary>
         public static LleapSimulationEventHubHandlerService Instance(Assembly application)
         {
             lock (instanceLock)
