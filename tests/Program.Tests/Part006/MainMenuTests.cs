@@ -90,7 +90,7 @@ namespace Program.Tests.Part006
                 var faults = new List<string>();
 
                 // the texts App.xaml merges from the application's own pages (/InstructorApplication;component/<path>)
-                var texts = new HashSet<string>(XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"))
+                var texts = new HashSet<string>(XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "InstructorApplication", "App.xaml"))
                     .Descendants(Wpf + "ResourceDictionary").Select(d => Regex.Match((string)d.Attribute("Source") ?? "", "^/InstructorApplication;component/(.+)$").Groups[1].Value)
                     .Where(page => page != "").SelectMany(page => XDocument.Load(RepositoryFile(new[] { "006_InstructorApplication" }.Concat(page.Split('/')).ToArray())).Root.Elements())
                     .Select(e => (string)e.Attribute(Xaml + "Key")));
@@ -156,7 +156,7 @@ namespace Program.Tests.Part006
         public void TheMainWindowsStaticResourcesComeWithTheApplicationsResources()
         {
             string window = File.ReadAllText(RepositoryFile("006_InstructorApplication", "src", "_Projects", "InstructorApplication", "Base", "MainWindow.xaml"));
-            var app = XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "PatientMonitor", "Base", "App.xaml"));
+            var app = XDocument.Load(RepositoryFile("006_InstructorApplication", "src", "InstructorApplication", "App.xaml"));
             var keys = new HashSet<string>(Regex.Matches(window, "x:Key=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
             foreach (var source in app.Descendants(Wpf + "ResourceDictionary").Select(d => (string)d.Attribute("Source")).Where(s => s?.StartsWith("/ObsaVex;") == true))
             {
