@@ -632,17 +632,17 @@ namespace CommonActionEditor
 						int selectedEventIndex = dstList.SelectedIndex;
 						dstList.Items.Insert( dstList.SelectedIndex, addGroup );
 						dstList.SelectedIndex = selectedEventIndex + 1;
-						int index = FindIndexToAddCategory( model.CurrentActions[(int)SelectedDstListIndex] );
-						model.CurrentGroups[(int)SelectedDstListIndex].Insert( index + 1, addGroup );
+						int index = FindIndexToAddCategory( model.CurrentActions[SelectedDstListIndex] );
+						model.CurrentGroups[SelectedDstListIndex].Insert( index + 1, addGroup );
 
 						// Will not enter this loop if selected index is 0 or greater than number of elements - 1, will instead add at end
 						if ( dstList.SelectedIndex > 0 && dstList.SelectedIndex < dstList.Items.Count )
 						{
-							List<CommonActionModel.CommonActionItem> copy = CommonActionUtils.DuplicateList( model.CurrentActions[(int)SelectedDstListIndex][index] );
+							List<CommonActionModel.CommonActionItem> copy = CommonActionUtils.DuplicateList( model.CurrentActions[SelectedDstListIndex][index] );
 							CommonActionModel.CommonActionItem selectedItem = dstList.SelectedItem as CommonActionModel.CommonActionItem;
-							CommonActionUtils.RemoveAllBelowSelected( model.CurrentActions[(int)SelectedDstListIndex][index], selectedItem );
+							CommonActionUtils.RemoveAllBelowSelected( model.CurrentActions[SelectedDstListIndex][index], selectedItem );
 							copy = CommonActionUtils.RemoveAllAboveSelected( copy, selectedItem );
-							model.CurrentActions[(int)SelectedDstListIndex].Insert( index + 1, copy );
+							model.CurrentActions[SelectedDstListIndex].Insert( index + 1, copy );
 
 							model.Dirty = true;
 						}
@@ -660,9 +660,9 @@ namespace CommonActionEditor
 					if ( !model.CheckIfCategoryExist( this.SelectedDstListIndex, addGroup ) )
 					{
 						dstList.Items.Add( addGroup );
-						model.CurrentGroups[(int)SelectedDstListIndex].Add( addGroup );
+						model.CurrentGroups[SelectedDstListIndex].Add( addGroup );
 						List<CommonActionModel.CommonActionItem> listWithGroupAndActions = new List<CommonActionModel.CommonActionItem>();
-						model.CurrentActions[(int)SelectedDstListIndex].Add( listWithGroupAndActions );
+						model.CurrentActions[SelectedDstListIndex].Add( listWithGroupAndActions );
 
 						model.Dirty = true;
 					}
@@ -832,7 +832,7 @@ namespace CommonActionEditor
 					{
 						CommonActionModel.CommonActionItem item = dstList.SelectedItem as CommonActionModel.CommonActionItem;
 						int index = dstList.SelectedIndex;
-						bool wasIn = CommonActionUtils.RemoveFromList( model.CurrentActions[(int)SelectedDstListIndex], dstList.SelectedItem as CommonActionModel.CommonActionItem );
+						bool wasIn = CommonActionUtils.RemoveFromList( model.CurrentActions[SelectedDstListIndex], dstList.SelectedItem as CommonActionModel.CommonActionItem );
 						dstList.Items.RemoveAt( dstList.SelectedIndex );
 						dstList.Items.Insert( index - 1, item );
 						dstList.SelectedIndex = index - 1;
@@ -885,7 +885,7 @@ namespace CommonActionEditor
 					{
 						CommonActionModel.CommonActionItem item = dstList.SelectedItem as CommonActionModel.CommonActionItem;
 						int index = dstList.SelectedIndex;
-						bool wasIn = CommonActionUtils.RemoveFromList( model.CurrentActions[(int)SelectedDstListIndex], dstList.SelectedItem as CommonActionModel.CommonActionItem );
+						bool wasIn = CommonActionUtils.RemoveFromList( model.CurrentActions[SelectedDstListIndex], dstList.SelectedItem as CommonActionModel.CommonActionItem );
 						dstList.Items.RemoveAt( dstList.SelectedIndex );
 						dstList.Items.Insert( index + 1, item );
 						dstList.SelectedIndex = index + 1;
@@ -1063,7 +1063,7 @@ namespace CommonActionEditor
 				DisableButtonsOnLoad();
 
 				//Make sure user can add a new group to an empty list
-				if ( model.CurrentActions[(int)this.SelectedDstListIndex].Count == 0 )
+				if ( model.CurrentActions[this.SelectedDstListIndex].Count == 0 )
 				{
 					newGroupBtn.Enabled = true;
 				}

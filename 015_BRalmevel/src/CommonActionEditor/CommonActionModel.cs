@@ -64,7 +64,7 @@ namespace CommonActionEditor
 					DrugAdminInfo da = DrugList.GetDrugAdminInfo(parts[0].Trim(), parts[1].Trim());
 
 					string type = parts[1].Trim();
-					if ((object)da != null)
+					if (da != null)
 					{
 						if (da.picture == FocusPictureType.PICT_INHALER)
 							type = "INHALER";      // Picture type for an inhaler is shared with all other kind of sprays
@@ -361,7 +361,7 @@ namespace CommonActionEditor
 		/// <param name="insertAt"></param>
 		public void UpdateActionListForMove(CommonActionItem category, CommonActionItem insertAt, int selectedIndex)
 		{
-			if ((object)category == (object)insertAt)
+			if (category == insertAt)
 				return;
 
 			// Get current, find group index, get actions
