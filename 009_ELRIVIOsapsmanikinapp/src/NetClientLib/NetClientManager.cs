@@ -747,8 +747,7 @@ namespace NetClientLib
         {
             try
             {
-                bool result = mSapsManikinProxy.DownloadFileAndWait(remoteFileName, localFileName);
-                return result;
+                return mSapsManikinProxy.DownloadFileAndWait(remoteFileName, localFileName);
             }
             catch (Exception e)
             {

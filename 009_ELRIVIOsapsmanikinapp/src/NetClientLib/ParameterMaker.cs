@@ -161,8 +161,7 @@ namespace NetClientLib
                 return (null);
             }
             NetClientManager lNetClientManager = NetClientManager.sGet();
-            NetParamLibCS.Parameter lParameter = NetParamLibCS.ParameterManager.sGet().CreateOrUpdateParameterListParameter(aParameterListName, aEntry, new NetParamLibCS.SetParamCall(lNetClientManager.setParameterValue));
-            return lParameter;
+            return NetParamLibCS.ParameterManager.sGet().CreateOrUpdateParameterListParameter(aParameterListName, aEntry, new NetParamLibCS.SetParamCall(lNetClientManager.setParameterValue));
         }
         private void addDefaultSubscriptions()
         {
