@@ -198,12 +198,12 @@ namespace LLEAPGattClient
 										int sernumLength = (data[1] & 0x0F);
 										if (data.Length >= 2 + sernumLength)
 										{
-											byte[] serniumBytes = new byte[sernumLength];
-											System.Buffer.BlockCopy(data, 2, serniumBytes, 0, sernumLength);
+											byte[] sernumBytes = new byte[sernumLength];
+											System.Buffer.BlockCopy(data, 2, sernumBytes, 0, sernumLength);
 
 											if ((data[1] & 0x10) > 0) //serial number
 											{
-												string SN = new System.Text.UTF8Encoding().GetString(serniumBytes);
+												string SN = new System.Text.UTF8Encoding().GetString(sernumBytes);
 												this.devices[bluetoothAddress].SerialNumber = SN;
 											}
 											else if ((data[1] & 0x20) > 0 && data.Length >= 8) //software version

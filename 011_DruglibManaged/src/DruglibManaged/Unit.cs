@@ -33,17 +33,17 @@ namespace DruglibManaged
 
 		public void addElement(UnitElement ue)
 		{
-			int num = this.elements.Length;
-			UnitElement[] array = new UnitElement[num + 1];
-			int num2 = 0;
-			if (0 < num)
+			int count = this.elements.Length;
+			UnitElement[] array = new UnitElement[count + 1];
+			int i = 0;
+			if (0 < count)
 			{
 				do
 				{
-					array[num2] = this.elements[num2];
-					num2++;
+					array[i] = this.elements[i];
+					i++;
 				}
-				while (num2 < this.elements.Length);
+				while (i < this.elements.Length);
 			}
 			array[this.elements.Length] = ue;
 			this.elements = array;

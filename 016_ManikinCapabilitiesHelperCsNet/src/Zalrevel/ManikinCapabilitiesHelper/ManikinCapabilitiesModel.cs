@@ -352,15 +352,15 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                 }
             }
             foreach (string featureName in GetAllOptionalFeatureGroups(manikinName)) {
-                bool flag = featureGroups.Contains(featureName);
+                bool hasFeature = featureGroups.Contains(featureName);
                 foreach (KeyValuePair<AllResponsesEnum, ResponseType> responseKeyValue in responseLookup) {
                     if (responseKeyValue.Value.OptionalOn != null && responseKeyValue.Value.OptionalOn.ManikinCol.Count > 0) {
                         foreach (OptionalType optionalType in responseKeyValue.Value.OptionalOn.ManikinCol) {
                             if (ManikinSameOrInGroup(manikinName, optionalType.Name)) {
                                 if (optionalType.FeatureNameCol != null && optionalType.FeatureNameCol.Contains(featureName)) {
-                                    UpdateParameterAvailability(responseKeyValue.Key, flag);
+                                    UpdateParameterAvailability(responseKeyValue.Key, hasFeature);
                                 } else if (optionalType.NotFeatureNameCol != null && optionalType.NotFeatureNameCol.Contains(featureName)) {
-                                    UpdateParameterAvailability(responseKeyValue.Key, !flag);
+                                    UpdateParameterAvailability(responseKeyValue.Key, !hasFeature);
                                 }
                             }
                         }
@@ -371,11 +371,11 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                             if (ManikinSameOrInGroup(manikinName, optionalSetting.Manikin)) {
                                 if (optionalSetting.FeatureNameCol != null && optionalSetting.FeatureNameCol.Contains(featureName)) {
                                     foreach (string optionalEnumValue in optionalSetting.OptionalEnumValueCol) {
-                                        UpdateParameterValueAvailability(responseKeyValue.Key, optionalEnumValue, flag);
+                                        UpdateParameterValueAvailability(responseKeyValue.Key, optionalEnumValue, hasFeature);
                                     }
                                 } else if (optionalSetting.NotFeatureNameCol != null && optionalSetting.NotFeatureNameCol.Contains(featureName)) {
                                     foreach (string optionalEnumValue in optionalSetting.OptionalEnumValueCol) {
-                                        UpdateParameterValueAvailability(responseKeyValue.Key, optionalEnumValue, !flag);
+                                        UpdateParameterValueAvailability(responseKeyValue.Key, optionalEnumValue, !hasFeature);
                                     }
                                 }
                             }
@@ -387,9 +387,9 @@ namespace Zalrevel.ManikinCapabilitiesHelper {
                         foreach (OptionalType optionalType in sensorType.OptionalOn.ManikinCol) {
                             if (ManikinSameOrInGroup(manikinName, optionalType.Name)) {
                                 if (optionalType.FeatureNameCol != null && optionalType.FeatureNameCol.Contains(featureName)) {
-                                    UpdateSensorAvailability(sensorType.Id, flag);
+                                    UpdateSensorAvailability(sensorType.Id, hasFeature);
                                 } else if (optionalType.NotFeatureNameCol != null && optionalType.NotFeatureNameCol.Contains(featureName)) {
-                                    UpdateSensorAvailability(sensorType.Id, !flag);
+                                    UpdateSensorAvailability(sensorType.Id, !hasFeature);
                                 }
                             }
                         }
