@@ -1,6 +1,6 @@
 namespace ObsaVex
 {
-    /// <summary>Texts, gettext keys, file names and command line options of the ObsaVex_cs classes.</summary>
+    /// <summary>Texts, gettext keys, file names and command line options of the ObsaVex classes.</summary>
     internal static class Strings
     {
         public const string Empty = "";
