@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace ObsaVex
 {
-    public static class NamedSStringFormat
+    public static class NamedStringFormat
     {
         /// <summary>
         /// Formats the string using keys from the public properties of an object.

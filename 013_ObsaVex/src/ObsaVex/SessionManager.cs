@@ -523,14 +523,14 @@ namespace ObsaVex
             ParameterMaker parmaker = ParameterMaker.sGet();
             bool isPM = isPatientMonitor();
 
-            mManikin = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.MANIKIN_TYPE, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
+            mManikin = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.MANIKIN_TYPE, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
             if (mManikin != null && ManikinType != Zalrevel.ManikinCapabilitiesLib.Enumerations.ManikinNameEnum.ManikinNone)
             {
                 mManikin.paramValue = ManikinTypeManager.GetManikinIntFromType(ManikinType);
             }
             mManikin.AddValueListener(onManikinIntChanged);
             
-            mSessionSwitching = (ParameterDocEventBool)ParameterMaker.sGet().createServerMirrorParameter(ParameterListName, ParameterPardoxes.SESSION_SWITCHING, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
+            mSessionSwitching = (ParameterDocEventBool)ParameterMaker.sGet().createServerMirrorParameter(ParameterListName, SessionParameterNames.SESSION_SWITCHING, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
             if (!isPatientMonitor())
             {
                 try
@@ -555,48 +555,48 @@ namespace ObsaVex
                 }
             }
 
-            mCurrentMasterId = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.CURRENT_MASTER_ID, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
+            mCurrentMasterId = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.CURRENT_MASTER_ID, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
             mCurrentMasterId.AddValueListener(onCurrentMasterIdChanged);
-            mUseOnTheFly = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.CURRENT_SCENARIO, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
+            mUseOnTheFly = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.CURRENT_SCENARIO, NetCommonLib.ParameterMakerType.PARCOMMON_APP);
             mUseOnTheFly.AddValueListener(onCurrentLasteRanScenarioChanged);
-            mClientTimeParameter = (ParameterVariableInteger)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.SAVED_TIME, NetCommonLib.ParameterMakerType.PARCOMMON_VARIABLE);
+            mClientTimeParameter = (ParameterVariableInteger)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.SAVED_TIME, NetCommonLib.ParameterMakerType.PARCOMMON_VARIABLE);
 
-            mSimulationId = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.CURRENT_SIM_ID, ParameterMakerType.PARCOMMON_APP);
+            mSimulationId = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.CURRENT_SIM_ID, ParameterMakerType.PARCOMMON_APP);
             mSimulationId.AddValueListener(onCurrentSimulationIdChanged);
             mLastStartedSimulationId = getCurrentSimulationID();
-            mExecVersionParameter = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.EXECUTER_VERSION, ParameterMakerType.PARCOMMON_APP);
-            mLicense = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.GLOBAL_LICENSE, ParameterMakerType.PARCOMMON_APP);
+            mExecVersionParameter = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.EXECUTER_VERSION, ParameterMakerType.PARCOMMON_APP);
+            mLicense = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.GLOBAL_LICENSE, ParameterMakerType.PARCOMMON_APP);
             mLicense.AddValueListener(mLicense_ValueSet);
-            mDebriefInfo = (ParameterDocEventBool)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.DEBRIEF_INFO, ParameterMakerType.PARCOMMON_APP);
+            mDebriefInfo = (ParameterDocEventBool)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.DEBRIEF_INFO, ParameterMakerType.PARCOMMON_APP);
             mDebriefInfo.AddValueListener(new PropertyChangedEventHandler(onDebriefInfoChanged));
             
 
             try
             {
-                mSessionLanguageOnServer = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.SESSION_LANGUAGE, ParameterMakerType.PARCOMMON_APP);
+                mSessionLanguageOnServer = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.SESSION_LANGUAGE, ParameterMakerType.PARCOMMON_APP);
                 mSessionLanguageOnServer.AddValueListener(new PropertyChangedEventHandler(onSessionLanguageChanged));
             }
             catch (Exception) { }
 
             if (!isPM)
-                mLinkboxStatus = (ParameterDocValue<bool>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.EXT_DEVICE, ParameterMakerType.PARCOMMON_APP);
+                mLinkboxStatus = (ParameterDocValue<bool>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.EXT_DEVICE, ParameterMakerType.PARCOMMON_APP);
 
             if (!isPM)
-                mEndDebriefSwitch = (ParameterDocEventBool)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.END_DEBRIEF_SWITCH, ParameterMakerType.PARCOMMON_APP);
+                mEndDebriefSwitch = (ParameterDocEventBool)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.END_DEBRIEF_SWITCH, ParameterMakerType.PARCOMMON_APP);
 
             if (!isPM)
             {
-                mDebriefingStatus = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.DEBRIEFING_STATUS, ParameterMakerType.PARCOMMON_APP);
+                mDebriefingStatus = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.DEBRIEFING_STATUS, ParameterMakerType.PARCOMMON_APP);
                 mDebriefingStatus.AddValueListener(new PropertyChangedEventHandler(onDebriefingStateChanged));
-                mStopScenarioReason = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.STOP_SCENARIO_REASON, ParameterMakerType.PARCOMMON_APP);
+                mStopScenarioReason = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.STOP_SCENARIO_REASON, ParameterMakerType.PARCOMMON_APP);
              
             }
 
             try
             {
-                mHostName = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.HOST_NAME, ParameterMakerType.PARCOMMON_APP);
-                mDebriefSystemConnected = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.DEBRIEF_CONNECTED, ParameterMakerType.PARCOMMON_APP);
-                mDebriefSystemName = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.DEBRIEF_SYSTEM, ParameterMakerType.PARCOMMON_APP);
+                mHostName = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.HOST_NAME, ParameterMakerType.PARCOMMON_APP);
+                mDebriefSystemConnected = (ParameterDocValue<int>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.DEBRIEF_CONNECTED, ParameterMakerType.PARCOMMON_APP);
+                mDebriefSystemName = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.DEBRIEF_SYSTEM, ParameterMakerType.PARCOMMON_APP);
             }
             catch (Exception)
             {
@@ -605,34 +605,34 @@ namespace ObsaVex
 
             try
             {
-                mSelectedSimBoxGuid = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.SELECTED_SIMBOX,
+                mSelectedSimBoxGuid = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.SELECTED_SIMBOX,
                         ParameterMakerType.PARCOMMON_APP);
             }
             catch (Exception e)
             {
-                Log.Error(e, ParameterPardoxes.SELECTED_SIMBOX + " Parameter does not exist on server.");
+                Log.Error(e, SessionParameterNames.SELECTED_SIMBOX + " Parameter does not exist on server.");
             }
 
             try
             {
-                mIoTSharedContextGroups = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.IO_T_SHARED_CONTEXT_GROUPS,
+                mIoTSharedContextGroups = (ParameterDocValue<string>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.IO_T_SHARED_CONTEXT_GROUPS,
                         ParameterMakerType.PARCOMMON_APP);
                 mIoTSharedContextGroups.AddValueListener(IoTSharedContextGroup_ValueSet);
             }
             catch (Exception e)
             {
-                Log.Error(e, ParameterPardoxes.IO_T_SHARED_CONTEXT_GROUPS+" Parameter does not exist on server.");
+                Log.Error(e, SessionParameterNames.IO_T_SHARED_CONTEXT_GROUPS+" Parameter does not exist on server.");
             }   
 
             try
             {
-                mOptionalIsWaitingForAnalysis = (ParameterDocValue<bool>)parmaker.createServerMirrorParameter(ParameterListName, ParameterPardoxes.OUTCOME_IN_PROGRESS,
+                mOptionalIsWaitingForAnalysis = (ParameterDocValue<bool>)parmaker.createServerMirrorParameter(ParameterListName, SessionParameterNames.OUTCOME_IN_PROGRESS,
                         ParameterMakerType.PARCOMMON_APP);
                 mOptionalIsWaitingForAnalysis.AddValueListener(WaitingForAnalysis_ValueSet);
             }
             catch (Exception e)
             {
-                Log.Info(string.Format("{0} Parameter does not exist on server.: {1}", ParameterPardoxes.OUTCOME_IN_PROGRESS, e));
+                Log.Info(string.Format("{0} Parameter does not exist on server.: {1}", SessionParameterNames.OUTCOME_IN_PROGRESS, e));
             }
 
             if (mHostName != null)

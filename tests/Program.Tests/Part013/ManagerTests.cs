@@ -47,7 +47,7 @@ namespace Program.Tests.Part013
             using (var client = Connect())
             {
                 var session = SessionManager.get();
-                ObsaVexServer.SetDoc(simulator, ParameterPardoxes.GLOBAL_LICENSE, (int)LicenseType.FullIA);
+                ObsaVexServer.SetDoc(simulator, SessionParameterNames.GLOBAL_LICENSE, (int)LicenseType.FullIA);
                 client.Poll();
                 Assert.Equal(LicenseType.FullIA, session.SessionLicense);
 
@@ -61,11 +61,11 @@ namespace Program.Tests.Part013
                 Assert.Equal(LicenseType.None, session.SessionLicense);
                 Assert.Equal(Path.Combine(FolderManager.SESSION_DIRECTORY, "Cardiac.bal"), ServerFile(Path.Combine(FolderManager.SESSION_DIRECTORY, "Cardiac.bal")));
                 Assert.Equal(scenario, session.GetCurrentSessionFilePath());
-                Assert.Equal(101, ObsaVexServer.GetDocInt(simulator, ParameterPardoxes.CURRENT_SCENARIO));
+                Assert.Equal(101, ObsaVexServer.GetDocInt(simulator, SessionParameterNames.CURRENT_SCENARIO));
                 Assert.True(session.IsOnTheFly);
                 Assert.Equal("Instructor", UserManager.get().localUserId);
 
-                ObsaVexServer.SetDoc(simulator, ParameterPardoxes.GLOBAL_LICENSE, (int)LicenseType.BasicIA);
+                ObsaVexServer.SetDoc(simulator, SessionParameterNames.GLOBAL_LICENSE, (int)LicenseType.BasicIA);
                 client.Poll();
                 session.restartScenario();
                 client.Poll();
@@ -88,17 +88,17 @@ namespace Program.Tests.Part013
                 session.DebriefingStatusUpdated += onStatus;
                 try
                 {
-                    ObsaVexServer.SetDoc(simulator, ParameterPardoxes.CURRENT_MASTER_ID, "other-pc 42");
+                    ObsaVexServer.SetDoc(simulator, SessionParameterNames.CURRENT_MASTER_ID, "other-pc 42");
                     client.Poll();
                     Assert.True(session.ongoingSessionExist());
-                    ObsaVexServer.SetDoc(simulator, ParameterPardoxes.DEBRIEF_INFO, true);
+                    ObsaVexServer.SetDoc(simulator, SessionParameterNames.DEBRIEF_INFO, true);
                     client.Poll();
                     Assert.False(session.ongoingSessionExist());
                     Assert.Equal(new[] { true, false }, states);
 
                     var xml = new StringWriter();
                     new XmlSerializer(typeof(SimViewStatus)).Serialize(xml, new SimViewStatus());
-                    ObsaVexServer.SetDoc(simulator, ParameterPardoxes.DEBRIEFING_STATUS, xml.ToString());
+                    ObsaVexServer.SetDoc(simulator, SessionParameterNames.DEBRIEFING_STATUS, xml.ToString());
                     client.Poll();
                     Assert.NotNull(reported);
                     Assert.Same(reported, session.LastDebriefingStatus);

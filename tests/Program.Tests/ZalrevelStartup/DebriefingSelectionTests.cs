@@ -24,7 +24,7 @@ namespace Program.Tests.ZalrevelStartup
 
         private void NameDebriefSystem(SimulatorClient client, string hostName)
         {
-            ObsaVexServer.SetDoc(simulator, ParameterPardoxes.DEBRIEF_SYSTEM, hostName);
+            ObsaVexServer.SetDoc(simulator, SessionParameterNames.DEBRIEF_SYSTEM, hostName);
             client.Poll();
         }
 

@@ -8,7 +8,7 @@ namespace ObsaVex
     }
 
     /// <summary>Names of the server's session parameters that SessionManager mirrors.</summary>
-    internal static class ParameterPardoxes
+    internal static class SessionParameterNames
     {
         public const string MANIKIN_TYPE = "SAPS_ManikinType";
         public const string SESSION_SWITCHING = "SAPS_SessionSwitching";
