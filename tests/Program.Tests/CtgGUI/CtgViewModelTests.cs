@@ -6,10 +6,10 @@ namespace Program.Tests.CtgGUI
     using System.Net;
     using System.Net.Sockets;
     using System.Threading;
-    using CtgStreaming;
+    using global::CtgStreaming;
     using global::CtgGUI;
     using global::CtgGUI.Ctg;
-    using ObsaVex;
+    using global::ObsaVex;
     using Xunit;
 
     /// <summary>The CTG the instructor applies from the library: into 004's curves, the EFM editor's view and the EFM stream.</summary>
@@ -21,7 +21,7 @@ namespace Program.Tests.CtgGUI
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Part004", "TwoPhasePattern.xml"), Path.Combine(folder, "TwoPhase.xml"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CtgStreaming", "TwoPhasePattern.xml"), Path.Combine(folder, "TwoPhase.xml"));
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a pattern");
 
             int port;
@@ -83,7 +83,7 @@ namespace Program.Tests.CtgGUI
             string name = "TwoPhase" + Guid.NewGuid().ToString("N");
             string file = Path.Combine(FolderManager.Get().GetUserCtgDirectory(), name + CtgLibraryViewModel.PatternExtension);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Part004", "TwoPhasePattern.xml"), file);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "CtgStreaming", "TwoPhasePattern.xml"), file);
 
             var library = new CtgLibraryViewModel(); // as PaneManager creates it
             try

@@ -2,9 +2,9 @@ namespace Program.Tests.ElteNo
 {
     using System.Threading;
     using global::ElteNo;
-    using NetClientLib;
-    using NetParamLibCS;
-    using Program.Tests.Part013;
+    using global::NetClientLib;
+    using global::NetParamLibCS;
+    using Program.Tests.ObsaVex;
     using Program.Tests.SimulatorServer;
     using Xunit;
     using static Zalrevel.ScenarioFileLib.Enumerations;
@@ -57,7 +57,7 @@ namespace Program.Tests.ElteNo
                 // the ECG buttons ask the patient monitor pane, which subscribes through ObsaVex's messenger
                 var asked = new System.Collections.Generic.List<heartRhythmController.EventEnum>();
                 System.Action<heartRhythmController.EventEnum> monitor = asked.Add;
-                ObsaVex.Messenger.Subscribe(monitor);
+                global::ObsaVex.Messenger.Subscribe(monitor);
                 var table = controller.Controls[0];
                 foreach (System.Windows.Forms.Control button in table.Controls)
                 {

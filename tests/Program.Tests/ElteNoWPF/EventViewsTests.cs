@@ -4,7 +4,7 @@ namespace Program.Tests.ElteNoWPF
     using System.Linq;
     using global::ElteNoWPF.EventViews;
     using global::ElteNoWPF.LogView;
-    using ObsaVex;
+    using global::ObsaVex;
     using Xunit;
 
     public class EventViewsTests

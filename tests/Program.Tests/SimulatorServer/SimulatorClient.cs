@@ -2,7 +2,7 @@ namespace Program.Tests.SimulatorServer
 {
     using System;
     using System.IO;
-    using NetClientLib;
+    using global::NetClientLib;
     using NetDataLib;
     using Xunit;
 

@@ -40,7 +40,7 @@ namespace Program.Tests.SimulatorServer
             {
                 try
                 {
-                    new System.ServiceModel.ChannelFactory<NetRpcLib.Wcf.ISapsManikinServiceBase>("SapsManikinService_HTTP").Close();
+                    new System.ServiceModel.ChannelFactory<global::NetRpcLib.Wcf.ISapsManikinServiceBase>("SapsManikinService_HTTP").Close();
                     return;
                 }
                 catch (Exception)

@@ -3,9 +3,9 @@ namespace Program.Tests.ZalrevelStartup
     using System;
     using System.IO;
     using NetDataLib;
-    using ObsaVex;
-    using ObsaVex.Debriefing;
-    using Program.Tests.Part013;
+    using global::ObsaVex;
+    using global::ObsaVex.Debriefing;
+    using Program.Tests.ObsaVex;
     using Program.Tests.SimulatorServer;
     using Xunit;
     using Zalrevel.Startup;

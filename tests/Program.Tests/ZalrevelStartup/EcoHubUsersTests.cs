@@ -3,7 +3,7 @@ namespace Program.Tests.ZalrevelStartup
     using System.Collections.Generic;
     using System.Linq;
     using global::ElteNo.Startup;
-    using Program.Tests.Part013;
+    using Program.Tests.ObsaVex;
     using Program.Tests.SimulatorServer;
     using Xunit;
     using Zalrevel.Startup;

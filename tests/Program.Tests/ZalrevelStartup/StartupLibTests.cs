@@ -4,16 +4,16 @@ namespace Program.Tests.ZalrevelStartup
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading;
-    using InstructorApplication.Misc;
+    using global::InstructorApplication.Misc;
     using Makaretu.Dns;
     using MDNSServices;
-    using NetClientLib;
+    using global::NetClientLib;
     using NetDataLib;
-    using NetParamLibCS;
-    using ObsaVex;
-    using Program.Tests.Part013;
+    using global::NetParamLibCS;
+    using global::ObsaVex;
+    using Program.Tests.ObsaVex;
     using Program.Tests.SimulatorServer;
-    using SimulatorApi;
+    using global::SimulatorApi;
     using Xunit;
     using Zalrevel.Startup;
 
