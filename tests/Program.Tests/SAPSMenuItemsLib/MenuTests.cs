@@ -13,8 +13,7 @@ namespace Program.Tests.SAPSMenuItemsLib
     {
         private static SAPSToolStripMenuItemBase Item(string text, ItemCategory category, string parameter)
         {
-            var item = new SAPSToolStripMenuItemBase { Text = text, Category = category, ParameterName = parameter, Name = text };
-            return item;
+            return new SAPSToolStripMenuItemBase { Text = text, Category = category, ParameterName = parameter, Name = text };
         }
 
         private static SapsMenuSerialization Serialization(string folder)
