@@ -25,9 +25,9 @@ namespace Program.Tests.DruglibManaged
                 if (value is UnitValue uv)
                 {
                     var other = (UnitValue)field.GetValue(copy);
-                    Assert.NotSame((object)uv, other);
+                    Assert.NotSame(uv, other);
                     Assert.Equal(uv.value, other.value);
-                    Assert.Same((object)uv.unit, other.unit);
+                    Assert.Same(uv.unit, other.unit);
                 }
                 else
                 {
