@@ -3,9 +3,9 @@ namespace Program.Tests.ZalrevelStartup
     using System;
     using System.IO;
     using NetDataLib;
-    using ObsaVex;
-    using ObsaVex.Debriefing;
-    using Program.Tests.Part013;
+    using global::ObsaVex;
+    using global::ObsaVex.Debriefing;
+    using Program.Tests.ObsaVex;
     using Program.Tests.SimulatorServer;
     using Xunit;
     using Zalrevel.Startup;
@@ -24,7 +24,7 @@ namespace Program.Tests.ZalrevelStartup
 
         private void NameDebriefSystem(SimulatorClient client, string hostName)
         {
-            ObsaVexServer.SetDoc(simulator, ParameterPardoxes.DEBRIEF_SYSTEM, hostName);
+            ObsaVexServer.SetDoc(simulator, SessionParameterNames.DEBRIEF_SYSTEM, hostName);
             client.Poll();
         }
 
