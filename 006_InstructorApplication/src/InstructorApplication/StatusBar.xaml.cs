@@ -99,11 +99,7 @@ namespace InstructorApplication
         {
             var listBox = (ListBox)sender;
             if (listBox.Items == null) return;
-            if (Associations.ContainsKey(listBox))
-            {
-                Associations[listBox].Dispose();
-            }
-            Associations[listBox] = new Capture(listBox);
+            ListBox_ItemsSourceChanged(listBox, e);
         }
 
         private class Capture : IDisposable
