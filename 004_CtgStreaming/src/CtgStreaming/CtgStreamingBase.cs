@@ -88,6 +88,9 @@ namespace CtgStreaming
             InitUDP();
         }
         
+        // a receiver reads the EFM server's TCP stream instead of UDP when the settings ask for it
+        private bool ReceivesOverTcp => _receiver && System.Configuration.ConfigurationManager.AppSettings["useTcpForEFM"] == "true" && !string.IsNullOrEmpty(_tcpIP);
+
         private void InitTCPClient()
         {
             Log.Info("Init TCPClient");
@@ -176,7 +179,7 @@ namespace CtgStreaming
 
         private void InitUDP()
         {
-            if (_receiver && System.Configuration.ConfigurationManager.AppSettings["useTcpForEFM"] == "true" && !string.IsNullOrEmpty(_tcpIP)) {
+            if (ReceivesOverTcp) {
                 return;
             }
             Log.Info("InitUDP");
@@ -351,7 +354,7 @@ namespace CtgStreaming
                 }
                 else
                 {
-                    if (_receiver && System.Configuration.ConfigurationManager.AppSettings["useTcpForEFM"] == "true" && !string.IsNullOrEmpty(_tcpIP))
+                    if (ReceivesOverTcp)
                     {
                         Thread.Sleep(UDP_SEND_RECEIVE_TIMEOUT_MS);
                         InitTCPClient();
