@@ -36,10 +36,7 @@ namespace Lleap.EventHub.Handler.Services.LleapEventHubHandler
         /// <summary>The application's handler, created as the simulation handler so that one run keeps one handler.</summary>
         public static LleapEventHubHandlerService Instance()
         {
-            lock (instanceLock)
-            {
-                return instance ?? (instance = new Lleap.EventHub.Handler.Services.LleapSimulationEventHubHandler.LleapSimulationEventHubHandlerService(null, EventHubClients.FromSettings()));
-            }
+            return Lleap.EventHub.Handler.Services.LleapSimulationEventHubHandler.LleapSimulationEventHubHandlerService.Instance(null);
         }
 
         /// <summary>The context the events are sent in; none for the application's own events.</summary>
