@@ -2719,7 +2719,7 @@ unsafe internal class Module1
                         }
                         catch(OutOfMemoryException )
                         {
-                            _NewBegin = Marshal.ReAllocHGlobal(new System.IntPtr(_OnExitBegin), new System.IntPtr(*(int*)__pexit_list_size * 4 + 8));
+                            _NewBegin = Marshal.ReAllocHGlobal(new System.IntPtr(_OnExitBegin), new System.IntPtr(*(int*)__pexit_list_size * 4 + 16));
                             _OnExitEnd = ((delegate*<void>*)((nint)_NewBegin.ToPointer() - (nint)_OnExitBegin + (nint)_OnExitEnd));
                             _OnExitBegin = ((delegate*<void>*)_NewBegin.ToPointer());
                             *(int*)__pexit_list_size = *(int*)__pexit_list_size + 4;
