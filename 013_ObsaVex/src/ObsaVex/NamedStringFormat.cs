@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -92,7 +93,7 @@ namespace ObsaVex
                 if (!cache.TryGetValue(value, out result))
                 {
                     result = ParseFormatString(value);
-                    cache.Add(value, result);
+                    cache.TryAdd(value, result);
                 }
             }
 
@@ -221,7 +222,7 @@ namespace ObsaVex
         #region Static fields
 
         private static object locker = new object();
-        private static Dictionary<string, FormatFragment[]> cache = new Dictionary<string, FormatFragment[]>(StringComparer.Ordinal);
+        private static ConcurrentDictionary<string, FormatFragment[]> cache = new ConcurrentDictionary<string, FormatFragment[]>(StringComparer.Ordinal);
 
         private const char SOpenBracket = '{';
         private const char SClosedBracket = '}';
